@@ -1,0 +1,7 @@
+using System.Xml.Serialization;
+using UnityEngine;
+
+[System.Serializable]
+public partial class DataSheet : SingletonFactory<DataSheet>
+{
+}

@@ -1,0 +1,23 @@
+using System;
+using DataSheet;
+
+/// <summary>
+/// PlayGuideActionScriptData 의 ActionType 이 ACTIVE_SKILL_02 인 경우 실행 클래스
+/// </summary>
+public class ActiveSkill02 : ActionScriptBase {
+
+	public ActiveSkill02()
+	{
+	}
+
+	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
+	{
+		return E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_02;
+	}
+
+	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)
+	{
+		// The skill slot used is the one for this action type.
+		ActionScriptHelper.PlayHeroUseSkillAction (GetActionType(), data, finishCallback);
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using DataSheet;
+
+/// <summary>
+/// PlayGuideActionScriptData 의 ActionType 이 ACTIVE_SKILL_03 인 경우 실행 클래스
+/// </summary>
+public class ActiveSkill03Action : ActionScriptBase {
+
+	public ActiveSkill03Action()
+	{
+	}
+
+	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
+	{
+		return E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_03;
+	}
+
+	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)
+	{
+		// The skill slot used is the one for this action type.
+		ActionScriptHelper.PlayHeroUseSkillAction (GetActionType(), data, finishCallback);
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+using DataSheet;
+
+public static class UIEventListenerHelper
+{
+    /// <summary>
+    /// Replaces any earlier onClick on go; a null delegate leaves clicks silent, with no sound.
+    /// </summary>
+    public static void OnClickEvent(GameObject go, UIEventListener.VoidDelegate clickDelegate, E_SYSTEM_SOUND clickSound)
+    {
+        if (go == null) {
+            return;
+        }
+
+        UIEventListener lsnr = UIEventListener.Get(go);
+        lsnr.onClick = (sender) => {
+            if (clickDelegate == null) {
+                return;
+            }
+
+            Action.Instance<BattleSoundAction>().PlaySystemSound(clickSound);
+            clickDelegate(sender);
+        };        
+    }
+}

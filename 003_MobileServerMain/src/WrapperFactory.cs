@@ -1,0 +1,4 @@
+/// <summary>
+/// Builds a new empty IJsonWrapper each time it is called.
+/// </summary>
+public delegate IJsonWrapper WrapperFactory ();
