@@ -7,11 +7,6 @@ using System.Collections.Generic;
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
 
-    /// <summary>
-    /// Keyed by UserRank, with one reward row per rank. It must already exist before the first
-    /// call, since it is read and added to without a null check.
-    /// </summary>
-    private Dictionary<int, RankUpReward> mRankUpRewardDictionary;
 
     //----------------------------------------------------------------------------------
     public void ParseRankUpReward(XmlNode node)

@@ -11,16 +11,10 @@ using System.Xml;
 // ======================================
 // DataSheet 
 // ======================================
-[Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
 	#region << MakingEquipItemData >>
 
-	/// <summary>
-	/// Keyed by MakingEquipItemId as parsed from each row. It is filled only through
-	/// ParseMakingEquipItemData.
-	/// </summary>
-	Dictionary<int,MakingEquipItemData> mMakingEquipItemDataDictionary;
 
 	/// <summary>
 	/// Handles one XML row per call. Nodes with any other element name are ignored without a log

@@ -10,9 +10,7 @@ using LogType = ExceptionLog.LogType;
 
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
-    private Dictionary<int, MakingEquipItemData> mMakingEquipItemDataDictionary;
 
-    private Dictionary<int, StrSheet_MakingEquipItemData> mStrSheet_MakingEquipItemDataDictionary;
 
     /// <summary>
     /// Parses one sheet row. The target item must already exist in mMakingEquipItemDataDictionary,

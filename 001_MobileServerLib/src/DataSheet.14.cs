@@ -21,7 +21,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 		{
 			// Passing "" lets a missing column and an empty cell be treated the same by the guard
 			// below.
-			string colValIdx = this.GetNodeFieldValue(node,"itemTemplateId","");
+			string colValIdx = GetNodeFieldValue(node,"itemTemplateId","");
 
 			// The "itemTemplateId".Length test is always true, so this reduces to the id check: a
 			// row whose itemTemplateId is empty returns here silently, with no log entry and no
@@ -39,11 +39,11 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			// The id is read a second time rather than reusing colValIdx. A non-numeric but
 			// non-empty id passes the guard above and is converted with 0 passed as the default.
 			// Several such rows would then report each other as duplicates of id 0.
-			kItemData.ItemTemplateId				= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemTemplateId",""), 0);
+			kItemData.ItemTemplateId				= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemTemplateId",""), 0);
 			// ToUpper makes the match case-insensitive, so "star_grade_1" and "Star_Grade_1" both
 			// map to STAR_GRADE_1. The logged text below is the raw sheet value, not the
 			// upper-cased one.
-			strType = this.GetNodeFieldValue(node,"itemStarGrade","").ToUpper();
+			strType = GetNodeFieldValue(node,"itemStarGrade","").ToUpper();
 			if ( strType == "STAR_GRADE_1" )
 			{
 				kItemData.ItemStarGrade				= DataSheet.E_STARGRADE.STAR_GRADE_1;
@@ -70,16 +70,16 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemStarGrade","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemStarGrade","").Length > 0  )
 				{
 					// Environment.NewLine ends each entry so that successive log calls stay on
 					// separate lines.
-					ExceptionLog.LogString( "ItemData invalid colType: E_STARGRADE : " +  this.GetNodeFieldValue(node,"itemStarGrade","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_STARGRADE : " +  GetNodeFieldValue(node,"itemStarGrade","") + System.Environment.NewLine );
 				}
 			}
 			// Same pattern as the star grade: the cell is upper-cased, compared with fixed names,
 			// and logged only when non-empty and unknown.
-			strType = this.GetNodeFieldValue(node,"itemEquipSlot","").ToUpper();
+			strType = GetNodeFieldValue(node,"itemEquipSlot","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.ItemEquipSlot				= DataSheet.E_ITEM_EQUIP_SLOT.NONE;
@@ -102,15 +102,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemEquipSlot","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemEquipSlot","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_ITEM_EQUIP_SLOT : " +  this.GetNodeFieldValue(node,"itemEquipSlot","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_ITEM_EQUIP_SLOT : " +  GetNodeFieldValue(node,"itemEquipSlot","") + System.Environment.NewLine );
 				}
 			}
-			kItemData.ItemIconPath					= this.GetNodeFieldValue(node,"itemIconPath","");
+			kItemData.ItemIconPath					= GetNodeFieldValue(node,"itemIconPath","");
 			// Hero class names are matched exactly after upper-casing, so the sheet has to spell
 			// them as the enum does, including "HC_ASSASIN".
-			strType = this.GetNodeFieldValue(node,"canEquipHeroClass","").ToUpper();
+			strType = GetNodeFieldValue(node,"canEquipHeroClass","").ToUpper();
 			if ( strType == "HC_UNDEFINED" )
 			{
 				kItemData.CanEquipHeroClass				= DataSheet.E_HERO_CLASS.HC_UNDEFINED;
@@ -137,15 +137,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"canEquipHeroClass","").Length > 0  )
+				if( GetNodeFieldValue(node,"canEquipHeroClass","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_HERO_CLASS : " +  this.GetNodeFieldValue(node,"canEquipHeroClass","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_HERO_CLASS : " +  GetNodeFieldValue(node,"canEquipHeroClass","") + System.Environment.NewLine );
 				}
 			}
 			// The main stat uses the full E_BUFF_DEBUFF_TYPE name list. The same list is repeated
 			// for anotherStat1/2 and the three buff/debuff type columns, so a new enum member has
 			// to be added to all six chains to be recognised everywhere.
-			strType = this.GetNodeFieldValue(node,"itemEquipStat","").ToUpper();
+			strType = GetNodeFieldValue(node,"itemEquipStat","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				// "NONE" is an explicit match. Writing NONE in the sheet sets the field on purpose
@@ -266,34 +266,34 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemEquipStat","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemEquipStat","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"itemEquipStat","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"itemEquipStat","") + System.Environment.NewLine );
 				}
 			}
 			// 0 is passed as the default for this value. A blank or non-numeric cell can therefore
 			// not be told apart here from a real 0.
-			kItemData.ItemEquipVal					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemEquipVal",""), 0);
+			kItemData.ItemEquipVal					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemEquipVal",""), 0);
 			// Unlike the other columns, true is passed as the default. A row with no
 			// canEnchantItem value is meant to come out enchantable unless the sheet says
 			// otherwise.
-			kItemData.CanEnchantItem					= ExtensionHelper.ToBool(this.GetNodeFieldValue(node,"canEnchantItem",""), true);
+			kItemData.CanEnchantItem					= ExtensionHelper.ToBool(GetNodeFieldValue(node,"canEnchantItem",""), true);
 			// The column name is spelled "eachEchantAddValue" in both the sheet key and the
 			// property. The lookup only works while the sheet header matches this spelling
 			// exactly.
-			kItemData.EachEchantAddValue					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"eachEchantAddValue",""), 0);
+			kItemData.EachEchantAddValue					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"eachEchantAddValue",""), 0);
 			// The five random-stat columns are stored as raw strings, not parsed or validated
 			// here. Whatever interprets them later also has to handle the empty string a missing
 			// column yields.
-			kItemData.ItemEquipRandomStat1			= this.GetNodeFieldValue(node,"itemEquipRandomStat1","");
-			kItemData.ItemEquipRandomStat2			= this.GetNodeFieldValue(node,"itemEquipRandomStat2","");
-			kItemData.ItemEquipRandomStat3			= this.GetNodeFieldValue(node,"itemEquipRandomStat3","");
-			kItemData.ItemEquipRandomStat4			= this.GetNodeFieldValue(node,"itemEquipRandomStat4","");
-			kItemData.ItemEquipRandomStat5			= this.GetNodeFieldValue(node,"itemEquipRandomStat5","");
+			kItemData.ItemEquipRandomStat1			= GetNodeFieldValue(node,"itemEquipRandomStat1","");
+			kItemData.ItemEquipRandomStat2			= GetNodeFieldValue(node,"itemEquipRandomStat2","");
+			kItemData.ItemEquipRandomStat3			= GetNodeFieldValue(node,"itemEquipRandomStat3","");
+			kItemData.ItemEquipRandomStat4			= GetNodeFieldValue(node,"itemEquipRandomStat4","");
+			kItemData.ItemEquipRandomStat5			= GetNodeFieldValue(node,"itemEquipRandomStat5","");
 			// The extra stats are kept as type/value pairs: anotherStat1 goes with anotherVal1,
 			// and anotherStat2 with anotherVal2. Each value is parsed right after its type,
 			// independently, so a value can be set while its type stays at the default.
-			strType = this.GetNodeFieldValue(node,"anotherStat1","").ToUpper();
+			strType = GetNodeFieldValue(node,"anotherStat1","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.AnotherStat1				= DataSheet.E_BUFF_DEBUFF_TYPE.NONE;
@@ -412,15 +412,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"anotherStat1","").Length > 0  )
+				if( GetNodeFieldValue(node,"anotherStat1","").Length > 0  )
 				{
 					// All five E_BUFF_DEBUFF_TYPE blocks log the same prefix. Only the raw value
 					// tells which column failed, so the item id is not part of the message.
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"anotherStat1","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"anotherStat1","") + System.Environment.NewLine );
 				}
 			}
-			kItemData.AnotherVal1					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"anotherVal1",""), 0);
-			strType = this.GetNodeFieldValue(node,"anotherStat2","").ToUpper();
+			kItemData.AnotherVal1					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"anotherVal1",""), 0);
+			strType = GetNodeFieldValue(node,"anotherStat2","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.AnotherStat2				= DataSheet.E_BUFF_DEBUFF_TYPE.NONE;
@@ -539,19 +539,19 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"anotherStat2","").Length > 0  )
+				if( GetNodeFieldValue(node,"anotherStat2","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"anotherStat2","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"anotherStat2","") + System.Environment.NewLine );
 				}
 			}
-			kItemData.AnotherVal2					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"anotherVal2",""), 0);
+			kItemData.AnotherVal2					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"anotherVal2",""), 0);
 			// Read as a plain integer, with 0 passed as the default for blank or non-numeric
 			// cells. No lookup or check against other sheets happens here.
-			kItemData.ItemEquip3PassiveSkill					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemEquip3PassiveSkill",""), 0);
+			kItemData.ItemEquip3PassiveSkill					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemEquip3PassiveSkill",""), 0);
 			// The three buff/debuff slots have the same shape: a type parsed from the shared name
 			// list, followed by its integer value from the matching Value, Value2 or Value3
 			// column.
-			strType = this.GetNodeFieldValue(node,"itemEquipBuffDebuffType","").ToUpper();
+			strType = GetNodeFieldValue(node,"itemEquipBuffDebuffType","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.ItemEquipBuffDebuffType				= DataSheet.E_BUFF_DEBUFF_TYPE.NONE;
@@ -670,15 +670,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemEquipBuffDebuffType","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemEquipBuffDebuffType","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"itemEquipBuffDebuffType","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"itemEquipBuffDebuffType","") + System.Environment.NewLine );
 				}
 			}
 			// Parsed independently of the type above. A non-zero value is stored even if the type
 			// cell was empty or unrecognised.
-			kItemData.ItemEquipBuffDebuffValue					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemEquipBuffDebuffValue",""), 0);
-			strType = this.GetNodeFieldValue(node,"itemEquipBuffDebuffType2","").ToUpper();
+			kItemData.ItemEquipBuffDebuffValue					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemEquipBuffDebuffValue",""), 0);
+			strType = GetNodeFieldValue(node,"itemEquipBuffDebuffType2","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.ItemEquipBuffDebuffType2				= DataSheet.E_BUFF_DEBUFF_TYPE.NONE;
@@ -797,13 +797,13 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemEquipBuffDebuffType2","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemEquipBuffDebuffType2","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"itemEquipBuffDebuffType2","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"itemEquipBuffDebuffType2","") + System.Environment.NewLine );
 				}
 			}
-			kItemData.ItemEquipBuffDebuffValue2					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemEquipBuffDebuffValue2",""), 0);
-			strType = this.GetNodeFieldValue(node,"itemEquipBuffDebuffType3","").ToUpper();
+			kItemData.ItemEquipBuffDebuffValue2					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemEquipBuffDebuffValue2",""), 0);
+			strType = GetNodeFieldValue(node,"itemEquipBuffDebuffType3","").ToUpper();
 			if ( strType == "NONE" )
 			{
 				kItemData.ItemEquipBuffDebuffType3				= DataSheet.E_BUFF_DEBUFF_TYPE.NONE;
@@ -922,12 +922,12 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			else
 			{
-				if( this.GetNodeFieldValue(node,"itemEquipBuffDebuffType3","").Length > 0  )
+				if( GetNodeFieldValue(node,"itemEquipBuffDebuffType3","").Length > 0  )
 				{
-					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  this.GetNodeFieldValue(node,"itemEquipBuffDebuffType3","") + System.Environment.NewLine );
+					ExceptionLog.LogString( "ItemData invalid colType: E_BUFF_DEBUFF_TYPE : " +  GetNodeFieldValue(node,"itemEquipBuffDebuffType3","") + System.Environment.NewLine );
 				}
 			}
-			kItemData.ItemEquipBuffDebuffValue3					= ExtensionHelper.ToInt32(this.GetNodeFieldValue(node,"itemEquipBuffDebuffValue3",""), 0);
+			kItemData.ItemEquipBuffDebuffValue3					= ExtensionHelper.ToInt32(GetNodeFieldValue(node,"itemEquipBuffDebuffValue3",""), 0);
 			// A duplicate id is only logged here; the add below still runs for it. What happens to
 			// the earlier entry depends on AddVal, so this check only reports the clash and does
 			// not decide which row wins.

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 public partial class DataSheet : SingletonFactory< DataSheet >{
-	/// <summary>
-	/// One potion per stack item template id. Starts null and must be assigned before parsing.
-	/// </summary>
-	Dictionary< int , DataSheet.HeroExpPointPotion > mHeroExpPointPotionDictionary = null;
 	public void ParseHeroExpPointPotion( XmlNode node )
 	{
 		if( node == null || node.Name != "HeroExpPointPotion" )

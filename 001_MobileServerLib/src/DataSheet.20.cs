@@ -5,7 +5,6 @@ using System.Xml;
 public partial class DataSheet :
   SingletonFactory<DataSheet>
 {
-    Dictionary<int, List<TutorialIndicateId>> mTutorialIndicateIdDictionary = null;
     public void ParseTutorialIndicateId(XmlNode node) 
     {
         if (null == node ||

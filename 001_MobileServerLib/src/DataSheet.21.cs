@@ -4,13 +4,8 @@ using System.Collections.Generic;
 
 //////////////////////////////////////////////////////////////////////////
 // DataSheet
-//////////////////////////////////////////////////////////////////////////
-[Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
-	private Dictionary<int, SoftGuideData> mSoftGuideDataDictionary;
-	private Dictionary<E_UI_NAME, FirstOpenUIEventData> mFirstOpenUIEventDataDictionary;
-	private Dictionary<E_UI_NAME, WhenOpenLobbyUIData> mWhenOpenLobbyUIDataDictionary;
 
 	/// <summary>
 	/// Parses one SoftGuideData row and stores it by softGuideId. Nodes with any other element name

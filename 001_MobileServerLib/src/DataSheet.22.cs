@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
 
-[Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
    // SHOP_GREETING_SHEET
-   private Dictionary< int, ShopGreeting > mShopGreetingDictionary;
    /// <summary>
    /// Reads one greeting row into mShopGreetingDictionary, keyed by shopGreetingId. Nodes with any
    /// other name are ignored.
@@ -123,7 +121,6 @@ public partial class DataSheet : SingletonFactory<DataSheet>
       return mShopGreetingDictionary;
    }
    // STR_SHEET_SHOP_GREETING_SHEET
-   private Dictionary< int, StrSheet_ShopGreeting > mStrSheet_ShopGreetingDictionary;
    /// <summary>
    /// Reads one localized greeting row. It depends on ParseShopGreeting having filled
    /// mShopGreetingDictionary first.
@@ -192,7 +189,6 @@ public partial class DataSheet : SingletonFactory<DataSheet>
       return mStrSheet_ShopGreetingDictionary;
    }
    // NPC_LOOKSUND_SHEET
-   private Dictionary< E_NPC_LOOK_AND_SOUND, NpcLookAndSound > mNpcLookAndSoundDictionary;
    /// <summary>
    /// Reads one expression and sound row, keyed by its enum type.
    /// </summary>
@@ -291,7 +287,6 @@ public partial class DataSheet : SingletonFactory<DataSheet>
       return mNpcLookAndSoundDictionary;
    }
    // LOADING_TEXTURE_SHEET
-   private Dictionary< int, LoadingTexture > mLoadingTextureDictionary;
    /// <summary>
    /// Reads one loading-screen image row, keyed by textureId.
    /// </summary>

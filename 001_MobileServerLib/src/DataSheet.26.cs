@@ -8,10 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
-using Spine;
-using Spine.Unity;
-using UnityEngine.Rendering;
-using USCRIPT;
 #endregion
 //////////////////////////////////////////////////////////////////////////////////////////
 //

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
-using Utility;
 
 public partial class DataSheet : SingletonFactory<DataSheet> {
 	#region GoldDungeon

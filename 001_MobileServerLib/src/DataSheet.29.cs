@@ -30,7 +30,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         {
             // This read only decides whether to skip the row. The key is read a second time below
             // to get the parsed value.
-            String shopId = this.GetNodeFieldValue(node, "shopId", String.Empty);
+            String shopId = GetNodeFieldValue(node, "shopId", String.Empty);
             // The literal's length is always greater than zero, so in effect this skips, without
             // logging, any row whose shopId is empty.
             if (("shopId".Length > 0) && (shopId.Length < 1))
@@ -38,8 +38,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 
             StrSheet_Shop item = new StrSheet_Shop();
             // 0 is passed as the fallback for the conversion.
-            item.ShopId = this.GetNodeFieldValue(node, "shopId", String.Empty).ToInt32(0);
-            item.ShopName = this.GetNodeFieldValue(node, "shopName", String.Empty);
+            item.ShopId = GetNodeFieldValue(node, "shopId", String.Empty).ToInt32(0);
+            item.ShopName = GetNodeFieldValue(node, "shopName", String.Empty);
             // This string row only adds text to a Shop that already exists. The Shop sheet must be
             // parsed before this one, or every row here is logged as an invalid key and dropped.
             if (!this.mShopDictionary.ContainsKey(item.ShopId))
@@ -51,7 +51,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
             // The text is written onto the shared Shop object. Callers holding that Shop see the
             // change immediately.
             this.mShopDictionary[item.ShopId].ShopName = item.ShopName;
-            item.ShopDescription = this.GetNodeFieldValue(node, "shopDescription", String.Empty);
+            item.ShopDescription = GetNodeFieldValue(node, "shopDescription", String.Empty);
             if (!this.mShopDictionary.ContainsKey(item.ShopId))
             {
                 ExceptionLog.LogString("[StrSheet_Shop] FILE HAS ERROR!!!!!!!!!!!!!!!!!!!!!! " + Environment.NewLine);
@@ -59,7 +59,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
                 return;
             }
             this.mShopDictionary[item.ShopId].ShopDescription = item.ShopDescription;
-            item.PriceDisplayStr = this.GetNodeFieldValue(node, "priceDisplayStr", String.Empty);
+            item.PriceDisplayStr = GetNodeFieldValue(node, "priceDisplayStr", String.Empty);
             if (!this.mShopDictionary.ContainsKey(item.ShopId))
             {
                 ExceptionLog.LogString("[StrSheet_Shop] FILE HAS ERROR!!!!!!!!!!!!!!!!!!!!!! " + Environment.NewLine);
@@ -113,16 +113,16 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String shopId = this.GetNodeFieldValue(node, "shopId", String.Empty);
+            String shopId = GetNodeFieldValue(node, "shopId", String.Empty);
             // A row with an empty shopId is skipped without logging. A non-empty but non-numeric
             // shopId becomes whatever the 0 fallback yields.
             if (("shopId".Length > 0) && (shopId.Length < 1))
                 return;
 
             ShopIncPrice item = new ShopIncPrice();
-            item.ShopId = this.GetNodeFieldValue(node, "shopId", String.Empty).ToInt32(0);
-            item.Price = this.GetNodeFieldValue(node, "price", String.Empty).ToInt32(0);
-            item.Description = this.GetNodeFieldValue(node, "description", String.Empty);
+            item.ShopId = GetNodeFieldValue(node, "shopId", String.Empty).ToInt32(0);
+            item.Price = GetNodeFieldValue(node, "price", String.Empty).ToInt32(0);
+            item.Description = GetNodeFieldValue(node, "description", String.Empty);
             // Many rows may share a shopId. They are collected into one list in file order, and no
             // duplicate check is made.
             this.mShopIncPriceDictionary.AddList(item.ShopId, item);
@@ -157,46 +157,46 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String worldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
+            String worldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
             if (("worldBossTemplateId".Length > 0) && (worldBossTemplateId.Length < 1))
                 return;
 
             WorldBossData item = new WorldBossData();
-            item.WorldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
-            item.MapPrefabName = this.GetNodeFieldValue(node, "mapPrefabName", String.Empty);
+            item.WorldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
+            item.MapPrefabName = GetNodeFieldValue(node, "mapPrefabName", String.Empty);
             // The fallback here is 1, not 0 like the other ids in this row.
-            item.WorldBossDirectClipPrefix = this.GetNodeFieldValue(node, "worldBossDirectClipPrefix", String.Empty).ToInt32(1);
-            item.HeroTemplateId = this.GetNodeFieldValue(node, "heroTemplateId", String.Empty).ToInt32(0);
+            item.WorldBossDirectClipPrefix = GetNodeFieldValue(node, "worldBossDirectClipPrefix", String.Empty).ToInt32(1);
+            item.HeroTemplateId = GetNodeFieldValue(node, "heroTemplateId", String.Empty).ToInt32(0);
             // This column name starts with an upper-case W, unlike its neighbours, so the sheet
             // header must match it exactly.
-            item.WorldBossLevel = this.GetNodeFieldValue(node, "WorldBossLevel", String.Empty).ToInt32(0);
-            item.WorldBossAppearanceEffectPath = this.GetNodeFieldValue(node, "worldBossAppearanceEffectPath", String.Empty);
-            item.WorldBossShowPhaseEffectPath = this.GetNodeFieldValue(node, "worldBossShowPhaseEffectPath", String.Empty);
-            item.WorldBossDeathEffectPath = this.GetNodeFieldValue(node, "worldBossDeathEffectPath", String.Empty);
+            item.WorldBossLevel = GetNodeFieldValue(node, "WorldBossLevel", String.Empty).ToInt32(0);
+            item.WorldBossAppearanceEffectPath = GetNodeFieldValue(node, "worldBossAppearanceEffectPath", String.Empty);
+            item.WorldBossShowPhaseEffectPath = GetNodeFieldValue(node, "worldBossShowPhaseEffectPath", String.Empty);
+            item.WorldBossDeathEffectPath = GetNodeFieldValue(node, "worldBossDeathEffectPath", String.Empty);
             // The fallback HP ends rise by 200 per phase, 200 through 1000, and the fallback
             // attacks rise by 100, 100 through 500. Changing one fallback can break that ascending
             // order when a sheet leaves the column blank.
-            item.Phase1HPEnd = this.GetNodeFieldValue(node, "phase1HPEnd", String.Empty).ToInt32(200);
-            item.Phase1Effect = this.GetNodeFieldValue(node, "phase1Effect", String.Empty);
-            item.Phase1Attack = this.GetNodeFieldValue(node, "phase1Attack", String.Empty).ToInt32(100);
+            item.Phase1HPEnd = GetNodeFieldValue(node, "phase1HPEnd", String.Empty).ToInt32(200);
+            item.Phase1Effect = GetNodeFieldValue(node, "phase1Effect", String.Empty);
+            item.Phase1Attack = GetNodeFieldValue(node, "phase1Attack", String.Empty).ToInt32(100);
             // Every phase defence falls back to -1 when the cell is blank.
-            item.Phase1Defence = this.GetNodeFieldValue(node, "phase1Defence", String.Empty).ToInt32(-1);
-            item.Phase2HPEnd = this.GetNodeFieldValue(node, "phase2HPEnd", String.Empty).ToInt32(400);
-            item.Phase2Effect = this.GetNodeFieldValue(node, "phase2Effect", String.Empty);
-            item.Phase2Attack = this.GetNodeFieldValue(node, "phase2Attack", String.Empty).ToInt32(200);
-            item.Phase2Defence = this.GetNodeFieldValue(node, "phase2Defence", String.Empty).ToInt32(-1);
-            item.Phase3HPEnd = this.GetNodeFieldValue(node, "phase3HPEnd", String.Empty).ToInt32(600);
-            item.Phase3Effect = this.GetNodeFieldValue(node, "phase3Effect", String.Empty);
-            item.Phase3Attack = this.GetNodeFieldValue(node, "phase3Attack", String.Empty).ToInt32(300);
-            item.Phase3Defence = this.GetNodeFieldValue(node, "phase3Defence", String.Empty).ToInt32(-1);
-            item.Phase4HPEnd = this.GetNodeFieldValue(node, "phase4HPEnd", String.Empty).ToInt32(800);
-            item.Phase4Effect = this.GetNodeFieldValue(node, "phase4Effect", String.Empty);
-            item.Phase4Attack = this.GetNodeFieldValue(node, "phase4Attack", String.Empty).ToInt32(400);
-            item.Phase4Defence = this.GetNodeFieldValue(node, "phase4Defence", String.Empty).ToInt32(-1);
-            item.Phase5HPEnd = this.GetNodeFieldValue(node, "phase5HPEnd", String.Empty).ToInt32(1000);
-            item.Phase5Effect = this.GetNodeFieldValue(node, "phase5Effect", String.Empty);
-            item.Phase5Attack = this.GetNodeFieldValue(node, "phase5Attack", String.Empty).ToInt32(500);
-            item.Phase5Defence = this.GetNodeFieldValue(node, "phase5Defence", String.Empty).ToInt32(-1);
+            item.Phase1Defence = GetNodeFieldValue(node, "phase1Defence", String.Empty).ToInt32(-1);
+            item.Phase2HPEnd = GetNodeFieldValue(node, "phase2HPEnd", String.Empty).ToInt32(400);
+            item.Phase2Effect = GetNodeFieldValue(node, "phase2Effect", String.Empty);
+            item.Phase2Attack = GetNodeFieldValue(node, "phase2Attack", String.Empty).ToInt32(200);
+            item.Phase2Defence = GetNodeFieldValue(node, "phase2Defence", String.Empty).ToInt32(-1);
+            item.Phase3HPEnd = GetNodeFieldValue(node, "phase3HPEnd", String.Empty).ToInt32(600);
+            item.Phase3Effect = GetNodeFieldValue(node, "phase3Effect", String.Empty);
+            item.Phase3Attack = GetNodeFieldValue(node, "phase3Attack", String.Empty).ToInt32(300);
+            item.Phase3Defence = GetNodeFieldValue(node, "phase3Defence", String.Empty).ToInt32(-1);
+            item.Phase4HPEnd = GetNodeFieldValue(node, "phase4HPEnd", String.Empty).ToInt32(800);
+            item.Phase4Effect = GetNodeFieldValue(node, "phase4Effect", String.Empty);
+            item.Phase4Attack = GetNodeFieldValue(node, "phase4Attack", String.Empty).ToInt32(400);
+            item.Phase4Defence = GetNodeFieldValue(node, "phase4Defence", String.Empty).ToInt32(-1);
+            item.Phase5HPEnd = GetNodeFieldValue(node, "phase5HPEnd", String.Empty).ToInt32(1000);
+            item.Phase5Effect = GetNodeFieldValue(node, "phase5Effect", String.Empty);
+            item.Phase5Attack = GetNodeFieldValue(node, "phase5Attack", String.Empty).ToInt32(500);
+            item.Phase5Defence = GetNodeFieldValue(node, "phase5Defence", String.Empty).ToInt32(-1);
             // A repeated worldBossTemplateId is logged but not rejected. What happens to the
             // earlier entry depends on AddVal.
             if (this.mWorldBossDataDictionary.ContainsKey(item.WorldBossTemplateId))
@@ -240,14 +240,14 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         {
             // The column is spelled paticipationCount, and the sheet header must use the same
             // spelling.
-            String paticipationCount = this.GetNodeFieldValue(node, "paticipationCount", String.Empty);
+            String paticipationCount = GetNodeFieldValue(node, "paticipationCount", String.Empty);
             if (("paticipationCount".Length > 0) && (paticipationCount.Length < 1))
                 return;
 
             WorldBossParticipationReward item = new WorldBossParticipationReward();
-            item.PaticipationCount = this.GetNodeFieldValue(node, "paticipationCount", String.Empty).ToInt32(0);
+            item.PaticipationCount = GetNodeFieldValue(node, "paticipationCount", String.Empty).ToInt32(0);
             // Matching ignores case because the cell is upper-cased before the switch.
-            switch (this.GetNodeFieldValue(node, "rewardType", String.Empty).ToUpper())
+            switch (GetNodeFieldValue(node, "rewardType", String.Empty).ToUpper())
             {
                 case "ERT_NONE":
                     item.RewardType = E_RES_TYPE.ERT_NONE;
@@ -273,15 +273,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
                 // An unknown non-empty type is logged, and the row is still kept with RewardType
                 // left at the default of a new object. An empty cell is accepted silently.
                 default:
-                    if (this.GetNodeFieldValue(node, "rewardType", String.Empty).Length > 0)
+                    if (GetNodeFieldValue(node, "rewardType", String.Empty).Length > 0)
                     {
-                        ExceptionLog.LogString("WorldBossParticipationReward invalid colType: E_RES_TYPE : " + this.GetNodeFieldValue(node, "rewardType", String.Empty) + Environment.NewLine);
+                        ExceptionLog.LogString("WorldBossParticipationReward invalid colType: E_RES_TYPE : " + GetNodeFieldValue(node, "rewardType", String.Empty) + Environment.NewLine);
                     }
                     break;
             }
-            item.RewardTemplateId = this.GetNodeFieldValue(node, "rewardTemplateId", String.Empty).ToInt32(0);
+            item.RewardTemplateId = GetNodeFieldValue(node, "rewardTemplateId", String.Empty).ToInt32(0);
             // The amount falls back to 1, so a blank cell still gives one unit of the reward.
-            item.RewardAmount = this.GetNodeFieldValue(node, "rewardAmount", String.Empty).ToInt32(1);
+            item.RewardAmount = GetNodeFieldValue(node, "rewardAmount", String.Empty).ToInt32(1);
             // Rewards are keyed by participation count, one reward per count. A second row for the
             // same count is only logged.
             if (this.mWorldBossParticipationRewardDictionary.ContainsKey(item.PaticipationCount))
@@ -319,15 +319,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String worldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
+            String worldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
             if (("worldBossTemplateId".Length > 0) && (worldBossTemplateId.Length < 1))
                 return;
 
             WorldBossFixedTurn item = new WorldBossFixedTurn();
-            item.WorldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
+            item.WorldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
             // The fixed turn falls back to 0 when the cell is blank.
-            item.FixedTurn = this.GetNodeFieldValue(node, "fixedTurn", String.Empty).ToInt32(0);
-            item.SkillTemplateId = this.GetNodeFieldValue(node, "skillTemplateId", String.Empty).ToInt32(0);
+            item.FixedTurn = GetNodeFieldValue(node, "fixedTurn", String.Empty).ToInt32(0);
+            item.SkillTemplateId = GetNodeFieldValue(node, "skillTemplateId", String.Empty).ToInt32(0);
             // One boss can have several fixed-turn entries. They are kept in file order and no
             // duplicate check is made.
             this.mWorldBossFixedTurnDictionary.AddList(item.WorldBossTemplateId, item);
@@ -360,15 +360,15 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String worldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
+            String worldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty);
             if (("worldBossTemplateId".Length > 0) && (worldBossTemplateId.Length < 1))
                 return;
 
             WorldBossRepeatTurn item = new WorldBossRepeatTurn();
-            item.WorldBossTemplateId = this.GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
+            item.WorldBossTemplateId = GetNodeFieldValue(node, "worldBossTemplateId", String.Empty).ToInt32(0);
             // The repeat interval falls back to 3 when the cell is blank.
-            item.RepeatTurn = this.GetNodeFieldValue(node, "repeatTurn", String.Empty).ToInt32(3);
-            item.SkillTemplateId = this.GetNodeFieldValue(node, "skillTemplateId", String.Empty).ToInt32(0);
+            item.RepeatTurn = GetNodeFieldValue(node, "repeatTurn", String.Empty).ToInt32(3);
+            item.SkillTemplateId = GetNodeFieldValue(node, "skillTemplateId", String.Empty).ToInt32(0);
             // One boss can have several repeat-turn entries, collected in file order.
             this.mWorldBossRepeatTurnDictionary.AddList(item.WorldBossTemplateId, item);
         }
@@ -399,7 +399,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String assetBundleKey = this.GetNodeFieldValue(node, "assetBundleKey", String.Empty);
+            String assetBundleKey = GetNodeFieldValue(node, "assetBundleKey", String.Empty);
             // An empty key skips the row silently, so the switch below never sees an empty string.
             if (("assetBundleKey".Length > 0) && (assetBundleKey.Length < 1))
                 return;
@@ -407,7 +407,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
             AssetBundleConfig item = new AssetBundleConfig();
             // Matching ignores case. Adding a value to E_ASSETBUNDLE needs a new case here too, or
             // rows using it fall through to the default branch.
-            switch (this.GetNodeFieldValue(node, "assetBundleKey", String.Empty).ToUpper())
+            switch (GetNodeFieldValue(node, "assetBundleKey", String.Empty).ToUpper())
             {
                 case "E_NONE_ASSET":
                     item.AssetBundleKey = E_ASSETBUNDLE.E_NONE_ASSET;
@@ -493,14 +493,14 @@ public partial class DataSheet : SingletonFactory<DataSheet>
                 // An unrecognised key is logged, and the row is still stored under whatever key a
                 // new AssetBundleConfig holds. Several such rows therefore collide under one key.
                 default:
-                    if (this.GetNodeFieldValue(node, "assetBundleKey", String.Empty).Length > 0)
+                    if (GetNodeFieldValue(node, "assetBundleKey", String.Empty).Length > 0)
                     {
-                        ExceptionLog.LogString("AssetBundleConfig invalid colType: E_ASSETBUNDLE : " + this.GetNodeFieldValue(node, "assetBundleKey", String.Empty) + Environment.NewLine);
+                        ExceptionLog.LogString("AssetBundleConfig invalid colType: E_ASSETBUNDLE : " + GetNodeFieldValue(node, "assetBundleKey", String.Empty) + Environment.NewLine);
                     }
                     break;
             }
-            item.FromPathInEditor = this.GetNodeFieldValue(node, "fromPathInEditor", String.Empty);
-            item.AssetBundleName = this.GetNodeFieldValue(node, "assetBundleName", String.Empty);
+            item.FromPathInEditor = GetNodeFieldValue(node, "fromPathInEditor", String.Empty);
+            item.AssetBundleName = GetNodeFieldValue(node, "assetBundleName", String.Empty);
             // A duplicate key is only logged before AddVal.
             if (this.mAssetBundleConfigDictionary.ContainsKey(item.AssetBundleKey))
             {
@@ -540,19 +540,19 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String dummyFriendTemplateId = this.GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty);
+            String dummyFriendTemplateId = GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty);
             if (("dummyFriendTemplateId".Length > 0) && (dummyFriendTemplateId.Length < 1))
                 return;
 
             DummyFriend item = new DummyFriend();
-            item.DummyFriendTemplateId = this.GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty).ToInt32(0);
-            item.LeaderHeroTemplateId = this.GetNodeFieldValue(node, "leaderHeroTemplateId", String.Empty).ToInt32(0);
+            item.DummyFriendTemplateId = GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty).ToInt32(0);
+            item.LeaderHeroTemplateId = GetNodeFieldValue(node, "leaderHeroTemplateId", String.Empty).ToInt32(0);
             // Level and rank fall back to 1. The enchant number falls back to 0.
-            item.LeaderHeroLevel = this.GetNodeFieldValue(node, "leaderHeroLevel", String.Empty).ToInt32(1);
-            item.UserRank = this.GetNodeFieldValue(node, "userRank", String.Empty).ToInt32(1);
-            item.EnchantNo = this.GetNodeFieldValue(node, "enchantNo", String.Empty).ToInt32(0);
+            item.LeaderHeroLevel = GetNodeFieldValue(node, "leaderHeroLevel", String.Empty).ToInt32(1);
+            item.UserRank = GetNodeFieldValue(node, "userRank", String.Empty).ToInt32(1);
+            item.EnchantNo = GetNodeFieldValue(node, "enchantNo", String.Empty).ToInt32(0);
             // Promotional falls back to false when the cell is blank.
-            item.Promotional = this.GetNodeFieldValue(node, "promotional", String.Empty).ToBool(false);
+            item.Promotional = GetNodeFieldValue(node, "promotional", String.Empty).ToBool(false);
             // A duplicate id is only logged before AddVal.
             if (this.mDummyFriendDictionary.ContainsKey(item.DummyFriendTemplateId))
             {
@@ -601,13 +601,13 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         
         try
         {
-            String dummyFriendTemplateId = this.GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty);
+            String dummyFriendTemplateId = GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty);
             if (("dummyFriendTemplateId".Length > 0) && (dummyFriendTemplateId.Length < 1))
                 return;
 
             StrSheet_DummyFriend item = new StrSheet_DummyFriend();
-            item.DummyFriendTemplateId = this.GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty).ToInt32(0);
-            item.DummyFriendName = this.GetNodeFieldValue(node, "dummyFriendName", String.Empty);
+            item.DummyFriendTemplateId = GetNodeFieldValue(node, "dummyFriendTemplateId", String.Empty).ToInt32(0);
+            item.DummyFriendName = GetNodeFieldValue(node, "dummyFriendName", String.Empty);
             // The DummyFriend sheet must be parsed before this one. Otherwise every row is logged
             // as an invalid key and skipped.
             if (!this.mDummyFriendDictionary.ContainsKey(item.DummyFriendTemplateId))

@@ -4,11 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 public partial class DataSheet : SingletonFactory< DataSheet >{
-	/// <summary>
-	/// Must be filled before the string sheet for stack items is parsed, since that parser writes
-	/// names into these entries.
-	/// </summary>
-	Dictionary< int , DataSheet.StackItemData > mStackItemDataDictionary = null;
 	public void ParseStackItemData( XmlNode node )
 	{
 		if( node == null || node.Name != "StackItemData" )
@@ -73,7 +68,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >{
 
 
 
-	Dictionary< int , DataSheet.StrSheet_StackItemData > mStrSheet_StackItemDataDictionary = null;
 	/// <summary>
 	/// Copies display and count names onto the matching StackItemData entry. A template id not yet
 	/// in the item table is logged and the whole row is dropped, including its own entry below.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 public partial class DataSheet : SingletonFactory<DataSheet> {
 
-	private Dictionary<int, FirstMessage> mFirstMessageDictionary;
 
 	public FirstMessage GetFirstMessage(int firstMessageId)
 	{

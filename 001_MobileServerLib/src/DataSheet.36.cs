@@ -3,22 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
-[Serializable] public partial class DataSheet : SingletonFactory< DataSheet >{
-	/// <summary>
-	/// Only declared and returned in this file; nothing shown here fills it, so the getter below
-	/// can hand back null.
-	/// </summary>
-	Dictionary< int , DataSheet.UserVipPointLevel > mUserVipPointLevelDictionary = null;
+public partial class DataSheet : SingletonFactory< DataSheet >{
 	public Dictionary< int , DataSheet.UserVipPointLevel > GetUserVipPointLevelDictionary()
 	{
 		return mUserVipPointLevelDictionary;
 	}
 
-	/// <summary>
-	/// Keyed by VIP level, each level holding every benefit row for it in file order. Starts null;
-	/// the parse and lookup methods assume it is assigned before any row arrives.
-	/// </summary>
-	Dictionary< int , List< DataSheet.UserVipBenefit > > mUserVipBenefitDictionary = null;
 	/// <summary>
 	/// Parses one "UserVipBenefit" row. Rows whose element name differs, or that lack vipLevel, are
 	/// skipped without a log entry.
@@ -157,10 +147,6 @@ using System.Xml;
 
 
 
-	/// <summary>
-	/// One display text per benefit type. Starts null and must be assigned before parsing.
-	/// </summary>
-	Dictionary< DataSheet.E_VIP_BENEFIT , DataSheet.StrSheet_UserVipBenefit > mStrSheet_UserVipBenefitDictionary = null;
 	public void ParseStrSheet_UserVipBenefit( XmlNode node )
 	{
 		if( node == null || node.Name != "StrSheet_UserVipBenefit" )

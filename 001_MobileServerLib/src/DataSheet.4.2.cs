@@ -4,11 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 public partial class DataSheet : SingletonFactory< DataSheet >{
-	/// <summary>
-	/// Several event windows may exist per weekday, kept in file order. Starts null and must be
-	/// assigned before parsing.
-	/// </summary>
-	Dictionary< DataSheet.E_DAYOFWEEK , List< DataSheet.WorldBossEvent > > mWorldBossEventDictionary = null;
 	public void ParseWorldBossEvent( XmlNode node )
 	{
 		if( node == null || node.Name != "WorldBossEvent" )

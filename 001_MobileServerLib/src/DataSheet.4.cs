@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Logic;
 using UnityEngine;
 
-[Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
     /// <SkillDataTable>

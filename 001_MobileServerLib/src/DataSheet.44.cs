@@ -1,7 +1,6 @@
 public partial class DataSheet : SingletonFactory<DataSheet> {
     public partial class _Tree_SystemConfig
     {
-        private _Tree_SystemConfig._Tree_Message mMessage;
         /// <summary>
         /// Getters return the stored instance as is and perform no parsing, so they reflect
         /// whatever the last successful Parse call assigned.

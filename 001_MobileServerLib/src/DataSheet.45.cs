@@ -8,10 +8,8 @@ using System;
 using System.Xml;
 
 // 공데이타 기본 클래스입니다.
-[Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
-    [Serializable]
     public partial class _Tree_SystemConfig {
         /// <summary>
         /// Fills mAffirmativeAction from one "AffirmativeAction" XML node. Each field is read and

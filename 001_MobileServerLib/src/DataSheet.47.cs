@@ -2,23 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
-[System.Serializable]
 public partial class DataSheet : SingletonFactory<DataSheet>
 {
-    [System.Serializable]
     public partial class _Tree_SystemConfig
     {
-        /// <summary>
-        /// Filled in place by ParseSpecialStackItem; the SpecialStackItem property returns this
-        /// same field.
-        /// </summary>
-        private _Tree_SpecialStackItem mSpecialStackItem;
         
         
-        private _Tree_UserInviteKeyFriend mUserInviteKeyFriend;
         
         
-        private _Tree_NewPackageDownLoadURL mNewPackageDownLoadURL;
         
         
         public void ParseSpecialStackItem(XmlNode node)

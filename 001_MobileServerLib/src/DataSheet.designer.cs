@@ -6,7 +6,6 @@ using System.Xml;
 public partial class DataSheet : SingletonFactory< DataSheet >
 {
 	//--------------------------------HeroPieceDungeonEnemy----------------------
-	Dictionary< int , HeroPieceDungeonEnemy > mHeroPieceDungeonEnemyDictionary = null ;
 	
 		public HeroPieceDungeonEnemy GetHeroPieceDungeonEnemy(int enemyId)
 		{
@@ -26,7 +25,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------HeroPieceDungeonEnemy END------------------		
 	//--------------------------------IndunDifficulty----------------------
-	Dictionary< E_INDUN_DIFFICULTY , IndunDifficulty > mIndunDifficultyDictionary = null ;
 	public void ParseIndunDifficulty(XmlNode node)
 	{
 		if( node == null || node.Name != "IndunDifficulty" ) return ; // 잘못된 입력자료.!!
@@ -105,7 +103,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------IndunDifficulty END------------------		
 	//--------------------------------StrSheet_IndunDifficulty----------------------
-	Dictionary< E_INDUN_DIFFICULTY , StrSheet_IndunDifficulty > mStrSheet_IndunDifficultyDictionary = null ;
 	public void ParseStrSheet_IndunDifficulty(XmlNode node)
 	{
 		if( node == null || node.Name != "StrSheet_IndunDifficulty" ) return ; // 잘못된 입력자료.!!
@@ -184,7 +181,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------StrSheet_IndunDifficulty END------------------		
 	//--------------------------------InstanceDungeon----------------------
-	Dictionary< int , InstanceDungeon > mInstanceDungeonDictionary = null ;
 	public void ParseInstanceDungeon(XmlNode node)
 	{
 		if( node == null || node.Name != "InstanceDungeon" ) return ; // 잘못된 입력자료.!!
@@ -289,7 +285,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------InstanceDungeon END------------------		
 	//--------------------------------StrSheet_InstanceDungeon----------------------
-	Dictionary< int , StrSheet_InstanceDungeon > mStrSheet_InstanceDungeonDictionary = null ;
 	public void ParseStrSheet_InstanceDungeon(XmlNode node)
 	{
 		if( node == null || node.Name != "StrSheet_InstanceDungeon" ) return ; // 잘못된 입력자료.!!
@@ -349,7 +344,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------StrSheet_InstanceDungeon END------------------		
 	//--------------------------------LeaderBuff----------------------
-	Dictionary< int , LeaderBuff > mLeaderBuffDictionary = null ;
 	public void ParseLeaderBuff(XmlNode node)
 	{
 		if( node == null || node.Name != "LeaderBuff" ) return ; // 잘못된 입력자료.!!
@@ -427,7 +421,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------LeaderBuff END------------------		
 	//--------------------------------StrSheet_LeaderBuff----------------------
-	Dictionary< int , StrSheet_LeaderBuff > mStrSheet_LeaderBuffDictionary = null ;
 	public void ParseStrSheet_LeaderBuff(XmlNode node)
 	{
 		if( node == null || node.Name != "StrSheet_LeaderBuff" ) return ; // 잘못된 입력자료.!!
@@ -487,7 +480,6 @@ public partial class DataSheet : SingletonFactory< DataSheet >
 		}
 //--------------------------------StrSheet_LeaderBuff END------------------		
 	//--------------------------------RenewalShopData----------------------
-	Dictionary< int , List< RenewalShopData > > mRenewalShopDataDictionary = null ;
 	public void ParseRenewalShopData(XmlNode node)
 	{
 		if( node == null || node.Name != "RenewalShopData" ) return ; // 잘못된 입력자료.!!

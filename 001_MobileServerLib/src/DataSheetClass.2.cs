@@ -23,7 +23,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 		{
 			// The id column is read here only to test whether it is present; it is read again
 			// below for the value that is actually stored.
-			string nodeFieldValue = this.GetNodeFieldValue(node, "shopSubscriptionId", string.Empty);
+			string nodeFieldValue = GetNodeFieldValue(node, "shopSubscriptionId", string.Empty);
 			// The left side compares a literal's length with zero, so it always holds. The row is
 			// skipped only when the id text is empty, for example a blank spacer row or a row
 			// without that column. A non-empty id that fails to parse does not stop here; it goes
@@ -36,8 +36,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			// The id is whatever ToInt32 returns for this text, with 0 as the second argument. Two
 			// rows whose ids both end up as 0 therefore reach the duplicate check below with the
 			// same key.
-			shopSubscription.ShopSubscriptionId = ExtensionHelper.ToInt32(this.GetNodeFieldValue(node, "shopSubscriptionId", string.Empty), 0);
-			string nodeFieldValue2 = this.GetNodeFieldValue(node, "rewardResType", string.Empty);
+			shopSubscription.ShopSubscriptionId = ExtensionHelper.ToInt32(GetNodeFieldValue(node, "shopSubscriptionId", string.Empty), 0);
+			string nodeFieldValue2 = GetNodeFieldValue(node, "rewardResType", string.Empty);
 			// ToUpper makes the match case-insensitive, so "ert_hero" and "Ert_Hero" both select
 			// ERT_HERO. The log message further down prints the raw text, not the upper-cased
 			// copy, so the sheet's own spelling is what shows in the log.
@@ -80,7 +80,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			// Same pattern as the column above: upper-cased lookup, a log line on unknown
 			// non-empty text, and no assignment in that case.
-			string nodeFieldValue3 = this.GetNodeFieldValue(node, "rewardType", string.Empty);
+			string nodeFieldValue3 = GetNodeFieldValue(node, "rewardType", string.Empty);
 			string text2 = nodeFieldValue3.ToUpper();
 			switch (text2)
 			{
@@ -149,13 +149,13 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			// The template id is stored as given, with no check against RewardResType or
 			// RewardType. 0 is passed as the second argument, as with the other integer columns.
-			shopSubscription.RewardTemplateId = ExtensionHelper.ToInt32(this.GetNodeFieldValue(node, "rewardTemplateId", string.Empty), 0);
+			shopSubscription.RewardTemplateId = ExtensionHelper.ToInt32(GetNodeFieldValue(node, "rewardTemplateId", string.Empty), 0);
 			// Unlike the other integer columns, this one passes 1 rather than 0 as the second
 			// argument to ToInt32.
-			shopSubscription.RewardAmount = ExtensionHelper.ToInt32(this.GetNodeFieldValue(node, "rewardAmount", string.Empty), 1);
+			shopSubscription.RewardAmount = ExtensionHelper.ToInt32(GetNodeFieldValue(node, "rewardAmount", string.Empty), 1);
 			// The item holder list is long and must be kept in step with E_DROPBOX_ITEMHOLDER by
 			// hand; every code that should be accepted needs its own case here.
-			string nodeFieldValue4 = this.GetNodeFieldValue(node, "itemHolder", string.Empty);
+			string nodeFieldValue4 = GetNodeFieldValue(node, "itemHolder", string.Empty);
 			string text3 = nodeFieldValue4.ToUpper();
 			switch (text3)
 			{
@@ -521,7 +521,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			// Handled the same way as itemHolder. Both holder columns are always read and assigned
 			// independently of RewardResType; nothing here clears one when the other is used.
-			string nodeFieldValue5 = this.GetNodeFieldValue(node, "heroHolder", string.Empty);
+			string nodeFieldValue5 = GetNodeFieldValue(node, "heroHolder", string.Empty);
 			string text4 = nodeFieldValue5.ToUpper();
 			switch (text4)
 			{
@@ -625,7 +625,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			}
 			// 0 is passed as the second argument here. Nothing here rejects zero or negative day
 			// counts.
-			shopSubscription.SubscriptionDays = ExtensionHelper.ToInt32(this.GetNodeFieldValue(node, "subscriptionDays", string.Empty), 0);
+			shopSubscription.SubscriptionDays = ExtensionHelper.ToInt32(GetNodeFieldValue(node, "subscriptionDays", string.Empty), 0);
 			// A repeated id is reported with a two-line banner, but the row is not skipped:
 			// control still falls through to AddVal. Which entry is kept under that key is up to
 			// AddVal, not this method.

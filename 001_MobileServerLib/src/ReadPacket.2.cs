@@ -2,8 +2,8 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Cross;
-using DataSheet;
+using static DataSheet;
+using SA.common.Datas.BattleDefine;
 
 public partial class ReadPacket {
 	public partial class SC_BATTLE_ENDED

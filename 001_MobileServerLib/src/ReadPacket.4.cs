@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using SA.common.Datas.BattleDefine;
 
 /// <summary>
 /// 수신용 패킷

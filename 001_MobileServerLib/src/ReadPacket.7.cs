@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Text;
 using System;
 using System.Collections.Generic;
+using SA.common.Datas.BattleDefine;
 
 public partial class ReadPacket
 {

@@ -1,7 +1,8 @@
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
+using SA.common.Datas.BattleDefine;
 
 public partial class ReadPacket
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Assets;
-using GameLog;
-using GALRIVO;
 using UnityEngine;
 using System.Text;
-using ProtocolVer;
+using SA.common.Datas.BattleDefine;
 
 public partial class ReadPacket
 {

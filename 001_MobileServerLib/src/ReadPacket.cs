@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
+using SA.common.Datas.BattleDefine;
 
 public partial class ReadPacket
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using SA.common.Datas.BattleDefine;
 public partial class ReadPacket
 {
 	public partial class SC_LOAD

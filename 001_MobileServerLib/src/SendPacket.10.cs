@@ -2,14 +2,14 @@ using System;
 using System.Text;
 using MobileServerLib;
 
-public static class SendPacket
+public static partial class SendPacket
 {
-    public static class SC_JOIN_USER_INVITEKEY
+    public static partial class SC_JOIN_USER_INVITEKEY
     {
         public static int MakePacket(byte[] packetBuffer, E_JOIN_USER_INVITEKEY_RESULT result)
         {
             int bodySize = 0;
-            int offset = PacketDefine.CH_DATA_POS;
+            int offset = NetChatter.PACKET_Szie_Without;
 
             long packetkey = TickCount.Get() | ((long)SingletonFactory<RandomHelper>.Ins().GetRandom(0x1000000, 0xFFFFFFF) << 32);
 
@@ -23,19 +23,19 @@ public static class SendPacket
 
             pac.xorblocksend(ref packetBuffer, packetkey);
 
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - PacketDefine.HEAD_SIZE)), 0, packetBuffer, PacketDefine.CH_SIZE_POS, PacketDefine.HEAD_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(E_PROTCOL_ID.SC_JOIN_USER_INVITEKEY)), 0, packetBuffer, PacketDefine.CH_PROTOCOL_ID_POS, PacketDefine.HEAD_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(PacketId.ID_SC_JOIN_USER_INVITEKEY)), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETLEN_SIZE);
 
             return offset;
         }
     }
     public static class CS_ASK_GAMESERVER_ALIVE
     {
-        public static int RECV_PACKET_ID = (int)E_PROTCOL_ID.SC_SEND_SERVER_STATUS;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_SEND_SERVER_STATUS;
         public static int MakePacket(byte[] packetBuffer, Int32 serverID)
         {
             int bodySize = 0;
-            int offset = PacketDefine.CH_DATA_POS;
+            int offset = NetChatter.PACKET_Szie_Without;
 
             long packetkey = TickCount.Get() | ((long)SingletonFactory<RandomHelper>.Ins().GetRandom(0x1000000, 0xFFFFFFF) << 32);
 
@@ -49,8 +49,8 @@ public static class SendPacket
 
             pac.xorblocksend(ref packetBuffer, packetkey);
 
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - PacketDefine.HEAD_SIZE)), 0, packetBuffer, PacketDefine.CH_SIZE_POS, PacketDefine.HEAD_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(E_PROTCOL_ID.CS_ASK_GAMESERVER_ALIVE)), 0, packetBuffer, PacketDefine.CH_PROTOCOL_ID_POS, PacketDefine.HEAD_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(PacketId.ID_CS_ASK_GAMESERVER_ALIVE)), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETLEN_SIZE);
 
             return offset;
         }
@@ -61,7 +61,7 @@ public static class SendPacket
         public static int MakePacket(byte[] packetBuffer, Int32 serverID, bool serverIsAlive)
         {
             int bodySize = 0;
-            int offset = PacketDefine.CH_DATA_POS;
+            int offset = NetChatter.PACKET_Szie_Without;
 
             long packetkey = TickCount.Get() | ((long)SingletonFactory<RandomHelper>.Ins().GetRandom(0x1000000, 0xFFFFFFF) << 32);
 
@@ -79,8 +79,8 @@ public static class SendPacket
 
             pac.xorblocksend(ref packetBuffer, packetkey);
 
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - PacketDefine.HEAD_SIZE)), 0, packetBuffer, PacketDefine.CH_SIZE_POS, PacketDefine.HEAD_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(E_PROTCOL_ID.SC_SEND_SERVER_STATUS)), 0, packetBuffer, PacketDefine.CH_PROTOCOL_ID_POS, PacketDefine.HEAD_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(offset - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(PacketId.ID_SC_SEND_SERVER_STATUS)), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETLEN_SIZE);
 
             return offset;
         }

@@ -1,4 +1,5 @@
 using MobileServerLib;
+using SA.common.Datas.BattleDefine;
 
 public static partial class SendPacket
 {

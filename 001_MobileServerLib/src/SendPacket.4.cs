@@ -185,7 +185,7 @@ public static partial class SendPacket
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
             // The message type goes into bytes 2 and 3 as an Int16, so ePACKETID values must fit
             // in 16 bits.
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_CASTSKILL_ACTIVATEEFFECT)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_CASTSKILL_ACTIVATEEFFECT)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             // The return value is the full packet length including the header, which is 2 more
             // than the length stored at byte 0.
@@ -314,7 +314,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_ENDOFTICK_HEROLEVELUP)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_ENDOFTICK_HEROLEVELUP)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -342,7 +342,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_HERO_EQUIPITEM
     {
-        public static System.Int32 RECV_PACKET_ID = (System.Int32)ePACKETID.ePACKET_S_HERO_EQUIPPEDITEM;
+        public static System.Int32 RECV_PACKET_ID = (System.Int32)PacketId.ID_SC_HERO_EQUIPPEDITEM;
         /// <summary>
         /// The layout is fixed: key, hero id and item db id as three Int64 values. The result is
         /// always 28 bytes, with a stored length of 26.
@@ -369,7 +369,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_HERO_EQUIPITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_CS_HERO_EQUIPITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -382,7 +382,7 @@ public static partial class SendPacket
         /// Unequip waits for the same reply type as equip, so the equipSuccess flag and the two
         /// trailing db ids in that reply tell the cases apart.
         /// </summary>
-        public static System.Int32 RECV_PACKET_ID = (System.Int32)ePACKETID.ePACKET_S_HERO_EQUIPPEDITEM;
+        public static System.Int32 RECV_PACKET_ID = (System.Int32)PacketId.ID_SC_HERO_EQUIPPEDITEM;
         public static int MakePacket(Byte[] packetBuffer,
                                      System.Int64 heroUniqueId,
                                      System.Int64 unequipItemDbId)
@@ -405,7 +405,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_HERO_UNEQUIPITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_CS_HERO_UNEQUIPITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -491,7 +491,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_S_HERO_EQUIPPEDITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_HERO_EQUIPPEDITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -531,7 +531,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_HERO_SELLITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_CS_HERO_SELLITEM)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -586,7 +586,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_ULTIMATESKILL_POINT)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_ULTIMATESKILL_POINT)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -624,7 +624,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_CONNECTED_ACCOUNTS)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_CS_CONNECTED_ACCOUNTS)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }
@@ -781,7 +781,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(ePACKETID.ePACKET_C_USER_MESSAGE)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_USER_MESSAGE)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }

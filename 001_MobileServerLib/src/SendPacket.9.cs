@@ -5,6 +5,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections.Generic;
+using SA.common.Datas.BattleDefine;
 
 
 
@@ -83,7 +84,7 @@ public static partial class SendPacket
             // readable; the size counts everything after the first two bytes. Example: an enchant
             // with two deleted items gives 4 + 8 + 8 + 4 + 16 = 40, so 38 is stored.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_ITEM_ENCHANT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_ITEM_ENCHANT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -152,7 +153,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_ITEM_ENCHANT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_ITEM_ENCHANT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -163,7 +164,7 @@ public static partial class SendPacket
         /// <summary>
         /// Both shop requests are answered by the same left-count message.
         /// </summary>
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_SHOP_LEFTCOUNT;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_SHOP_LEFTCOUNT;
         /// 상점 리프레시 정보 요청
 
         public static int MakePacket(byte[] packetBuffer, int shopTab)
@@ -184,7 +185,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_QUERY_SHOP_LEFTCOUNT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_QUERY_SHOP_LEFTCOUNT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -193,7 +194,7 @@ public static partial class SendPacket
 
     public static class CS_REQUEST_RENEWAL_SHOP_ITEMS
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_SHOP_LEFTCOUNT;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_SHOP_LEFTCOUNT;
         /// 일일 상점의 리스트 갱신
 
         public static int MakePacket(byte[] packetBuffer, int shopTab)
@@ -214,7 +215,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_REQUEST_RENEWAL_SHOP_ITEMS), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_REQUEST_RENEWAL_SHOP_ITEMS), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -338,7 +339,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_SHOP_LEFTCOUNT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_SHOP_LEFTCOUNT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -346,7 +347,7 @@ public static partial class SendPacket
 
     public static class CS_RESET_DAILY_CLEAR_COUNT
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_RESET_DAILY_CLEAR_COUNT;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_RESET_DAILY_CLEAR_COUNT;
 
         public static int MakePacket(byte[] packetBuffer, BATTLETYPE battleType, int mapId)
         {
@@ -371,7 +372,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_RESET_DAILY_CLEAR_COUNT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_RESET_DAILY_CLEAR_COUNT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -412,7 +413,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_RESET_DAILY_CLEAR_COUNT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_RESET_DAILY_CLEAR_COUNT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -421,7 +422,7 @@ public static partial class SendPacket
 
     public static class CS_SUBMIT_COUPON_CODE
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_RETURN_COUPON_CODE_RESULT;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_RETURN_COUPON_CODE_RESULT;
 
         public static int MakePacket(byte[] packetBuffer, string couponCode)
         {
@@ -460,7 +461,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_SUBMIT_COUPON_CODE), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_SUBMIT_COUPON_CODE), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -489,7 +490,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_RETURN_COUPON_CODE_RESULT), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_RETURN_COUPON_CODE_RESULT), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -497,7 +498,7 @@ public static partial class SendPacket
 
     public static class CS_REQUEST_TOWER_JUMP
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_RESPONSE_TOWER_JUMP;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_RESPONSE_TOWER_JUMP;
 
         public static int MakePacket(byte[] packetBuffer, int toTowerId)
         {
@@ -517,7 +518,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_REQUEST_TOWER_JUMP), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_REQUEST_TOWER_JUMP), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -528,7 +529,7 @@ public static partial class SendPacket
         /// <summary>
         /// This id is set to the daily clear-count reply, not the tower jump reply.
         /// </summary>
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_RESET_DAILY_CLEAR_COUNT;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_RESET_DAILY_CLEAR_COUNT;
         /// 오픈타워에서 타워를 이동시 안전지대에 도착시 타워 이동 결과를 보낸돈다. reward 은 정상이동시 준다.
         public struct reward
         {
@@ -591,7 +592,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_RESPONSE_TOWER_JUMP), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_RESPONSE_TOWER_JUMP), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -599,7 +600,7 @@ public static partial class SendPacket
 
     public static class CS_REQUEST_RESET_TOWER
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_RESPONSE_RESET_TOWER;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_RESPONSE_RESET_TOWER;
         /// 타워 초기화 를 요청한다
 
         public static int MakePacket(byte[] packetBuffer)
@@ -617,7 +618,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_REQUEST_RESET_TOWER), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_REQUEST_RESET_TOWER), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -655,7 +656,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_RESPONSE_RESET_TOWER), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_RESPONSE_RESET_TOWER), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -718,7 +719,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_SEND_NOTICE), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_SEND_NOTICE), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -726,7 +727,7 @@ public static partial class SendPacket
 
     public static class CS_REQUEST_SERVER_NOTICE
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_SEND_GAMESERVER_NOTICE;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_SEND_GAMESERVER_NOTICE;
         /// 서버별 공지 받기
 
         public static int MakePacket(byte[] packetBuffer, int serverID)
@@ -747,7 +748,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_REQUEST_SERVER_NOTICE), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_REQUEST_SERVER_NOTICE), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -840,7 +841,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.SC_SEND_GAMESERVER_NOTICE), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_SEND_GAMESERVER_NOTICE), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }
@@ -848,7 +849,7 @@ public static partial class SendPacket
 
     public static class CS_JOIN_USER_INVITEKEY
     {
-        public static int RECV_PACKET_ID = (int)PACKETID.SC_JOIN_USER_INVITEKEY;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_JOIN_USER_INVITEKEY;
 
         /// <summary>
         /// Body is the 8-byte inviter key followed by the 4-byte server id.
@@ -875,7 +876,7 @@ public static partial class SendPacket
 
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(packetLength_1 - sizeof(ushort))), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)PACKETID.CS_JOIN_USER_INVITEKEY), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_JOIN_USER_INVITEKEY), 0, packetBuffer, 2, 2);
 
             return packetLength_1;
         }

@@ -22,7 +22,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_PACKETVERSIONMD5
     {
-        public static int RECV_PACKET_ID = (int)E_SERVER_PACKETID.eSC_PACKETVERSIONMD5;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_PACKETVERSIONMD5;
 
         /// <summary>
         /// Lays out [len:2][id:2][seed:8][md5 string][market:int][device key string] and returns
@@ -101,7 +101,7 @@ public static partial class SendPacket
             // bytes are never passed through that call. The length is idx minus 2; for example, 4
             // + 8 + 2 + 4 + 2 with both strings empty gives idx 20 and length 18.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_PACKETVERSIONMD5)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_PACKETVERSIONMD5)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -170,7 +170,7 @@ public static partial class SendPacket
             // The length excludes only its own 2 bytes. With an empty URL this is 4 + 8 + 1 + 2 +
             // 1 = 16 bytes, so the length field holds 14.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_SERVER_PACKETID.eSC_PACKETVERSIONMD5)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_SC_PACKETVERSIONMD5)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -196,7 +196,7 @@ public static partial class SendPacket
             int idx = PACKETHEADERDATALEN + PACKETHEADERIDLEN;
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_PING)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_PING)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
             
             return idx;
         }
@@ -217,7 +217,7 @@ public static partial class SendPacket
             int idx = PACKETHEADERDATALEN + PACKETHEADERIDLEN;
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_SERVER_PACKETID.eSC_PONG)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_SC_PONG)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -231,7 +231,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_GET_SERVERLIST
     {
-        public static int RECV_PACKET_ID = (int)E_SERVER_PACKETID.eSC_SERVERLIST_OR_CONNECTTO;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_SERVERLIST_OR_CONNECTTO;
 
 
         /// <summary>
@@ -282,7 +282,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, XorSeed);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_GET_SERVERLIST)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_GET_SERVERLIST)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -499,7 +499,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, XorSeed);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_SERVER_PACKETID.eSC_SERVERLIST_OR_CONNECTTO)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_SC_SERVERLIST_OR_CONNECTTO)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -642,7 +642,7 @@ public static partial class SendPacket
             // For example, with all strings empty: 4 + 8 + 4 + 4×2 + 4 + 4 = 32 bytes returned,
             // and the length field holds 30.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_REQUEST_FIRSTCONNECTED)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_REQUEST_FIRSTCONNECTED)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -756,7 +756,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, XorSeed);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_REQUEST_ANONYMOUSLOGIN)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_REQUEST_ANONYMOUS_LOGIN)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -769,7 +769,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_GET_ASSETBUNDLE_VERSION
     {
-        public static int RECV_PACKET_ID = (int)E_SERVER_PACKETID.eSC_ASSETBUNDLE_VERSION;
+        public static int RECV_PACKET_ID = (int)PacketId.ID_SC_ASSETBUNDLE_VERSION;
 
 
         /// <summary>
@@ -796,7 +796,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, XorSeed);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_GET_ASSETBUNDLE_VERSION)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_GET_ASSETBUNDLE_VERSION)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -904,7 +904,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, XorSeed);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_SERVER_PACKETID.eSC_ASSETBUNDLE_VERSION)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_SC_ASSETBUNDLE_VERSION)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }
@@ -981,7 +981,7 @@ public static partial class SendPacket
             // With both strings empty, this is 4 + 8 + 2 + 2 = 16 bytes, and the length field
             // holds 14.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(idx - PACKETHEADERDATALEN)), 0, packetBuffer, 0, PACKETHEADERDATALEN);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)(E_CLIENT_PACKETID.eCS_SENDCHATTING)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)(PacketId.ID_CS_SENDCHATTING)), 0, packetBuffer, PACKETHEADERDATALEN, PACKETHEADERIDLEN);
 
             return idx;
         }

@@ -18,7 +18,7 @@ public static partial class SendPacket
             int packetCounter = 0;
             // The writing position starts past the header; the header bytes are left alone until
             // the body is complete and scrambled.
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -41,12 +41,12 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
             // The length field stores bytesToCopy minus HEADER_LENGTH_MAGIC_NUMBER, cut to Int16.
             // Any message whose total passes Int16.MaxValue plus that constant wraps to a negative
             // length with no error raised here. The id is written after the scramble so it is
             // never altered by it.
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_ENDOFROUND), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_ENDOFROUND), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             // Callers send exactly this many bytes from the start of packetBuffer.
             return bytesToCopy;
         }
@@ -84,7 +84,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -120,8 +120,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_LOAD_CONTINUE_BATTLE), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_LOAD_CONTINUE_BATTLE), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -136,7 +136,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -151,8 +151,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.CS_ENDOFHEROTIMESLOT), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_ENDOFHEROTIMESLOT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -166,7 +166,7 @@ public static partial class SendPacket
         public static int MakePacket(byte[] packetBuffer)
         {
             // header skips and fills at last
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -177,8 +177,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.CS_GETHEROTIMESLOTRESULT), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_GETHEROTIMESLOTRESULT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -192,7 +192,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -207,8 +207,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_GETHEROTIMESLOTRESULT), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_GETHEROTIMESLOTRESULT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -241,7 +241,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -474,8 +474,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_USERDATA), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_USERDATA), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -552,7 +552,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -669,8 +669,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_USERITEM), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_USERITEM), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }
@@ -725,7 +725,7 @@ public static partial class SendPacket
         {
             // header skips and fills at last
             int packetCounter = 0;
-            int bytesToCopy = PACKET_CONSTANT.S2C_HEADER_LENGTH;
+            int bytesToCopy = NetChatter.PACKET_Szie_Without;
             
 
             // INT64 : syncToken
@@ -812,8 +812,8 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, syncToken);
 
             // pack header
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - PACKET_CONSTANT.HEADER_LENGTH_MAGIC_NUMBER)), 0, packetBuffer, PACKET_CONSTANT.PACKET_LENGTH_OFFSET, PACKET_CONSTANT.PACKET_LENGTH_SIZE);
-            Buffer.BlockCopy(BitConverter.GetBytes((Int16)E_SC_PACKET_ID.SC_USERHERO), 0, packetBuffer, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_OFFSET, PACKET_CONSTANT.PACKET_HEADER_PACKET_ID_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)(bytesToCopy - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
+            Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_USERHERO), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
             return bytesToCopy;
         }
     }

@@ -50,7 +50,7 @@ public static partial class SendPacket
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
 		// The protocol id must match this class. A wrong id sends the body to the parser for a
 		// different layout.
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_REQUEST_CREDENTIAL_VERIFICATION_RESULT), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_REQUEST_CREDENTIAL_VERIFICATION_RESULT), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		// The returned index is the total packet size including the header. It is one of the
 		// values described as a length.
@@ -64,7 +64,7 @@ public static partial class SendPacket
 	/// This request's reply is SC_CHANGED_REPRESENTATIVE_HERO, so the caller matches the response
 	/// by this id.
 	/// </summary>
-	public static int RECV_PACKET_ID = (int)PROTOCOL_CS.SC_CHANGED_REPRESENTATIVE_HERO;
+	public static int RECV_PACKET_ID = (int)PacketId.ID_SC_CHANGED_REPRESENTATIVE_HERO;
 
 	
 	public static int MakePacket(byte[] packetBuffer, long newRepresentativeHeroUniqueId)
@@ -84,7 +84,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.CS_CHANGE_REPRESENTATIVE_HERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_CHANGE_REPRESENTATIVE_HERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -112,7 +112,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_CHANGED_REPRESENTATIVE_HERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_CHANGED_REPRESENTATIVE_HERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -140,7 +140,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_BANNED_USER), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_BANNED_USER), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -191,7 +191,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_CURRENT_SERVER_EVENT), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_CURRENT_SERVER_EVENT), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -202,7 +202,7 @@ public static partial class SendPacket
 	/// <summary>
 	/// The reply to this request comes back as SC_OTHER_USERHERO, keyed by the same id.
 	/// </summary>
-	public static int RECV_PACKET_ID = (int)PROTOCOL_CS.SC_OTHER_USERHERO;
+	public static int RECV_PACKET_ID = (int)PacketId.ID_SC_OTHER_USERHERO;
 
 	
 	public static int MakePacket(byte[] packetBuffer, long otherUserUniqueKey)
@@ -222,7 +222,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.CS_GET_OTHER_USER_HEROITEM), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_GET_OTHER_USER_HEROITEM), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -405,7 +405,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_OTHER_USERITEM), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_OTHER_USERITEM), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -569,7 +569,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_OTHER_USERHERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_OTHER_USERHERO), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -580,7 +580,7 @@ public static partial class SendPacket
 	/// <summary>
 	/// The answer to this request comes back as SC_CURRENT_PVP.
 	/// </summary>
-	public static int RECV_PACKET_ID = (int)PROTOCOL_CS.SC_CURRENT_PVP;
+	public static int RECV_PACKET_ID = (int)PacketId.ID_SC_CURRENT_PVP;
 
 	
 	/// <summary>
@@ -598,7 +598,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.CS_GET_CURRENT_PVP), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_GET_CURRENT_PVP), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -676,7 +676,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_CURRENT_PVP), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_CURRENT_PVP), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -687,7 +687,7 @@ public static partial class SendPacket
 	/// <summary>
 	/// The reply to this request arrives as SC_PVP_RANKING.
 	/// </summary>
-	public static int RECV_PACKET_ID = (int)PROTOCOL_CS.SC_PVP_RANKING;
+	public static int RECV_PACKET_ID = (int)PacketId.ID_SC_PVP_RANKING;
 
 	
 	/// <summary>
@@ -718,7 +718,7 @@ public static partial class SendPacket
 		pac.xorblocksend(ref packetBuffer, saltKey);
 
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.CS_GET_PVP_RANKING), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_CS_GET_PVP_RANKING), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}
@@ -838,7 +838,7 @@ public static partial class SendPacket
 		// Because names vary in size, this length is the only way the receiver learns where the
 		// packet ends. It must stay under 32768 after the cast.
 		Buffer.BlockCopy(BitConverter.GetBytes((Int16)(index - sizeof(Int16))), 0, packetBuffer, 0, sizeof(Int16));
-		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PROTOCOL_CS.SC_PVP_RANKING), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
+		Buffer.BlockCopy(BitConverter.GetBytes((Int16)PacketId.ID_SC_PVP_RANKING), 0, packetBuffer, sizeof(Int16), sizeof(Int16));
 
 		return index;
 	}

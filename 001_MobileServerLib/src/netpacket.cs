@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using MobileServerLib;
-using CodeStage.AntiCheat.ObscuredTypes;
-using AdvancedKit.Logging;
-using MobileClientCommon;
-using NewObj;
 using Object = UnityEngine.Object;
-using FSMC;
-using GameResCache;
+using SA.common.Datas.BattleDefine;
 public static partial class SendPacket {
 public static partial class SC_USER_ACHIEVEMENT_ATTAIN
 {

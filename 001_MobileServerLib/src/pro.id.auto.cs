@@ -1,4 +1,5 @@
 using System;
+using SA.common.Datas.BattleDefine;
 
 public static partial class SendPacket
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using DataSheet;
+using static DataSheet;
 using Protocols;
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// 액션 연출에 필요한 헬퍼 함수들의 모음입니다.

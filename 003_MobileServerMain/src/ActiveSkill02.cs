@@ -1,5 +1,5 @@
 using System;
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// PlayGuideActionScriptData 의 ActionType 이 ACTIVE_SKILL_02 인 경우 실행 클래스

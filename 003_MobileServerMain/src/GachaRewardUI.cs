@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SocialPlatforms;
-using DataSheet;
+using static DataSheet;
 
 public class GachaRewardUI : WindowBase
 {
@@ -82,7 +82,7 @@ public class GachaRewardUI : WindowBase
                 {
                     case E_RESULT_TYPE.HERO:
                         {
-                            var heroData = SingletonFactory<DataSheet.DataSheet>.Ins().GetHeroData(rewardData.TemplateId);
+                            var heroData = SingletonFactory<DataSheet>.Ins().GetHeroData(rewardData.TemplateId);
                             CardHelper.CardTemplateInit(item.Target, heroData);
                             break;
                         }

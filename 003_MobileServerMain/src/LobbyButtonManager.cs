@@ -1,4 +1,4 @@
-using DataSheet;
+using static DataSheet;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataSheet;
+using static DataSheet;
 using System;
 
 /// <summary>

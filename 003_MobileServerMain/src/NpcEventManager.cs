@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
 /// <summary>
 /// Persistent singleton that holds guide event data, a queue of due trigger conditions and one
 /// listener per condition, and hands at most one event at a time to its listener.

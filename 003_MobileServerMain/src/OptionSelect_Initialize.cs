@@ -1,4 +1,4 @@
-using DataSheet;
+using static DataSheet;
 using UnityEngine;
 
 /// <summary>

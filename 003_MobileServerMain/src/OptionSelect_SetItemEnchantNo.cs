@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// Drives tutorial indications: buttons register under an E_INDICATE_UI key, then a step points an

@@ -1,5 +1,5 @@
 using UnityEngine;
-using ReadPacket;
+using static ReadPacket;
 
 /// <summary>
 /// 复活效果

@@ -1,4 +1,4 @@
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// Maps each reward type to a sprite name in three sizes and to an icon path. Stack items read
@@ -10,7 +10,7 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet.DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).SmallRewardSpriteName; }
+            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).SmallRewardSpriteName; }
             // Any non-stack type without its own case in GetRewardTypeSprite is looked up as
             // RST_STACK_ITEM.
             default: return GetSmallRewardSpriteName(GetRewardTypeSprite(rewardType));
@@ -20,7 +20,7 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet.DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).MediumRewardSpriteName; }
+            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).MediumRewardSpriteName; }
             default: return GetMediumRewardSpriteName(GetRewardTypeSprite(rewardType));
         }
     }
@@ -28,26 +28,26 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet.DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).LargeRewardSpriteName; }
+            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).LargeRewardSpriteName; }
             default: return GetLargeRewardSpriteName(GetRewardTypeSprite(rewardType));
         }
     }
 
     public static string GetSmallRewardSpriteName(E_REWARDTYPE_SPRITE rewardSprite)
     {
-        var spriteData = SingletonFactory<DataSheet.DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
+        var spriteData = SingletonFactory<DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
         // Returns null when the table has no row for this sprite, so callers must handle a null
         // name.
         return spriteData?.SmallRewardSpriteName;
     }
     public static string GetMediumRewardSpriteName(E_REWARDTYPE_SPRITE rewardSprite)
     {
-        var spriteData = SingletonFactory<DataSheet.DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
+        var spriteData = SingletonFactory<DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
         return spriteData?.MediumRewardSpriteName;
     }
     public static string GetLargeRewardSpriteName(E_REWARDTYPE_SPRITE rewardSprite)
     {
-        var spriteData = SingletonFactory<DataSheet.DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
+        var spriteData = SingletonFactory<DataSheet>.Ins().GetRewardSpriteData(rewardSprite);
         return spriteData?.LargeRewardSpriteName;
     }
 
@@ -76,7 +76,7 @@ public static class RewardSpriteDataHelper
         switch (rewardType)
         {
             // A null IconPath becomes an empty string, keeping the result non-null.
-            case E_RES_TYPE.RT_STACK_ITEM: { rewardAssetPath = SingletonFactory<DataSheet.DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).IconPath ?? string.Empty; break; }
+            case E_RES_TYPE.RT_STACK_ITEM: { rewardAssetPath = SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).IconPath ?? string.Empty; break; }
             default: break;
         }
         return rewardAssetPath;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using ReadPacket;
+using static ReadPacket;
 
 /// <summary>
 /// 增加或者移除回合技能效果

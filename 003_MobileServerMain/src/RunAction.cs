@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// PlayGuideActionScriptData 의 ActionType 이 RUN 인 경우 실행 클래스

@@ -3,7 +3,7 @@ using CraftyUtilities;
 using UnityEngine;
 using System.Collections.Generic;
 
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// Registration window that filters typed characters by sheet ranges and checks the user id,

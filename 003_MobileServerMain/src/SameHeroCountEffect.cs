@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using ReadPacket;
+using static ReadPacket;
 
 /// <summary>
 /// 相同英雄伤害效果

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
 using System;
 
 /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DataSheet;
+using static DataSheet;
 
 public static class TutorialIndicateDataHelper
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using DataSheet;
+using static DataSheet;
 
 /// <summary>
 /// Maps lottery indication keys to the shop item the tutorial points at.

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-using DataSheet;
+using static DataSheet;
 
 public static class UIEventListenerHelper
 {

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using Protocols;
-using DataSheet;
+using static DataSheet;
 
 [CLSCompliant(false)]
 public class UserAccountHelper : SingletonFactory<UserAccountHelper>

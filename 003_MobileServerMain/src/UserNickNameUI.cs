@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
 using Protocols;
 using UnityEngine;
 

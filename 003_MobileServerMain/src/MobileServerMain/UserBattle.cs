@@ -1,7 +1,7 @@
 using MobileServerLib;
 using System;
 using System.Collections.Generic;
-using DataSheet;
+using static DataSheet;
 
 namespace MobileServerMain
     {

@@ -1,0 +1,9 @@
+// Admin commands of the option menu; they travel in CS_ADMINCOMMAND as an Int32.
+public enum ADMINCOMMAND
+{
+    ADMINCOMMAND_CHARACTERINIT,
+    ADMINCOMMAND_SETITEMENCHANTNO,
+    TG_CS_OPENALLMAPS,
+    TG_CS_SETHIGHLEVEL,
+    TG_CS_CLEARMAPID,
+}

@@ -1,0 +1,4 @@
+// How a battle ended; it travels in the packets as an Int32.
+public enum BATTLERESULT
+{
+}

@@ -1,0 +1,4 @@
+// What an abnormal state is put on; it travels in the packets as an Int32.
+public enum E_ABNORMAL_ON
+{
+}
