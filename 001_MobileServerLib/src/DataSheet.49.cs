@@ -526,6 +526,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         ERT_DROPBOX,
         ERT_DROPBOX_HEROHOLDER,
         ERT_DROPBOX_EQUIPITEMHOLDER,
+        RES_TYPE_GUARD_ARMOR,
     }
     #endregion
     #region [RewardType Sprite 유형]

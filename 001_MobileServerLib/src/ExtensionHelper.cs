@@ -103,6 +103,16 @@ public static class ExtensionHelper
         return value;
     }
 
+    public static HashSet<T> ToHashSet<T>(this List<T> list)
+    {
+        return new HashSet<T>(list);
+    }
+
+    public static void AddHashSet<T>(this HashSet<T> set, T value)
+    {
+        set.Add(value);
+    }
+
     // The component of type T on the object, added first if the object has none.
     public static T Component<T>(this GameObject gameObject) where T : Component
     {

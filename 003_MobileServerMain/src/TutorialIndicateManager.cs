@@ -20,15 +20,15 @@ public class TutorialIndicateManager : SingletonFactory<TutorialIndicateManager>
         foreach (KeyValuePair<int, Shop> pair in shopDic) {
             Shop shop = pair.Value;
             switch (shop.BuyResType) {
-                case E_RES_TYPE.RES_TYPE_HERO:
-                case E_RES_TYPE.RES_TYPE_EQUIP:
+                case E_RES_TYPE.ERT_HERO:
+                case E_RES_TYPE.ERT_EQUIPITEM:
                 case E_RES_TYPE.RES_TYPE_GUARD_ARMOR:
-                case E_RES_TYPE.RES_TYPE_ITEMBOX:
-                case E_RES_TYPE.RES_TYPE_ITEM: {
+                case E_RES_TYPE.ERT_DROPBOX:
+                case E_RES_TYPE.ERT_STACKITEM: {
                     CheckContainTutorialIndicateAndAddData(
                         shop.RareLottery ? 
-                            E_INDICATE_UI.E_INDICATE_GOTO_ONCE_SHOP_RAREITEM : 
-                            E_INDICATE_UI.E_INDICATE_GOTO_ONCE_NORMAL_LOTTERY,
+                            E_INDICATE_UI.E_INDICATE_RARE_HERO_SPWAN_CARD_IN_SHOP : 
+                            E_INDICATE_UI.E_INDICATE_NORMAL_HERO_SPWAN_CARD_IN_SHOP,
                         shop.ShopId
                     );
                 } break;
@@ -41,7 +41,7 @@ public class TutorialIndicateManager : SingletonFactory<TutorialIndicateManager>
     /// </summary>
     public bool IsIndicatedShopItem(E_INDICATE_UI indicateUI, int shopId)
     {
-        if (indicateUI == E_INDICATE_UI.E_INDICATE_INVALID) {
+        if (indicateUI == E_INDICATE_UI.E_INDICATE_NONE) {
             return false;
         }
 

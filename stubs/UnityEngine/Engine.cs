@@ -52,7 +52,7 @@ namespace UnityEngine
 		internal static void Added(Component c)
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
-			if (mb != null && c.gameObject.activeInHierarchy) Wake(mb);
+			if (mb != null && !c.transform.root.gameObject.mAsset && c.gameObject.activeInHierarchy) Wake(mb);
 		}
 		static void Wake(MonoBehaviour mb)
 		{

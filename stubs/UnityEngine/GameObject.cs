@@ -10,6 +10,7 @@ namespace UnityEngine
 		internal readonly List<Component> mComponents = new List<Component>();
 		internal bool mActiveSelf = true;
 		internal bool mKeepOnLoad;
+		internal bool mAsset; // a loaded view (prefab): not in the scene, no life cycle
 		readonly Transform mTransform;
 
 		public GameObject() : this("New Game Object") { }

@@ -84,6 +84,7 @@ namespace UnityEngine
 			if (srcRoot == null) return (Object)((Object)original).MemberwiseClone();
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(new RefComparer());
 			GameObject copy = CopyTree(srcRoot, parent, map);
+			if (parent == null) Engine.AddRoot(copy);
 			foreach (KeyValuePair<Object, Object> pair in map)
 				if (pair.Value is Component && !(pair.Value is Transform)) Remap(pair.Value, map);
 			copy.name = srcRoot.name + (parent == null ? "(Clone)" : "");

@@ -1,0 +1,59 @@
+using System.Xml;
+using UnityEngine;
+using MobileServerLib;
+
+/// <summary>
+/// The intro scene's script: it loads the data sheets, starts the parts that need them, and then
+/// goes on to the lobby.
+/// </summary>
+public class FirstInit : MMBehavior
+{
+    // The data sheets: one XML document whose root holds one element a sheet, in the order they
+    // must be read (a string sheet after the sheet it names).
+    public const string DATASHEET_PATH = "DataSheet/DataSheet";
+
+    void Start()
+    {
+        SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
+        InitializeInOrder_DataSheet(false);
+        Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
+    }
+
+    /// <summary>
+    /// The sheets ship in one language, the current one.
+    /// </summary>
+    public static E_LANGUAGE GetInitialLanguage()
+    {
+        return E_LANGUAGE.CURRENT;
+    }
+
+    /// <summary>
+    /// Reads every sheet into DataSheet, then lets the caches built from the sheets refill. A
+    /// reload (after a language change) clears the tables first.
+    /// </summary>
+    public static void InitializeInOrder_DataSheet(bool reload)
+    {
+        TextAsset text = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<TextAsset>(DATASHEET_PATH);
+        if (text == null)
+        {
+            return;
+        }
+
+        DataSheet dataSheet = SingletonFactory<DataSheet>.Ins();
+        if (reload)
+        {
+            dataSheet.ClearParsedDataSheet();
+        }
+        XmlDocument document = new XmlDocument();
+        document.LoadXml(text.text);
+        foreach (XmlNode sheetNode in document.DocumentElement.ChildNodes)
+        {
+            dataSheet.ParseDataSheet(sheetNode);
+        }
+
+        SingletonFactory<CharacterBookDataManager>.Ins().AfterReadDataSheet_PostProcessing();
+        SingletonFactory<TutorialIndicateManager>.Ins().AfterReadDataSheet_PostProcessing();
+        SingletonFactory<UserStackItemManager>.Ins().AfterReadDataSheet_PostProcessing();
+        StringPlaceholderManager.Init();
+    }
+}

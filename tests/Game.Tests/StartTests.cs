@@ -1,0 +1,78 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The program's start: splash, intro and the data sheets from Resources/.
+public class StartTests
+{
+    static void StartPlayer()
+    {
+        Engine.Reset();
+        Resources.RootPath = null;
+        Program.RegisterScenes();
+        Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
+        Engine.Frame();
+    }
+
+    [Fact]
+    public void The_splash_waits_then_the_intro_loads_the_sheets_and_goes_to_the_lobby()
+    {
+        StartPlayer();
+        SingletonFactory<DataSheet>.Ins().ClearParsedDataSheet();
+        Assert.NotNull(Object.FindObjectOfType(typeof(SplashUI)));
+
+        float start = Time.time;
+        for (int i = 0; i < 300 && Application.loadedLevel == (int)SCENE_NO.SCENE_SPLASH; i++)
+        {
+            Engine.Frame();
+        }
+        Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
+        Assert.InRange(Time.time - start, OptionConfig.Ins.WaitSplashTime, OptionConfig.Ins.WaitSplashTime + 0.2f);
+        Engine.Run(2);
+        Assert.Equal("Knight", SingletonFactory<DataSheet>.Ins().GetHeroData(101).HeroDispName);
+        Assert.Equal((int)SCENE_NO.SCENE_LOBBY, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void The_caches_built_from_the_sheets_are_filled_after_the_load()
+    {
+        Resources.RootPath = null;
+        FirstInit.InitializeInOrder_DataSheet(true);
+
+        Assert.Equal(3, SingletonFactory<CharacterBookDataManager>.Ins().CollectionHeroCount);
+        TutorialIndicateManager indicate = SingletonFactory<TutorialIndicateManager>.Ins();
+        Assert.True(indicate.IsIndicatedShopItem(DataSheet.E_INDICATE_UI.E_INDICATE_RARE_HERO_SPWAN_CARD_IN_SHOP, 301));
+        Assert.False(indicate.IsIndicatedShopItem(DataSheet.E_INDICATE_UI.E_INDICATE_RARE_HERO_SPWAN_CARD_IN_SHOP, 302));
+        Assert.False(indicate.IsIndicatedShopItem(DataSheet.E_INDICATE_UI.E_INDICATE_NONE, 301));
+        UserStackItemManager pieces = SingletonFactory<UserStackItemManager>.Ins();
+        Assert.True(pieces.IsStackItemHeroPiece(5101));
+        Assert.Equal(101, pieces.GetPieceHeroTemplateId(5101));
+        Assert.Equal(0, pieces.GetPieceHeroTemplateId(5900));
+    }
+
+    [Fact]
+    public void A_malformed_row_is_logged_and_the_other_rows_still_load()
+    {
+        string root = Path.Combine(Path.GetTempPath(), "sheets-" + System.Guid.NewGuid());
+        Directory.CreateDirectory(Path.Combine(root, "DataSheet"));
+        File.WriteAllText(Path.Combine(root, "DataSheet", "DataSheet.xml"),
+            "<DataSheet><CharacterBook>" +
+            "<CharacterBook characterBookId='1' characterList='x,y'/>" +
+            "<CharacterBook characterBookId='2' characterList='7,8'/>" +
+            "</CharacterBook></DataSheet>");
+        try
+        {
+            Resources.RootPath = root;
+            var log = Helpers.Logged(() => FirstInit.InitializeInOrder_DataSheet(true));
+
+            Assert.Contains(log, line => line.Contains("strVal:x,y"));
+            Assert.Equal(new[] { 7, 8 }, SingletonFactory<DataSheet>.Ins().GetCharacterBook(2).CharacterList);
+            Assert.Equal(2, SingletonFactory<CharacterBookDataManager>.Ins().CollectionHeroCount);
+        }
+        finally
+        {
+            Resources.RootPath = null;
+            Directory.Delete(root, true);
+        }
+    }
+}
