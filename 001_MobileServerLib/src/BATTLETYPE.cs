@@ -19,7 +19,6 @@ namespace SA.common.Datas.BattleDefine
         GOLDFIELD = GOLD_DUNGEON,
         LDUNGEON = GOLD_DUNGEON,
         EQUIPFIELD = EQUIP,
-        SKYTOWER = TOWER,
         WOLRDBOSS = WORLDBOSS,
         WORLD_BOSS_BATTLE = WORLDBOSS,
         HEROPIECEFIELD = HERO_PIECE_DUNGEON,

@@ -527,6 +527,10 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         ERT_DROPBOX_HEROHOLDER,
         ERT_DROPBOX_EQUIPITEMHOLDER,
         RES_TYPE_GUARD_ARMOR,
+        RT_CHIP,
+        RT_COIN,
+        RT_CHIP_CHEST,
+        RT_RUSH_TICKET,
     }
     #endregion
     #region [RewardType Sprite 유형]
@@ -540,6 +544,10 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         ERS_GIFT,
         ERS_RANK_UP_EXP,
         ERS_STORY,
+        RST_CHIP,
+        RST_COIN,
+        RST_CHIP_CHEST,
+        RST_RUSH_TICKET,
     }
     #endregion
     #region [Round 진행에 따른 스킬 효과 적용 타이밍 설정 Type]

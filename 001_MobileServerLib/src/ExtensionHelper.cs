@@ -96,6 +96,39 @@ public static class ExtensionHelper
         list.Add(value);
     }
 
+    public static bool Empty<T>(this List<T> list)
+    {
+        return list == null || list.Count == 0;
+    }
+
+    // The element at the index, or the default where the index is outside the list.
+    public static T GetValue<T>(this List<T> list, int index)
+    {
+        return list != null && index >= 0 && index < list.Count ? list[index] : default(T);
+    }
+
+    public static bool IsValidString(this string value)
+    {
+        return !string.IsNullOrEmpty(value);
+    }
+
+    // Fills the text's {0}, {1}, ... with the values.
+    public static string SetParams(this string format, params object[] values)
+    {
+        return format == null ? string.Empty : string.Format(format, values);
+    }
+
+    // 1234567 -> "1,234,567"
+    public static string ToStringWithComma(this int value)
+    {
+        return value.ToString("N0", CultureInfo.InvariantCulture);
+    }
+
+    public static string ToStringWithComma(this long value)
+    {
+        return value.ToString("N0", CultureInfo.InvariantCulture);
+    }
+
     public static TValue GetVal<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key)
     {
         TValue value;

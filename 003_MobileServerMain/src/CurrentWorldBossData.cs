@@ -115,7 +115,7 @@ public class CurrentWorldBossData
 	public string GetWorldBossCurrentState()
 	{
 		switch (WorldBossStatus) {
-			case E_WORLDBOSS_STATUS.WB_BATTLE:
+			case E_WORLDBOSS_STATUS.E_BOSS_IN_BATTLE:
 				// During battle this shows the player's top damage; every other status shows the
 				// cannot battle text.
 				return SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.WORLD_BOSS_USER_TOP_SCROE).SetParams(SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss.UserTopDamagePoint.ToString());

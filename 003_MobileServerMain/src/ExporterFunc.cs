@@ -1,4 +1,5 @@
 using System;
+using LitJson;
 
 /// <summary>
 /// Writes obj to the given JsonWriter; the generic form is typed.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using SA.common.Datas.BattleDefine;
 
 public static class GoldDungeonDataHelper
 {
@@ -22,10 +23,10 @@ public static class GoldDungeonDataHelper
     {
         if (data == null)
         {
-            return DataSheet.E_STAGE.First;
+            return DataSheet.E_STAGE.E_STAGE1;
         }
 
-        return SingletonFactory<MapHelper>.Ins().GetGoldDungeonLastStage(data.GoldDungeonId);
+        return SingletonFactory<MapHelper>.Ins().GetBattleLastStage(BATTLETYPE.GOLD_DUNGEON, data.GoldDungeonId);
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using SA.common.Datas.BattleDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,11 +24,10 @@ public static class HeroPieceDungeonDataHelper
     {
         if (data == null)
         {
-            return DataSheet.E_STAGE.First;
+            return DataSheet.E_STAGE.E_STAGE1;
         }
 
-        // Looks up the last stage through the SKYTOWER battle type, keyed by the group id.
-        return SingletonFactory<MapHelper>.Ins().GetBattleLastStage(BATTLETYPE.SKYTOWER, data.HeroPieceDungeonGroupId);
+        return SingletonFactory<MapHelper>.Ins().GetBattleLastStage(BATTLETYPE.HERO_PIECE_DUNGEON, data.HeroPieceDungeonId);
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).SmallRewardSpriteName; }
+            case E_RES_TYPE.ERT_STACKITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).SmallRewardSpriteName; }
             // Any non-stack type without its own case in GetRewardTypeSprite is looked up as
             // RST_STACK_ITEM.
             default: return GetSmallRewardSpriteName(GetRewardTypeSprite(rewardType));
@@ -20,7 +20,7 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).MediumRewardSpriteName; }
+            case E_RES_TYPE.ERT_STACKITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).MediumRewardSpriteName; }
             default: return GetMediumRewardSpriteName(GetRewardTypeSprite(rewardType));
         }
     }
@@ -28,7 +28,7 @@ public static class RewardSpriteDataHelper
     {
         switch (rewardType)
         {
-            case E_RES_TYPE.RT_STACK_ITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).LargeRewardSpriteName; }
+            case E_RES_TYPE.ERT_STACKITEM: { return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).LargeRewardSpriteName; }
             default: return GetLargeRewardSpriteName(GetRewardTypeSprite(rewardType));
         }
     }
@@ -53,7 +53,7 @@ public static class RewardSpriteDataHelper
 
     private static DataSheet.E_REWARDTYPE_SPRITE GetRewardTypeSprite(DataSheet.E_RES_TYPE rewardType)
     {
-        var rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.RST_EMPTY;
+        var rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.ERS_NONE;
         switch (rewardType)
         {
             case DataSheet.E_RES_TYPE.RT_CHIP: { rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.RST_CHIP; break; }
@@ -62,7 +62,7 @@ public static class RewardSpriteDataHelper
             case DataSheet.E_RES_TYPE.RT_RUSH_TICKET: { rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.RST_RUSH_TICKET; break; }
             // Anything other than chip, coin, chip chest or rush ticket falls to RST_STACK_ITEM,
             // so RST_EMPTY is never returned.
-            default: { rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.RST_STACK_ITEM; break; }
+            default: { rewardSprite = DataSheet.E_REWARDTYPE_SPRITE.ERS_ITEM; break; }
         }
         return rewardSprite;
     }
@@ -76,7 +76,7 @@ public static class RewardSpriteDataHelper
         switch (rewardType)
         {
             // A null IconPath becomes an empty string, keeping the result non-null.
-            case E_RES_TYPE.RT_STACK_ITEM: { rewardAssetPath = SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).IconPath ?? string.Empty; break; }
+            case E_RES_TYPE.ERT_STACKITEM: { rewardAssetPath = SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).IconPath ?? string.Empty; break; }
             default: break;
         }
         return rewardAssetPath;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using MobileServerMain;
+using SA.common.Datas.BattleDefine;
 
 /// <summary>
 /// Stateless game-rule calculations shared by client and server; every limit, price and threshold
@@ -210,37 +211,37 @@ public static class SharedFormula
 
         switch (starGrade)
         {
-            case DataSheet.E_STARGRADE.ES_1:
+            case DataSheet.E_STARGRADE.STAR_GRADE_1:
                 {
                     beginExp = heroExpLevel.Stargrade1_expBegin;
                     endExp = heroExpLevel.Stargrade1_expEnd;
                 }
                 break;
-            case DataSheet.E_STARGRADE.ES_2:
+            case DataSheet.E_STARGRADE.STAR_GRADE_2:
                 {
                     beginExp = heroExpLevel.Stargrade2_expBegin;
                     endExp = heroExpLevel.Stargrade2_expEnd;
                 }
                 break;
-            case DataSheet.E_STARGRADE.ES_3:
+            case DataSheet.E_STARGRADE.STAR_GRADE_3:
                 {
                     beginExp = heroExpLevel.Stargrade3_expBegin;
                     endExp = heroExpLevel.Stargrade3_expEnd;
                 }
                 break;
-            case DataSheet.E_STARGRADE.ES_4:
+            case DataSheet.E_STARGRADE.STAR_GRADE_4:
                 {
                     beginExp = heroExpLevel.Stargrade4_expBegin;
                     endExp = heroExpLevel.Stargrade4_expEnd;
                 }
                 break;
-            case DataSheet.E_STARGRADE.ES_5:
+            case DataSheet.E_STARGRADE.STAR_GRADE_5:
                 {
                     beginExp = heroExpLevel.Stargrade5_expBegin;
                     endExp = heroExpLevel.Stargrade5_expEnd;
                 }
                 break;
-            case DataSheet.E_STARGRADE.ES_6:
+            case DataSheet.E_STARGRADE.STAR_GRADE_6:
                 {
                     beginExp = heroExpLevel.Stargrade6_expBegin;
                     endExp = heroExpLevel.Stargrade6_expEnd;
@@ -491,7 +492,7 @@ public static class SharedFormula
     public static bool CanUserResetDailyClearMapCount(long vipPoint)
     {
         return SharedFormula.HasVipBenefit(
-            vipPoint, DataSheet.E_VIP_BENEFIT.VB_22_Clear_TicketLimit_Increase, DataSheet.E_RES_TYPE.ER_ITEM, SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.ResetDailyClearCountTemplateId
+            vipPoint, DataSheet.E_VIP_BENEFIT.VB_22_Clear_TicketLimit_Increase, DataSheet.E_RES_TYPE.ERT_STACKITEM, SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.ResetDailyClearCountTemplateId
             );
     }
 
@@ -501,7 +502,7 @@ public static class SharedFormula
     public static bool CanUserMoreResetTower(long vipPoint)
     {
         return SharedFormula.HasVipBenefit(
-            vipPoint, DataSheet.E_VIP_BENEFIT.VB_22_Clear_TicketLimit_Increase, DataSheet.E_RES_TYPE.ER_ITEM, SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.ResetClearedTowerTemplateId
+            vipPoint, DataSheet.E_VIP_BENEFIT.VB_22_Clear_TicketLimit_Increase, DataSheet.E_RES_TYPE.ERT_STACKITEM, SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.ResetClearedTowerTemplateId
             );
     }
 
@@ -665,7 +666,7 @@ public static class SharedFormula
     /// </summary>
     public static int CalculateMaxStamina(int playerRank)
     {
-        DataSheet.SysHeroProperty heroProperty = SingletonFactory<DataSheet>.Ins().SystemConfig.FirstCreatedHeroProperty;
+        DataSheet._Tree_SystemConfig._Tree_FirstCreatedHeroProperty heroProperty = SingletonFactory<DataSheet>.Ins().SystemConfig.FirstCreatedHeroProperty;
 
         DataSheet._Tree_SystemConfig._Tree_Stamina stamina = SingletonFactory<DataSheet>.Ins().SystemConfig.Stamina;
 

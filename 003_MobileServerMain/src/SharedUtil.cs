@@ -14,27 +14,27 @@ public class SharedUtil
     {
         switch (starGrade)
         {
-            case DataSheet.E_STARGRADE.ES_1:
+            case DataSheet.E_STARGRADE.STAR_GRADE_1:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star1ItemMaxEnchantNo)
                     return true;
                 break;
-            case DataSheet.E_STARGRADE.ES_2:
+            case DataSheet.E_STARGRADE.STAR_GRADE_2:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star2ItemMaxEnchantNo)
                     return true;
                 break;
-            case DataSheet.E_STARGRADE.ES_3:
+            case DataSheet.E_STARGRADE.STAR_GRADE_3:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star3ItemMaxEnchantNo)
                     return true;
                 break;
-            case DataSheet.E_STARGRADE.ES_4:
+            case DataSheet.E_STARGRADE.STAR_GRADE_4:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star4ItemMaxEnchantNo)
                     return true;
                 break;
-            case DataSheet.E_STARGRADE.ES_5:
+            case DataSheet.E_STARGRADE.STAR_GRADE_5:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star5ItemMaxEnchantNo)
                     return true;
                 break;
-            case DataSheet.E_STARGRADE.ES_6:
+            case DataSheet.E_STARGRADE.STAR_GRADE_6:
             // Unknown grades use the 6-star cap.
             default:
                 if (enchantNo >= SingletonFactory<DataSheet>.Ins().SystemConfig.ItemEnchantConfig.Star6ItemMaxEnchantNo)

@@ -29,7 +29,7 @@ public static class TowerDataHelper
 
     public static void GetCanReciveRewardData(this DataSheet.TowerData data, out DataSheet.E_RES_TYPE resType, out int templateId, out int amount)
     {
-        resType = DataSheet.E_RES_TYPE.None;
+        resType = DataSheet.E_RES_TYPE.ERT_NONE;
         templateId = 0;
         amount = 0;
 
@@ -50,7 +50,7 @@ public static class TowerDataHelper
 
     private static void GetCanReciveRewardData(int dropBoxId, out DataSheet.E_RES_TYPE resType, out int templateId, out int amount)
     {
-        resType = DataSheet.E_RES_TYPE.None;
+        resType = DataSheet.E_RES_TYPE.ERT_NONE;
         templateId = 0;
         amount = 0;
 
@@ -81,7 +81,7 @@ public static class TowerDataHelper
             return string.Empty;
         }
 
-        DataSheet.E_RES_TYPE resType = DataSheet.E_RES_TYPE.None;
+        DataSheet.E_RES_TYPE resType = DataSheet.E_RES_TYPE.ERT_NONE;
         int templateId = 0;
         int amount = 0;
         data.GetCanReciveRewardData(out resType, out templateId, out amount);

@@ -1,3 +1,4 @@
+using LitJson;
 /// <summary>
 /// Builds a new empty IJsonWrapper each time it is called.
 /// </summary>

@@ -2,6 +2,7 @@ using MobileServerLib;
 using System;
 using System.Collections.Generic;
 using static DataSheet;
+using SA.common.Datas.BattleDefine;
 
 namespace MobileServerMain
     {
@@ -57,7 +58,7 @@ namespace MobileServerMain
         {
         public readonly int MapId;
         public readonly BATTLETYPE BattleType;
-        public E_STAGE LastStage = E_STAGE.E_STAGE_1;
+        public E_STAGE LastStage = E_STAGE.E_STAGE1;
         public List<StageEnemyData> Stage1_EnemyList = new List<StageEnemyData>();
         public List<StageEnemyData> Stage2_EnemyList = new List<StageEnemyData>();
         public List<StageEnemyData> Stage3_EnemyList = new List<StageEnemyData>();
@@ -76,18 +77,18 @@ namespace MobileServerMain
             MapId = mapId;
             // The boss is the only enemy, so id 0 cannot clash with another enemy.
             const int WOLRD_BOSS_ENEMY_ID = 0;
-            Stage1_EnemyList.Add(new StageEnemyData(WOLRD_BOSS_ENEMY_ID, worldBossHeroTemplateId, worldBossLevel, HERO_POS.HERO_POS_11));
+            Stage1_EnemyList.Add(new StageEnemyData(WOLRD_BOSS_ENEMY_ID, worldBossHeroTemplateId, worldBossLevel, HERO_POS.ENEMYHERO_1));
             }
 
         public List<StageEnemyData> GetMapStageEnemyIdList(E_STAGE stageId)
             {
             switch (stageId)
                 {
-                case E_STAGE.E_STAGE_1:
+                case E_STAGE.E_STAGE1:
                     return Stage1_EnemyList;
-                case E_STAGE.E_STAGE_2:
+                case E_STAGE.E_STAGE2:
                     return Stage2_EnemyList;
-                case E_STAGE.E_STAGE_3:
+                case E_STAGE.E_STAGE3:
                     return Stage3_EnemyList;
                 // An unknown stage gets a fresh empty list, so enemies added to it are not kept in
                 // this context.
@@ -102,11 +103,11 @@ namespace MobileServerMain
             {
             switch (stageId)
                 {
-                case E_STAGE.E_STAGE_1:
+                case E_STAGE.E_STAGE1:
                     return Stage1_EnemyList.Count > 0;
-                case E_STAGE.E_STAGE_2:
+                case E_STAGE.E_STAGE2:
                     return Stage2_EnemyList.Count > 0;
-                case E_STAGE.E_STAGE_3:
+                case E_STAGE.E_STAGE3:
                     return Stage3_EnemyList.Count > 0;
                 default:
                     return false;
@@ -119,13 +120,13 @@ namespace MobileServerMain
         /// </summary>
         public void SetLastStage()
             {
-            if (StageHasEnemy(E_STAGE.E_STAGE_2))
+            if (StageHasEnemy(E_STAGE.E_STAGE2))
                 {
-                LastStage = E_STAGE.E_STAGE_2;
+                LastStage = E_STAGE.E_STAGE2;
                 }
-            if (StageHasEnemy(E_STAGE.E_STAGE_3))
+            if (StageHasEnemy(E_STAGE.E_STAGE3))
                 {
-                LastStage = E_STAGE.E_STAGE_3;
+                LastStage = E_STAGE.E_STAGE3;
                 }
             }
         }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using ServerCommonLib;
 using UnityEngine;
-using ServerClientCommon;
 
 namespace MobileServerMain
 {

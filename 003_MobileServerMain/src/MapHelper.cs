@@ -1,0 +1,37 @@
+using SA.common.Datas.BattleDefine;
+
+/// <summary>
+/// Looks up the maps of each battle type in the sheets.
+/// </summary>
+public class MapHelper : SingletonFactory<MapHelper>
+{
+    /// <summary>
+    /// The last stage of a map: the last of its three stages that has enemies. The id is the map
+    /// id, or the gold or hero-piece dungeon id for those battle types.
+    /// </summary>
+    public DataSheet.E_STAGE GetBattleLastStage(BATTLETYPE battleType, int id)
+    {
+        DataSheet dataSheet = SingletonFactory<DataSheet>.Ins();
+        string stage2Enemy = null, stage3Enemy = null;
+        switch (battleType)
+        {
+            case BATTLETYPE.GOLD_DUNGEON:
+                DataSheet.GoldDungeon goldDungeon = dataSheet.GetGoldDungeon(id);
+                if (goldDungeon != null) { stage2Enemy = goldDungeon.Stage2Enemy; stage3Enemy = goldDungeon.Stage3Enemy; }
+                break;
+            case BATTLETYPE.HERO_PIECE_DUNGEON:
+                DataSheet.HeroPieceDungeon heroPieceDungeon = dataSheet.GetHeroPieceDungeon(id);
+                if (heroPieceDungeon != null) { stage2Enemy = heroPieceDungeon.Stage2Enemy; stage3Enemy = heroPieceDungeon.Stage3Enemy; }
+                break;
+            default:
+                DataSheet.MapData mapData = dataSheet.GetMapData(id);
+                if (mapData != null) { stage2Enemy = mapData.Stage2Enemy; stage3Enemy = mapData.Stage3Enemy; }
+                break;
+        }
+        if (!string.IsNullOrEmpty(stage3Enemy))
+        {
+            return DataSheet.E_STAGE.E_STAGE3;
+        }
+        return string.IsNullOrEmpty(stage2Enemy) ? DataSheet.E_STAGE.E_STAGE1 : DataSheet.E_STAGE.E_STAGE2;
+    }
+}

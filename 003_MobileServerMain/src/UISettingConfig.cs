@@ -1,0 +1,14 @@
+/// <summary>
+/// Settings of the screens that ship with the game: sprite names and timings.
+/// </summary>
+public class UISettingConfig
+{
+    public static readonly UISettingConfig Ins = new UISettingConfig();
+
+    // The PvP grade emblems, from the lowest grade to the highest.
+    public string PVP_SliverGradeSpriteName = "pvp_grade_silver";
+    public string PVP_GoldGradeSpriteName = "pvp_grade_gold";
+    public string PVP_PlatinumGradeSpriteName = "pvp_grade_platinum";
+    public string PVP_DiamoneGradeSpriteName = "pvp_grade_diamond";
+    public string PVP_ChallengerGradeSpriteName = "pvp_grade_challenger";
+}

@@ -1,0 +1,28 @@
+/// <summary>
+/// What the user holds, as the server last sent it: money, gems, spirit and the like.
+/// </summary>
+public class UserData
+{
+    public long UserMoney;
+    public long UserGem;
+    public long UserSpirit;
+    public long UserUniqueKey;
+    // The map after the last cleared one, and the highest tower floor cleared.
+    public int NextLastCleardMapId;
+    public int UserClearedMaxTowerId;
+
+    public bool IsCanBuyItem_UseGem(int price)
+    {
+        return UserGem >= price;
+    }
+
+    public bool IsCanBuyItem_UseMoney(int price)
+    {
+        return UserMoney >= price;
+    }
+
+    public bool IsCanBuyItem_UseSpirit(int price)
+    {
+        return UserSpirit >= price;
+    }
+}
