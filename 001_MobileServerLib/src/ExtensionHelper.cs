@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using UnityEngine;
 
 // Conversions of sheet cells and small collection helpers, called both as extension methods
 // and as ExtensionHelper.X(...). A cell that does not parse gives the caller's default.
@@ -91,6 +90,17 @@ public static class ExtensionHelper
         list.Add(value);
     }
 
+    // The next value, or the default when the queue is empty.
+    public static T DequeueVal<T>(this Queue<T> queue)
+    {
+        return queue.Count > 0 ? queue.Dequeue() : default(T);
+    }
+
+    public static void EnqueueVal<T>(this Queue<T> queue, T value)
+    {
+        queue.Enqueue(value);
+    }
+
     public static void AddListVal<T>(this List<T> list, T value)
     {
         list.Add(value);
@@ -144,12 +154,5 @@ public static class ExtensionHelper
     public static void AddHashSet<T>(this HashSet<T> set, T value)
     {
         set.Add(value);
-    }
-
-    // The component of type T on the object, added first if the object has none.
-    public static T Component<T>(this GameObject gameObject) where T : Component
-    {
-        T component = gameObject.GetComponent<T>();
-        return component != null ? component : gameObject.AddComponent<T>();
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using static DataSheet;
-using Protocols;
 
 
 public class ADTimer : MonoBehaviour

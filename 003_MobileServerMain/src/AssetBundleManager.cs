@@ -15,4 +15,28 @@ public class AssetBundleManager : UnitySingletonPersistent<AssetBundleManager>
         }
         return asset;
     }
+
+    // Loads the asset and hands it to the callback (null where there is none).
+    public void LoadResourceFromAssetBundle<T>(string path, System.Action<T> callback) where T : Object
+    {
+        callback(LoadResource_AssetBundleOrResource<T>(path));
+    }
+
+    public GameObject LoadResouceAndIntantiate(string path)
+    {
+        GameObject prefab = LoadResource_AssetBundleOrResource<GameObject>(path);
+        return prefab == null ? null : (GameObject)Instantiate(prefab);
+    }
+
+    // Loads and instantiates on the next frame, then hands the new object to the callback.
+    public void AsyncLoadResouceAndInstantiate(string path, System.Action<GameObject> callback)
+    {
+        StartCoroutine(AsyncInstantiate(path, callback));
+    }
+
+    System.Collections.IEnumerator AsyncInstantiate(string path, System.Action<GameObject> callback)
+    {
+        yield return null;
+        callback(LoadResouceAndIntantiate(path));
+    }
 }

@@ -5,4 +5,10 @@ using UnityEngine;
 /// </summary>
 public class MMBehavior : MonoBehaviour
 {
+    // The camera on the object of that name.
+    protected Camera FindCameraByName(string name)
+    {
+        GameObject cameraObject = GameObject.Find(name);
+        return cameraObject == null ? null : cameraObject.GetComponent<Camera>();
+    }
 }

@@ -1,7 +1,43 @@
+using UnityEngine;
+
 /// <summary>
 /// What this device keeps for the player between sessions: the chosen server and the settings.
 /// </summary>
 public class PlayerData : SingletonFactory<PlayerData>
 {
     public int SelectedServerIndex;
+
+    // The player's settings, kept in the device's preferences.
+    public bool GetBoolValue(string key)
+    {
+        return PlayerPrefs.GetInt(key, 0) != 0;
+    }
+
+    public void SetBoolValuePrefs(string key, bool value)
+    {
+        PlayerPrefs.SetInt(key, value ? 1 : 0);
+        PlayerPrefs.Save();
+    }
+
+    public int GetIntValuePrefs(string key, int defaultValue)
+    {
+        return PlayerPrefs.GetInt(key, defaultValue);
+    }
+
+    public void SetIntValuePrefs(string key, int value)
+    {
+        PlayerPrefs.SetInt(key, value);
+        PlayerPrefs.Save();
+    }
+
+    public float GetFloatValuePrefs(string key, float defaultValue)
+    {
+        return PlayerPrefs.GetFloat(key, defaultValue);
+    }
+
+    public void SetFlotValuePrefs(string key, float value)
+    {
+        PlayerPrefs.SetFloat(key, value);
+        PlayerPrefs.Save();
+    }
 }

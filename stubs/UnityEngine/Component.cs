@@ -15,6 +15,15 @@ namespace UnityEngine
 		public override string name { get { return mGameObject.name; } set { mGameObject.name = value; } }
 		public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
 
+		// Unity 4's shortcuts to the object's built-in components.
+		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+		public Light light { get { return GetComponent<Light>(); } }
+		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+
 		public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
 		public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return mGameObject.GetComponent(type); }

@@ -144,6 +144,7 @@ namespace UnityEngine
 			ResumeCoroutines(true);
 			foreach (KeyValuePair<Object, float> d in sDestroys.ToArray())
 				if (d.Value <= Time.time) { sDestroys.Remove(d); DestroyNow(d.Key); }
+			Input.EndFrame();
 			if (sPendingLevel >= 0) LoadPendingLevel();
 		}
 		static bool Alive(MonoBehaviour mb) { return !mb.mDestroyed && mb.enabled && mb.gameObject.activeInHierarchy; }

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// The game's helpers over NGUI.
+/// </summary>
+public static class NGUIHelper
+{
+    // The enabled camera that draws the object's layer.
+    public static Camera FindCameraForLayer(GameObject gameObject)
+    {
+        int layerBit = Unity3dHelper.GetLayerBit(gameObject.layer);
+        foreach (Camera camera in Camera.allCameras)
+        {
+            if ((camera.cullingMask & layerBit) != 0)
+            {
+                return camera;
+            }
+        }
+        return null;
+    }
+}
