@@ -15,6 +15,7 @@ public class FirstInit : MMBehavior
     void Start()
     {
         SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
+        SingletonFactory<SoundHelper>.Ins().CreateAudioComponent();
         InitializeInOrder_DataSheet(false);
         Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
     }

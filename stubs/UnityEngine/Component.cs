@@ -8,7 +8,10 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		GameObject mGameObject;
-		internal virtual void Reset(GameObject owner) { mGameObject = owner; }
+		internal bool mBuiltinAwoken;
+		internal virtual void Reset(GameObject owner) { mGameObject = owner; mBuiltinAwoken = false; }
+		// What a built-in component does when its object first becomes active (play on awake).
+		internal virtual void BuiltinAwake() { }
 
 		public GameObject gameObject { get { return mGameObject; } }
 		public Transform transform { get { return mGameObject.transform; } }
@@ -92,6 +95,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour mOwner;
 		internal IEnumerator mRoutine;
+		internal int mStepFrame;
 		internal string mMethod;
 		internal object mWaitFor;
 		internal bool mDone, mStopped;

@@ -8,7 +8,11 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute { public RequireComponent(Type type) { } }
+	public sealed class RequireComponent : Attribute
+	{
+		public Type m_Type0;
+		public RequireComponent(Type type) { m_Type0 = type; }
+	}
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 	[AttributeUsage(AttributeTargets.Class)]
@@ -143,7 +147,7 @@ namespace UnityEngine
 		public bool playOnAwake = true;
 		public bool enableEmission = true;
 
-		void Awake() { if (playOnAwake) Play(); }
+		internal override void BuiltinAwake() { if (playOnAwake) Play(); }
 		public void Play() { mPlayStart = Time.time; mStopAt = -1f; }
 		public void Play(bool withChildren) { foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>(true)) p.Play(); }
 		public void Stop() { if (IsAlive(false)) mStopAt = Time.time; }
@@ -180,26 +184,43 @@ namespace UnityEngine
 	}
 
 	// Plays on the scaled game clock: time runs while playing (pitch times the frame time) and
-	// a clip that is not looped stops at its end.
+	// a clip that is not looped stops at its end; a one-shot plays for its clip's length.
 	public class AudioSource : Behaviour
 	{
-		float mTime, mStartedAt = -1f, mPausedAt = -1f;
+		float mTime, mStartedAt = -1f, mPausedAt = -1f, mOneShotLeft;
 		public AudioClip clip;
 		public bool loop, mute, playOnAwake = true;
 		public float volume = 1f, pitch = 1f;
 		public float minDistance = 1f, maxDistance = 500f;
 		public int priority = 128;
 
-		void Awake() { if (playOnAwake && clip != null) Play(); }
+		internal override void BuiltinAwake() { if (playOnAwake && clip != null) Play(); }
 		public void Play() { mStartedAt = Time.time; mPausedAt = -1f; mTime = 0f; }
 		public void Play(ulong delay) { Play(); }
 		public void PlayOneShot(AudioClip oneShot) { PlayOneShot(oneShot, 1f); }
-		public void PlayOneShot(AudioClip oneShot, float volumeScale) { LastOneShot = oneShot; }
-		public void Stop() { mStartedAt = -1f; mPausedAt = -1f; mTime = 0f; }
-		public void Pause() { if (mStartedAt >= 0f && mPausedAt < 0f) { mTime = time; mPausedAt = Time.time; } }
-		public void UnPause() { if (mPausedAt >= 0f) { mStartedAt = Time.time - mTime / Mathf.Max(pitch, 1e-5f); mPausedAt = -1f; } }
-		// The clip most recently started with PlayOneShot.
+		public void PlayOneShot(AudioClip oneShot, float volumeScale)
+		{
+			LastOneShot = oneShot;
+			OneShotEnd = Time.time + (oneShot == null ? 0f : oneShot.length / Mathf.Max(pitch, 1e-5f));
+		}
+		public void Stop() { mStartedAt = -1f; mPausedAt = -1f; mTime = 0f; OneShotEnd = -1f; }
+		public void Pause()
+		{
+			if (mPausedAt >= 0f) return;
+			mTime = time;
+			mOneShotLeft = OneShotEnd - Time.time;
+			mPausedAt = Time.time;
+		}
+		public void UnPause()
+		{
+			if (mPausedAt < 0f) return;
+			if (mStartedAt >= 0f) mStartedAt = Time.time - mTime / Mathf.Max(pitch, 1e-5f);
+			OneShotEnd = Time.time + mOneShotLeft;
+			mPausedAt = -1f;
+		}
+		// The clip most recently started with PlayOneShot, and when it ends.
 		public AudioClip LastOneShot { get; private set; }
+		float OneShotEnd { get; set; }
 		public float time
 		{
 			get
@@ -210,13 +231,15 @@ namespace UnityEngine
 				if (clip == null || clip.length <= 0f) return t;
 				return loop ? t % clip.length : Mathf.Min(t, clip.length);
 			}
-			set { mTime = value; if (mStartedAt >= 0f) mStartedAt = Time.time - value / Mathf.Max(pitch, 1e-5f); }
+			set { mTime = value; if (mStartedAt >= 0f && mPausedAt < 0f) mStartedAt = Time.time - value / Mathf.Max(pitch, 1e-5f); }
 		}
 		public bool isPlaying
 		{
 			get
 			{
-				if (mStartedAt < 0f || mPausedAt >= 0f || clip == null) return false;
+				if (mPausedAt >= 0f) return false;
+				if (Time.time < OneShotEnd) return true;
+				if (mStartedAt < 0f || clip == null) return false;
 				return loop || (Time.time - mStartedAt) * pitch < clip.length;
 			}
 		}

@@ -51,11 +51,16 @@ namespace UnityEngine
 		// ---- life cycle ----
 		internal static void Added(Component c)
 		{
-			MonoBehaviour mb = c as MonoBehaviour;
-			if (mb != null && !c.transform.root.gameObject.mAsset && c.gameObject.activeInHierarchy) Wake(mb);
+			if (!c.transform.root.gameObject.mAsset && c.gameObject.activeInHierarchy) Wake(c);
 		}
-		static void Wake(MonoBehaviour mb)
+		static void Wake(Component c)
 		{
+			MonoBehaviour mb = c as MonoBehaviour;
+			if (mb == null)
+			{
+				if (!c.mBuiltinAwoken) { c.mBuiltinAwoken = true; c.BuiltinAwake(); }
+				return;
+			}
 			if (!mb.mAwoken) { mb.mAwoken = true; Call(mb, "Awake", null); }
 			if (mb.enabled && !mb.mDestroyed && !mb.mOnEnableCalled && mb.gameObject.activeInHierarchy)
 			{
@@ -72,15 +77,15 @@ namespace UnityEngine
 		internal static void Awaken(GameObject go)
 		{
 			if (!go.activeInHierarchy) return;
-			foreach (Component c in go.GetComponentsInChildren(typeof(MonoBehaviour))) Wake((MonoBehaviour)c);
+			foreach (Component c in go.GetComponentsInChildren(typeof(Component))) Wake(c);
 		}
 		internal static void ActiveChanged(GameObject go, bool nowActive)
 		{
-			foreach (Component c in go.GetComponentsInChildren(typeof(MonoBehaviour), true))
+			foreach (Component c in go.GetComponentsInChildren(typeof(Component), true))
 			{
-				MonoBehaviour mb = (MonoBehaviour)c;
-				if (nowActive) { if (mb.gameObject.activeInHierarchy) Wake(mb); }
-				else { Sleep(mb); StopCoroutines(mb, null, null); }
+				MonoBehaviour mb = c as MonoBehaviour;
+				if (nowActive) { if (c.gameObject.activeInHierarchy) Wake(c); }
+				else if (mb != null) { Sleep(mb); StopCoroutines(mb, null, null); }
 			}
 		}
 		internal static void EnabledChanged(Behaviour b, bool enabled)
@@ -161,6 +166,7 @@ namespace UnityEngine
 			foreach (GameObject go in sRoots.ToArray()) if (!go.mKeepOnLoad) DestroyNow(go);
 			Application.loadedLevel = index;
 			Scenes[index]();
+			foreach (Component c in Object.FindObjectsOfType(typeof(MonoBehaviour))) Call((MonoBehaviour)c, "OnLevelWasLoaded", index);
 		}
 
 		// ---- coroutines ----
@@ -182,6 +188,7 @@ namespace UnityEngine
 			bool more;
 			try { more = co.mRoutine.MoveNext(); }
 			catch (Exception e) { Debug.LogException(e); more = false; }
+			co.mStepFrame = Time.frameCount;
 			if (!more) { co.mDone = true; sCoroutines.Remove(co); return; }
 			object y = co.mRoutine.Current;
 			if (y is WaitForSeconds) co.mWaitFor = Time.time + ((WaitForSeconds)y).mSeconds;
@@ -196,7 +203,7 @@ namespace UnityEngine
 				if (!co.mOwner.gameObject.activeInHierarchy) continue;
 				object w = co.mWaitFor;
 				bool ready = w is WaitForEndOfFrame ? endOfFrame
-					: endOfFrame ? false
+					: endOfFrame || co.mStepFrame == Time.frameCount ? false
 					: w is float ? Time.time >= (float)w
 					: w is Coroutine ? ((Coroutine)w).mDone
 					: true;
