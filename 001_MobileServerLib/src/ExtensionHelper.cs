@@ -122,6 +122,12 @@ public static class ExtensionHelper
         return !string.IsNullOrEmpty(value);
     }
 
+    // Chat and name input without the spaces around it.
+    public static string TrimChatText(this string value)
+    {
+        return value == null ? string.Empty : value.Trim();
+    }
+
     // Fills the text's {0}, {1}, ... with the values.
     public static string SetParams(this string format, params object[] values)
     {

@@ -85,7 +85,7 @@ public class AttendanceUI : WindowBase
 		NGUIExtensionHelper.FindChildAndAddClickEvent(gameObject, "70_OK_btn", (sender) =>
 		{
 			CloseWindow();
-		}, DataSheet.E_SYSTEM_SOUND.Button_click);
+		}, DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
 
 		Unity3dHelper.FindChildAndComponentDoAction<CharacterSpwanTemplate>(gameObject, "Character",(sender)=> 
 		{

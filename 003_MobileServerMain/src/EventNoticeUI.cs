@@ -37,7 +37,7 @@ internal class EventNoticeUI : MMBehavior
 			mContentsLabel = Unity3dHelper.FindChildAndComponent<UILabel>(sender, "Notice_Label");
 			mContentsLabel.SetText(noticeText);
 		});
-		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "60_Close_btn", NoticeUICloseButtonEvent, DataSheet.E_SYSTEM_SOUND.TAB_BUTTON02_U);
+		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "60_Close_btn", NoticeUICloseButtonEvent, DataSheet.E_SYSTEM_SOUND.BUTTON_TAB);
 		MakeNoticeText();
 	}
 

@@ -8,7 +8,7 @@ public class GoldDungeonEnterButton : MMBehavior
     private void Awake()
     {
         mLockGameObj = Unity3dHelper.FindChild(gameObject, "Lock");
-        UIEventListenerHelper.OnClickEvent(gameObject, ClickEvent, DataSheet.E_SYSTEM_SOUND.IN_MAIN);
+        UIEventListenerHelper.OnClickEvent(gameObject, ClickEvent, DataSheet.E_SYSTEM_SOUND.CLICK_ENTER_CHALLENGE);
     }
 
     /// <summary>

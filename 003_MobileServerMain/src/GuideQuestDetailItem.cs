@@ -1,5 +1,4 @@
 using UnityEngine;
-using Protocols;
 
 /// <summary>
 /// Only holds Inspector-assigned references to the info label and go-to button; it has no

@@ -61,7 +61,7 @@ public class LobbyTopBarManager : MMBehavior
         GameObject targetGameObj = mLobbyTopInfo.GetVal(UIWindowData.E_LOBBY_TOP_INFO_TYPE.LTIT_BACK_BUTTON);
         if (targetGameObj != null)
         {
-            UIEventListenerHelper.OnClickEvent(targetGameObj, OnClickWindowBackButton, E_SYSTEM_SOUND.BACK_BTN);
+            UIEventListenerHelper.OnClickEvent(targetGameObj, OnClickWindowBackButton, E_SYSTEM_SOUND.WINDOW_CLOSE);
             UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(E_INDICATE_UI.BACK, targetGameObj);
         }
 

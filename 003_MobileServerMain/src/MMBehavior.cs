@@ -5,6 +5,17 @@ using UnityEngine;
 /// </summary>
 public class MMBehavior : MonoBehaviour
 {
+    protected Transform CachedTransform
+    {
+        get { return transform; }
+    }
+
+    // Makes the object touchable: a collider the size of its widget.
+    protected void AddTouchColliderAndResize(GameObject target)
+    {
+        NGUITools.AddWidgetCollider(target);
+    }
+
     // The camera on the object of that name.
     protected Camera FindCameraByName(string name)
     {

@@ -24,12 +24,12 @@ public class MakingHeroList : MMBehavior
 		{
 			this.heroSpwanButton = sender;
 		});
-		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "HeroInfo_Button", new UIEventListener.VoidDelegate(this.ClickHeroDetailInfoButton), DataSheet.E_SYSTEM_SOUND.BTN_BASIC);
-		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "DropInfo_Button", new UIEventListener.VoidDelegate(this.ClickHeroDropInfoButton), DataSheet.E_SYSTEM_SOUND.BTN_BASIC);
+		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "HeroInfo_Button", new UIEventListener.VoidDelegate(this.ClickHeroDetailInfoButton), DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
+		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "DropInfo_Button", new UIEventListener.VoidDelegate(this.ClickHeroDropInfoButton), DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
 		Unity3dHelper.FindChildAndDoAction(base.gameObject, "make_Button", delegate(GameObject sender)
 		{
 			this.spawnButtonGo = sender;
-			UIEventListenerHelper.OnClickEvent(this.spawnButtonGo, new UIEventListener.VoidDelegate(this.ClickHeroSpawnButton), DataSheet.E_SYSTEM_SOUND.BTN_BASIC);
+			UIEventListenerHelper.OnClickEvent(this.spawnButtonGo, new UIEventListener.VoidDelegate(this.ClickHeroSpawnButton), DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
 		});
 		this.nameLabel = Unity3dHelper.FindChildAndComponent<UILabel>(base.gameObject, "Name_Label");
 		this.progressBar = Unity3dHelper.FindChildAndComponent<UIProgressBar>(base.gameObject, "Make_Progress Bar");

@@ -5,6 +5,14 @@ using UnityEngine;
 /// </summary>
 public static class NGUIHelper
 {
+    // A finished-callback that runs once and is then taken off the list.
+    public static EventDelegate OneShotEventDelegate(EventDelegate.Callback callback)
+    {
+        EventDelegate eventDelegate = new EventDelegate(callback);
+        eventDelegate.oneShot = true;
+        return eventDelegate;
+    }
+
     // The enabled camera that draws the object's layer.
     public static Camera FindCameraForLayer(GameObject gameObject)
     {

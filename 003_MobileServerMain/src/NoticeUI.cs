@@ -34,7 +34,7 @@ internal class NoticeUI : WindowBase
 			mContentsLabel = Unity3dHelper.FindChildAndComponent<UILabel>(sender, "Notice_Label");
 			mContentsLabel.SetText(noticeText);
 		});
-		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "60_Close_btn", NoticeUICloseButtonEvent, DataSheet.E_SYSTEM_SOUND.TAB_BUTTON02_U);
+		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "60_Close_btn", NoticeUICloseButtonEvent, DataSheet.E_SYSTEM_SOUND.BUTTON_TAB);
 		NGUIExtensionHelper.FindChildAndAddClickEvent(base.gameObject, "Notice_Label", NoticeClickEvent);
 		MakeNoticeText();
 	}

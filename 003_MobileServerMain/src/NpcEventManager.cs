@@ -292,7 +292,7 @@ public class NpcEventManager : UnitySingletonPersistent<NpcEventManager>
 								BackgroundSound.SetAllBackgroundStop ();
 							}
 
-							Action.Instance<BattleSoundAction>().PlaySystemSound(E_SYSTEM_SOUND.userevent_up);
+							Action.Instance<BattleSoundAction>().PlaySystemSound(E_SYSTEM_SOUND.RANK_UP);
 						}
 						
 						while(waitCloseDialog)

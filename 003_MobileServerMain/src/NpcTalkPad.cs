@@ -36,7 +36,7 @@ public class NpcTalkPad : MMBehavior
 	/// Does nothing until Awake has found both children. The callback is stored on the effect and
 	/// not called here.
 	/// </summary>
-	public void SetTalkLabel(string text, Action FinishTypewriterEffectCallBack)
+	public void SetTalkLabel(string text, System.Action FinishTypewriterEffectCallBack)
 	{
 		if(this.talkLabel == null || this.talkPad == null)
 		{

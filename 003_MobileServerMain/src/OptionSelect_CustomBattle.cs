@@ -20,7 +20,7 @@ public class OptionSelect_CustomBattle : OptionSelectBase
         NGUITools.AddWidgetCollider(label.gameObject);
         UIEventListenerHelper.OnClickEvent(label.gameObject,  
             OnClickHandler,
-		    DataSheet.E_SYSTEM_SOUND.BTN_CLICK
+		    DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL
             );
 
     }

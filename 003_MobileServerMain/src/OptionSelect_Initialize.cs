@@ -39,7 +39,7 @@ public class OptionSelect_Initialize : OptionSelectBase
                     });
                 }
             },
-		    DataSheet.E_SYSTEM_SOUND.BTN_CLICK
+		    DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL
             );
     }
     void ClickInitPopup(bool IsOkButton)

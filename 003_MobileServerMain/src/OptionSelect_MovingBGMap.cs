@@ -29,7 +29,7 @@ public class OptionSelect_MovingBGMap : OptionSelectBase
                 // Relabel right away so the text matches the flag just changed.
                 Refresh_View();
             },
-		    DataSheet.E_SYSTEM_SOUND.BTN_CLICK
+		    DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL
             );
     }
     #endregion

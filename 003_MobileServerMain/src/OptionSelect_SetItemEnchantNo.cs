@@ -24,7 +24,7 @@ public class OptionSelect_SetItemEnchantNo : OptionSelectBase
         NGUITools.AddWidgetCollider(label.gameObject);
         UIEventListenerHelper.OnClickEvent(label.gameObject,  
             OnClickHandler,
-		    DataSheet.E_SYSTEM_SOUND.BTN_CLICK
+		    DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL
             );
 
     }

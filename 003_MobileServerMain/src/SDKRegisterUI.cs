@@ -1,4 +1,3 @@
-using CraftyUtilities;
 
 using UnityEngine;
 using System.Collections.Generic;

@@ -167,7 +167,7 @@ public class TowerFloor : MMBehavior
 
 		Unity3dHelperEx.SetEffectGameObjectVisible(lockBreakEffectGo, true);
 		//켜질때, UnlockFloor 사운드.
-		Action.Instance<BattleSoundAction>().PlaySystemSound(E_SYSTEM_SOUND.UnLock);
+		Action.Instance<BattleSoundAction>().PlaySystemSound(E_SYSTEM_SOUND.TOWER_LOCK_BREAK_SOUND);
 	}
 
 	public void SetHideLockBreakEffect()

@@ -51,7 +51,7 @@ public class TypewriterEffectNoTimeScale : MMBehavior
 	
 	void Start()
 	{
-		mTypewriterClip = Action.Instance<BattleSoundAction>().PlayOnlyUISystemSound(DataSheet.E_SYSTEM_SOUND.TYPEWRITER, true, true);
+		mTypewriterClip = Action.Instance<BattleSoundAction>().PlayOnlyUISystemSound(DataSheet.E_SYSTEM_SOUND.TEXT, true, true);
 	}
 	
 	void OnDestroy()

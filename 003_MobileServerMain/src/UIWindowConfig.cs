@@ -5,6 +5,11 @@ public class UIWindowConfig
 {
     public static readonly UIWindowConfig Ins = new UIWindowConfig();
 
-    public UIWindowData NpcUI = new UIWindowData();
-    public UIWindowData StoryIllustUI = new UIWindowData();
+    public UIWindowData NpcUI = new UIWindowData("Art/UI/Npc/NpcUI");
+    public UIWindowData StoryIllustUI = new UIWindowData("Art/UI/Npc/StoryIllustUI");
+    public UIWindowData NoticeUI = new UIWindowData("Art/UI/Notice/NoticeUI");
+    public UIWindowData InputNickNameUI = new UIWindowData("Art/UI/Lobby/InputNickNameUI");
+    public UIWindowData SDKRegisterUI = new UIWindowData("Art/UI/Login/SDKRegisterUI");
+    public UIWindowData PopupUI = new UIWindowData("Art/UI/Popup/PopupUI");
+    public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

@@ -3,6 +3,14 @@
 /// </summary>
 public class UIWindowData
 {
+    // The window's view under Resources/.
+    public string PrefabPath;
+
     // The window covers the screen behind it as a dialog.
     public bool IsDialog;
+
+    public UIWindowData(string prefabPath)
+    {
+        PrefabPath = prefabPath;
+    }
 }

@@ -41,6 +41,11 @@ public static class Unity3dHelper
         return null;
     }
 
+    public static GameObject Root(this GameObject gameObject)
+    {
+        return gameObject.transform.root.gameObject;
+    }
+
     public static GameObject FindChild(this Component component, string name)
     {
         return component == null ? null : component.gameObject.FindChild(name);
@@ -91,7 +96,7 @@ public static class Unity3dHelper
         }
     }
 
-    public static void SafeInvoke(this Action action)
+    public static void SafeInvoke(this System.Action action)
     {
         if (action != null)
         {
@@ -99,7 +104,7 @@ public static class Unity3dHelper
         }
     }
 
-    public static void SafeInvoke<T>(this Action<T> action, T value)
+    public static void SafeInvoke<T>(this System.Action<T> action, T value)
     {
         if (action != null)
         {

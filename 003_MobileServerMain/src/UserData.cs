@@ -7,6 +7,7 @@ public class UserData
     public long UserGem;
     public long UserSpirit;
     public long UserUniqueKey;
+    public string UserNickName = string.Empty;
     // The map after the last cleared one, and the highest tower floor cleared.
     public int NextLastCleardMapId;
     public int UserClearedMaxTowerId;

@@ -213,10 +213,10 @@ public class UserInfo : MMBehavior
 		// follow, so a tap during cooldown still registers the skill.
 		if( data.IsOnCoolTime() )
 		{
-			Action.Instance<BattleSoundAction>().PlaySystemSound( DataSheet.E_SYSTEM_SOUND.BATTLE_MANA_SHORTAGE );
+			Action.Instance<BattleSoundAction>().PlaySystemSound( DataSheet.E_SYSTEM_SOUND.WAIT_COOLTIME_SKILL );
 		}
 		
-		Action.Instance<BattleSoundAction>().PlaySystemSound( DataSheet.E_SYSTEM_SOUND.BATTLE_SKILL_RESERVE );
+		Action.Instance<BattleSoundAction>().PlaySystemSound( DataSheet.E_SYSTEM_SOUND.SKILL_CLICK );
 		
 		StaticClassDataHelper<BattleStageManager>.DoAction(delegate(BattleStageManager bsManager)
        	{

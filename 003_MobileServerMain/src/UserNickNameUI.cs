@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using static DataSheet;
-using Protocols;
 using UnityEngine;
 
 /// <summary>
@@ -10,11 +9,11 @@ using UnityEngine;
 /// </summary>
 public class UserNickNameUI : WindowBase
 {
-    public Action CloseCallback;
+    public System.Action CloseCallback;
     private UIInput mInput;
     private Dictionary<UICamera, LayerMask> mBeforeCameraEventMask = new Dictionary<UICamera, LayerMask>();
 
-    public static void ShowUserNickNameUI(Action callback)
+    public static void ShowUserNickNameUI(System.Action callback)
     {
         GameObject go = WindowManager.Ins().OpenWindowGetWindowGameObject( UIWindowConfig.Ins.InputNickNameUI );
         if (go == null)
@@ -61,7 +60,7 @@ public class UserNickNameUI : WindowBase
             }
 
             this.OnSubmit();
-        }, DataSheet.E_SYSTEM_SOUND.Window_Click);
+        }, DataSheet.E_SYSTEM_SOUND.BUTTON_LARGE);
     }
 
 

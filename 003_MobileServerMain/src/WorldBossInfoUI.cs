@@ -23,6 +23,6 @@ public class WorldBossInfoUI : WindowBase
 
 		gameObject.FindChildAndAddClickEvent("70_OK_btn", sender => {
 			CloseWindow();
-		}, DataSheet.E_SYSTEM_SOUND.ACCEPTABLE_MEALS_ALARM_CLICK);
+		}, DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
 	}
 }

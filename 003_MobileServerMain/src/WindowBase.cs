@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// The base of the game's windows. WindowManager opens a window's view and the window's script
+/// runs OnAwake on it; CloseWindow asks OnBeforeWindowClose, closes through WindowManager, then
+/// runs OnAfterWindowClose. The back key closes the top window when IsUseBackKey allows it.
+/// </summary>
+public class WindowBase : MMBehavior
+{
+    protected virtual bool IsUseBackKey
+    {
+        get { return true; }
+    }
+
+    protected virtual void OnAwake()
+    {
+    }
+
+    // False keeps the window open.
+    protected virtual bool OnBeforeWindowClose()
+    {
+        return true;
+    }
+
+    protected virtual void OnAfterWindowClose()
+    {
+    }
+
+    void Awake()
+    {
+        OnAwake();
+    }
+
+    void Update()
+    {
+        if (IsUseBackKey && Input.GetKeyDown(KeyCode.Escape) && SingletonFactory<WindowManager>.Ins().CurrentTopWindow == gameObject)
+        {
+            CloseWindow();
+        }
+    }
+
+    public void CloseWindow()
+    {
+        if (!OnBeforeWindowClose())
+        {
+            return;
+        }
+        SingletonFactory<WindowManager>.Ins().CloseWindow(gameObject);
+        OnAfterWindowClose();
+    }
+}

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Opens the windows from their views under the UI root and keeps them in the order opened; the
+/// last one is the top window.
+/// </summary>
+public class WindowManager : SingletonFactory<WindowManager>
+{
+    public const string UI_ROOT_NAME = "UI Root";
+
+    class OpenedWindow
+    {
+        public UIWindowData Data;
+        public GameObject Window;
+    }
+
+    private List<OpenedWindow> mOpenedWindows = new List<OpenedWindow>();
+
+    public GameObject CurrentTopWindow
+    {
+        get
+        {
+            RemoveClosed();
+            return mOpenedWindows.Count > 0 ? mOpenedWindows[mOpenedWindows.Count - 1].Window : null;
+        }
+    }
+
+    void RemoveClosed()
+    {
+        mOpenedWindows.RemoveAll(opened => opened.Window == null);
+    }
+
+    static GameObject GetUIRoot()
+    {
+        GameObject root = GameObject.Find(UI_ROOT_NAME);
+        if (root == null)
+        {
+            root = new GameObject(UI_ROOT_NAME);
+            root.AddComponent<UIRoot>();
+        }
+        return root;
+    }
+
+    public GameObject OpenWindowGetWindowGameObject(UIWindowData windowData)
+    {
+        if (windowData == null)
+        {
+            return null;
+        }
+        GameObject prefab = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<GameObject>(windowData.PrefabPath);
+        if (prefab == null)
+        {
+            return null;
+        }
+        GameObject window = NGUITools.AddChild(GetUIRoot(), prefab);
+        mOpenedWindows.Add(new OpenedWindow { Data = windowData, Window = window });
+        return window;
+    }
+
+    public bool IsOpenedWindow(UIWindowData windowData)
+    {
+        RemoveClosed();
+        return mOpenedWindows.Exists(opened => opened.Data == windowData);
+    }
+
+    // Closes the top window.
+    public void CloseAndPopWindow()
+    {
+        RemoveClosed();
+        if (mOpenedWindows.Count > 0)
+        {
+            CloseWindow(mOpenedWindows[mOpenedWindows.Count - 1].Window);
+        }
+    }
+
+    public void CloseWindow(GameObject window)
+    {
+        mOpenedWindows.RemoveAll(opened => opened.Window == window || opened.Window == null);
+        if (window != null)
+        {
+            Object.Destroy(window);
+        }
+    }
+
+    // Puts the object's cameras above every opened window's cameras.
+    public void SetCameraDepthMaxInOpendWindows(GameObject gameObject)
+    {
+        float maxDepth = 0f;
+        RemoveClosed();
+        foreach (OpenedWindow opened in mOpenedWindows)
+        {
+            foreach (Camera camera in opened.Window.GetComponentsInChildren<Camera>())
+            {
+                maxDepth = Mathf.Max(maxDepth, camera.depth);
+            }
+        }
+        foreach (Camera camera in gameObject.GetComponentsInChildren<Camera>())
+        {
+            camera.depth = maxDepth + 1f;
+        }
+    }
+}
