@@ -22,14 +22,18 @@ public abstract class UITweener : MonoBehaviour
 	public string callWhenFinished;
 
 	bool mStarted;
-	float mStartTime, mFactor, mAmountPerDelta = 1000f;
+	float mStartTime, mFactor, mAmountPerDelta = 1000f, mDuration;
 
+	// The factor's change a second, worked out again whenever the duration changes.
 	public float amountPerDelta
 	{
 		get
 		{
-			if (mAmountPerDelta == 1000f || mAmountPerDelta == -1000f)
+			if (mDuration != duration)
+			{
+				mDuration = duration;
 				mAmountPerDelta = Mathf.Sign(mAmountPerDelta) * (duration > 0f ? 1f / duration : 1000f);
+			}
 			return mAmountPerDelta;
 		}
 		set { mAmountPerDelta = value; }
