@@ -140,6 +140,17 @@ public static class ExtensionHelper
         return value.ToString("N0", CultureInfo.InvariantCulture);
     }
 
+    public static string Format(this int value)
+    {
+        return value.ToStringWithComma();
+    }
+
+    // 125 seconds -> "02:05"
+    public static string ToMinuteDurationFormat(this TimeSpan value)
+    {
+        return string.Format("{0:D2}:{1:D2}", (int)value.TotalMinutes, value.Seconds);
+    }
+
     public static string ToStringWithComma(this long value)
     {
         return value.ToString("N0", CultureInfo.InvariantCulture);

@@ -1,8 +1,26 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The user's state that the lobby holds and hands on to the other scenes.
 /// </summary>
 public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
 {
+    public List<UserHero> UserHeroList = new List<UserHero>();
+    public List<UserItem> UserItemList = new List<UserItem>();
+
+    // Whether count more heroes or items fit in the user's slots.
+    public bool IsPermitInven(DataSheet.E_RES_TYPE resType, int templateId, int count, bool isNowInBattle)
+    {
+        switch (resType)
+        {
+            case DataSheet.E_RES_TYPE.ERT_HERO:
+                return UserHeroList.Count + count <= HoldingUserData.HeroDeckSize;
+            case DataSheet.E_RES_TYPE.ERT_EQUIPITEM:
+                return UserItemList.Count + count <= HoldingUserData.ItemSlotSize;
+        }
+        return true;
+    }
+
     public UserData HoldingUserData = new UserData();
     public CurrentWorldBossData CurrentWorldBoss = new CurrentWorldBossData();
 

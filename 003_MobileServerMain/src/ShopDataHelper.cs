@@ -82,7 +82,7 @@ public static class ShopDataHelper
         {
             // Item payments render as a reward message (resource, template and amount) instead of
             // the sheet's price template.
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 return MessageHelper.GetRewardMessage
                 (
                     data.PaymentResType, 
@@ -108,7 +108,7 @@ public static class ShopDataHelper
 
         // Only Item payments have a shop icon; every other payment type, or an unknown stack item,
         // yields null.
-        if (data.PaymentResType == DataSheet.E_RES_TYPE.Item)
+        if (data.PaymentResType == DataSheet.E_RES_TYPE.ERT_STACKITEM)
         {
             DataSheet.StackItemData stackItemData = SingletonFactory<DataSheet>.Ins().GetStackItemData(data.PaymentResTemplateId);
             if(stackItemData != null)
@@ -207,7 +207,7 @@ public static class ShopDataHelper
     {
         switch (payment)
         {
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 // Only gem, gold, real money and spirit are checked; any other Item template or
                 // payment type leaves ret unchanged.
                 if (templateId == SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.GemTemplateId)
@@ -267,7 +267,7 @@ public static class ShopDataHelper
         // with no parameters.
         switch(shopData.BuyResType)
         {
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 return shopData.ShopName.SetParams(shopData.GetTotalBuyHowMany().ToStringWithComma());
         }
 
@@ -305,7 +305,7 @@ public static class ShopDataHelper
 
         switch (shopData.BuyResType)
         {
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 // 보너스 수량
                 if (shopData.GetShopBonusCount() > 0)
                 {
@@ -334,7 +334,7 @@ public static class ShopDataHelper
 
         switch (shopData.BuyResType)
         {
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 if (shopData.BuyResTemplateId == SingletonFactory<DataSheet>.Ins().SystemConfig.SpecialStackItem.GemTemplateId)
                 {
                     // 기존 보너스 + 처음 결제 구매면 보너스
@@ -474,14 +474,14 @@ public static class ShopDataHelper
     {
         switch (resType)
         {
-            case DataSheet.E_RES_TYPE.Item:
+            case DataSheet.E_RES_TYPE.ERT_STACKITEM:
                 // Falls back to "Template " plus the id when the stack item has no display name.
                 return SingletonFactory<DataSheet>.Ins().GetStackItemDataOrNotNull(templateId).DispName ?? "Template " + templateId;
 
-            case DataSheet.E_RES_TYPE.Hero:
+            case DataSheet.E_RES_TYPE.ERT_HERO:
                 return SingletonFactory<DataSheet>.Ins().GetHeroData(templateId).HeroDispName;
 
-            case DataSheet.E_RES_TYPE.Equip:
+            case DataSheet.E_RES_TYPE.ERT_EQUIPITEM:
                 return SingletonFactory<DataSheet>.Ins().GetItemData(templateId).ItemDispName;
             default:
                 break;

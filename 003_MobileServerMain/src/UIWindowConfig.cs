@@ -11,5 +11,6 @@ public class UIWindowConfig
     public UIWindowData InputNickNameUI = new UIWindowData("Art/UI/Lobby/InputNickNameUI");
     public UIWindowData SDKRegisterUI = new UIWindowData("Art/UI/Login/SDKRegisterUI");
     public UIWindowData PopupUI = new UIWindowData("Art/UI/Popup/PopupUI");
+    public UIWindowData DeckUI = new UIWindowData("Art/UI/Deck/DeckUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

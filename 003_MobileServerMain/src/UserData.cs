@@ -7,10 +7,22 @@ public class UserData
     public long UserGem;
     public long UserSpirit;
     public long UserUniqueKey;
+    public long UserVipPoint;
+    // Hero and item slots the user has opened.
+    public int HeroDeckSize = SingletonFactory<DataSheet>.Ins().SystemConfig.MyDeck.InitHeroDeckSize;
+    public int ItemSlotSize = SingletonFactory<DataSheet>.Ins().SystemConfig.MyDeck.InitItemSlotSize;
     public string UserNickName = string.Empty;
     // The map after the last cleared one, and the highest tower floor cleared.
     public int NextLastCleardMapId;
     public int UserClearedMaxTowerId;
+
+    public int GetCurrentUserVipLevel()
+    {
+        long vipPoint = UserVipPoint;
+        int vipLevel = 0;
+        SharedFormula.CalculateUserVipLevelFromVipPoint(ref vipPoint, ref vipLevel);
+        return vipLevel;
+    }
 
     public bool IsCanBuyItem_UseGem(int price)
     {

@@ -220,6 +220,47 @@ public class RulesTests
     }
 
     [Fact]
+    public void Shop_prices_step_up_and_a_buy_needs_the_payment_and_no_cool_time()
+    {
+        Engine.Reset();
+        DataSheet.Shop stamina = SingletonFactory<DataSheet>.Ins().GetShop(303);
+        ShopHelper.ShopLeftCount.Clear();
+        ShopHelper.ShopLastBuyTick.Clear();
+        Assert.Equal(10, stamina.GetPrice(false));
+        Assert.Equal("10 gems", stamina.GetDisplayPriceString(false));
+        ShopHelper.ShopLeftCount[303] = 1;
+        Assert.Equal(40, stamina.GetPrice(false));
+        Assert.Equal("Gem x 40", stamina.GetPriceStringWithUnit(false));
+        Assert.Equal("icon_gem", stamina.GetPriceSpriteName());
+        Assert.Equal("Stamina", stamina.GetBuyWhatName());
+
+        UserData user = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
+        string failReason = null;
+        bool ret = false;
+        user.UserGem = 5;
+        ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, user, 10, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9002, 303);
+        Assert.False(ret);
+        Assert.Equal("Not enough gems.", failReason);
+        user.UserGem = 50;
+        ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, user, 10, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9002, 303);
+        Assert.True(ret);
+        Assert.True(stamina.IsCanBuy_IfNotShowPopup(false));
+
+        ShopHelper.ShopLastBuyTick[303] = DateTime.UtcNow.AddMinutes(-20).Ticks;
+        ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, user, 10, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9002, 303);
+        Assert.False(ret);
+        Assert.StartsWith("Buyable again in 39:", failReason);
+        Assert.False(stamina.IsCanBuy_IfNotShowPopup(false));
+        Assert.StartsWith("Buyable again in", SingletonFactory<WindowManager>.Ins().CurrentTopWindow.FindChildAndComponent<UILabel>("Message_Label").text);
+
+        ShopHelper.ShopLastBuyTick.Clear();
+        ShopHelper.ShopLeftCount[303] = 0;
+        ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, user, 10, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9002, 303);
+        Assert.False(ret);
+        ShopHelper.ShopLeftCount.Clear();
+    }
+
+    [Fact]
     public void Reward_sprites_and_image_text_viewer_rules()
     {
         Assert.Equal("Art/Icon/Potion", RewardSpriteDataHelper.GetRewardIconPath(DataSheet.E_RES_TYPE.ERT_STACKITEM, 5900));
