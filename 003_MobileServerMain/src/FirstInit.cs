@@ -3,8 +3,9 @@ using UnityEngine;
 using MobileServerLib;
 
 /// <summary>
-/// The intro scene's script: it loads the data sheets, starts the parts that need them, and then
-/// goes on to the lobby.
+/// The intro scene's script: it loads the data sheets, starts the parts that need them, connects
+/// to the game server (the address and port are the ListenGameClient settings), passes the
+/// version check, logs in as a guest and, with the user's data, goes on to the lobby.
 /// </summary>
 public class FirstInit : MMBehavior
 {
@@ -17,7 +18,35 @@ public class FirstInit : MMBehavior
         SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
         SingletonFactory<SoundHelper>.Ins().CreateAudioComponent();
         InitializeInOrder_DataSheet(false);
-        Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
+        ConnectAndLogin();
+    }
+
+    void ConnectAndLogin()
+    {
+        DataSheet._Tree_SystemConfig._Tree_ListenGameClient server = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+        PacketHandlerProcessor network = PacketHandlerProcessor.Ins();
+        if (!network.Connect(Application.isEditor ? server.ConnectServerAddrEditor : server.ConnectServerAddrInternet, server.ListenGameClientPort))
+        {
+            return;
+        }
+        network.OnVersionChecked = isValid =>
+        {
+            if (!isValid)
+            {
+                DebugLogHelper.LogError("FirstInit: this client's version is refused; a new package is needed.");
+                network.Disconnect();
+                return;
+            }
+            SingletonFactory<UserAccountHelper>.Ins().StartGuestLogin((what, isSuccess, credential) =>
+            {
+                if (isSuccess)
+                {
+                    network.SendToServer_AnonymousLogin(E_LOGIN_SERVICE_TYPE.NONE, credential);
+                }
+            });
+        };
+        network.OnUserDataReceived = () => SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
+        network.SendToServer_PacketVersionMD5();
     }
 
     /// <summary>

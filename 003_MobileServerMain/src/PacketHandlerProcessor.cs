@@ -1,15 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
 using UnityEngine;
 
 /// <summary>
-/// Sends the client's requests to the game server: each SendToServer_* builds its packet with
-/// the library's SendPacket and hands the frame to the connection.
+/// The client's side of the game server's connection. Each SendToServer_* builds its packet
+/// with the library's SendPacket and writes the frame; the frames that arrive are read each
+/// frame with the library's ReadPacket classes and handed to the code that handles them.
+/// A frame is [length int16][packet id int16][...]; the length counts the bytes after it.
 /// </summary>
 public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProcessor>
 {
     private byte[] mSendBuffer = new byte[8192];
+    private List<byte> mReceived = new List<byte>();
+    private TcpClient mClient;
 
     // Where frames go; nothing is sent before the connection is made.
     public System.IO.Stream Connection;
+
+    // The server's answer to the version check, and what the client did with a login.
+    public System.Action<bool> OnVersionChecked;
+    public System.Action OnUserDataReceived;
+
+    public bool IsConnected
+    {
+        get { return Connection != null; }
+    }
+
+    public bool Connect(string address, int port)
+    {
+        try
+        {
+            mClient = new TcpClient();
+            mClient.NoDelay = true;
+            mClient.Connect(address, port);
+            Connection = mClient.GetStream();
+            return true;
+        }
+        catch (SocketException e)
+        {
+            DebugLogHelper.LogError(string.Format("PacketHandlerProcessor: can't reach {0}:{1} ({2})", address, port, e.Message));
+            mClient = null;
+            Connection = null;
+            return false;
+        }
+    }
+
+    public void Disconnect()
+    {
+        if (mClient != null)
+        {
+            mClient.Close();
+        }
+        mClient = null;
+        Connection = null;
+        mReceived.Clear();
+    }
+
+    void OnDestroy()
+    {
+        Disconnect();
+    }
 
     void Send(int length)
     {
@@ -20,11 +71,141 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
         }
         Connection.Write(mSendBuffer, 0, length);
         Connection.Flush();
-        System.Array.Clear(mSendBuffer, 0, length);
+    }
+
+    void Update()
+    {
+        NetworkStream stream = Connection as NetworkStream;
+        if (stream == null)
+        {
+            return;
+        }
+        byte[] chunk = new byte[4096];
+        while (stream.DataAvailable)
+        {
+            int read = stream.Read(chunk, 0, chunk.Length);
+            if (read <= 0)
+            {
+                break;
+            }
+            for (int i = 0; i < read; i++)
+            {
+                mReceived.Add(chunk[i]);
+            }
+        }
+        while (mReceived.Count >= NetChatter.PACKET_Szie_Without)
+        {
+            int frameLength = BitConverter.ToInt16(mReceived.ToArray(), 0) + NetChatter.PACKETLEN_SIZE;
+            if (mReceived.Count < frameLength)
+            {
+                break;
+            }
+            byte[] frame = mReceived.GetRange(0, frameLength).ToArray();
+            mReceived.RemoveRange(0, frameLength);
+            HandleFrame(frame);
+        }
+    }
+
+    // Hands one received frame to its handler.
+    public void HandleFrame(byte[] frame)
+    {
+        int packetId = BitConverter.ToInt16(frame, NetChatter.PACKETLEN_SIZE);
+        const int BEGIN = NetChatter.PACKETLEN_SIZE;
+        switch (packetId)
+        {
+            case PacketId.ID_SC_PACKETVERSIONMD5:
+                ReadPacket.SC_PACKETVERSIONMD5 version = new ReadPacket.SC_PACKETVERSIONMD5(frame, BEGIN);
+                if (OnVersionChecked != null)
+                {
+                    OnVersionChecked(version.validClientVersionMD5);
+                }
+                break;
+            case PacketId.ID_SC_USERDATA:
+                ReadPacket.SC_USERDATA userData = new ReadPacket.SC_USERDATA(frame, BEGIN);
+                UserData holding = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
+                holding.UserNickName = userData.userNickName;
+                holding.UserMoney = userData.userMoney;
+                holding.UserGem = userData.userGem;
+                holding.UserSpirit = userData.userSpirit;
+                holding.UserClearedMaxTowerId = userData.UserClearedMaxTowerId;
+                holding.HeroDeckSize = userData.CurrentUserHeroSlotSize;
+                holding.ItemSlotSize = userData.CurrentUserItemSlotSize;
+                if (OnUserDataReceived != null)
+                {
+                    OnUserDataReceived();
+                }
+                break;
+            case PacketId.ID_SC_SAVE_USER_NICKNAME:
+                ReadPacket.SC_SAVE_USER_NICKNAME nickname = new ReadPacket.SC_SAVE_USER_NICKNAME(frame, BEGIN);
+                StaticClassDataHelper<UserNickNameUI>.DoAction(window =>
+                {
+                    if (nickname.saveSucceed)
+                    {
+                        window.CloseAndSaveSuccess();
+                    }
+                    else
+                    {
+                        window.ReTouchEnableCamera();
+                    }
+                });
+                break;
+            case PacketId.ID_SC_SEND_NOTICE:
+                ReadPacket.SC_SEND_NOTICE notice = new ReadPacket.SC_SEND_NOTICE(frame, BEGIN);
+                NoticeUI.noticeTitleText = notice.NoticeTitle;
+                NoticeUI.noticeContentsText = notice.NoticeContents;
+                NoticeUI.ShowNoticeUI();
+                break;
+            case PacketId.ID_SC_SEND_GAMESERVER_NOTICE:
+                ReadPacket.SC_SEND_GAMESERVER_NOTICE serverNotice = new ReadPacket.SC_SEND_GAMESERVER_NOTICE(frame, BEGIN);
+                GameServerNoticeUI.noticeTitleText = serverNotice.noticeTitle;
+                GameServerNoticeUI.noticeContentsText = serverNotice.noticeContents;
+                GameServerNoticeUI.ShowNoticeUI();
+                EventNoticeUI.noticeTitleText = serverNotice.eventNoticeTitle;
+                EventNoticeUI.noticeContentsText = serverNotice.eventNoticeContents;
+                break;
+            case PacketId.ID_SC_CURRENT_WORLDBOSS:
+                ReadPacket.SC_CURRENT_WORLDBOSS worldBoss = new ReadPacket.SC_CURRENT_WORLDBOSS(frame, BEGIN);
+                CurrentWorldBossData current = SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss;
+                current.WorldBossSerialNo = worldBoss.worldBossSerialNo;
+                current.WorldBossTemplateId = worldBoss.worldBossTemplateId;
+                current.WorldBossStatus = worldBoss.worldBossStatus;
+                current.WorldBossBeginTick = worldBoss.beginTick;
+                current.WorldBossEndTick = worldBoss.endTick;
+                current.TryEnterCount = worldBoss.tryCount;
+                current.LastEnterTick = worldBoss.lastEnterTick;
+                current.UserTopDamagePoint = worldBoss.myTopDamagePoint;
+                current.UserRank = worldBoss.myRank;
+                current.UserRankPercentage = worldBoss.myRankPercentage;
+                current.LastWeekUserWorldBossStatus = worldBoss.lastWorldBossStatus;
+                current.WorldBossCurrentHp = worldBoss.currentHp;
+                current.WorldBossMaxHp = worldBoss.maxHp;
+                current.LastWorldBossBeginTick = worldBoss.LastBeginTick;
+                current.LastWorldBossInitialEndTick = worldBoss.LastInitialEndTick;
+                current.NeedRefreshWorldBossUI = true;
+                break;
+            default:
+                DebugLogHelper.Log("PacketHandlerProcessor: no handler for packet " + packetId);
+                break;
+        }
+    }
+
+    public void SendToServer_PacketVersionMD5()
+    {
+        Send(SendPacket.CS_PACKETVERSIONMD5.MakePacket(mSendBuffer, PacketVersion.CURRENT_VERSION_MD5, AppMarketConfig.Ins.GetCurrentAppMarketType(), PhoneCID.DevicePhoneNumber));
+    }
+
+    public void SendToServer_AnonymousLogin(E_LOGIN_SERVICE_TYPE loginServiceType, string credential)
+    {
+        Send(SendPacket.CS_REQUEST_ANONYMOUS_LOGIN.MakePacket(mSendBuffer, loginServiceType, credential, string.Empty, string.Empty, (DEVICE_OS)Application.platform, default(MYDECK_TAB)));
     }
 
     public void SendToServer_UserNickname(string nickName)
     {
         Send(SendPacket.CS_SAVE_USER_NICKNAME.MakePacket(mSendBuffer, nickName));
+    }
+
+    public void SendToServer_RequestCredentialVerification(E_LOGIN_SERVICE_TYPE loginServiceType, string credentialToVerify)
+    {
+        Send(SendPacket.CS_REQUEST_CREDENTIAL_VERIFICATION.MakePacket(mSendBuffer, loginServiceType, credentialToVerify));
     }
 }

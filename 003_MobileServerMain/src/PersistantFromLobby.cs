@@ -8,6 +8,15 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
     public List<UserHero> UserHeroList = new List<UserHero>();
     public List<UserItem> UserItemList = new List<UserItem>();
 
+    // What the lobby shows first when it opens.
+    public LobbyUI.E_SHOW_LOBBY_UI ShowLobbyUI = LobbyUI.E_SHOW_LOBBY_UI.NONE;
+
+    public void GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI showLobbyUI)
+    {
+        ShowLobbyUI = showLobbyUI;
+        UnityEngine.Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
+    }
+
     // Whether count more heroes or items fit in the user's slots.
     public bool IsPermitInven(DataSheet.E_RES_TYPE resType, int templateId, int count, bool isNowInBattle)
     {

@@ -5,6 +5,19 @@ using UnityEngine;
 /// </summary>
 public class PlayerData : SingletonFactory<PlayerData>
 {
+    // How the player signs in.
+    public enum E_LOGIN_WHAT
+    {
+        LOGIN_GUEST,
+        LOGIN_GOOGLE_PLUS,
+        LOGIN_360,
+        LOGIN_UC,
+        LOGIN_BAIDU,
+        LOGIN_QQ,
+        LOGIN_MI,
+        LOGIN_WANDOU,
+    }
+
     public int SelectedServerIndex;
 
     // The player's settings, kept in the device's preferences.

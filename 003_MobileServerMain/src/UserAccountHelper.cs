@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Protocols;
 using static DataSheet;
 
 [CLSCompliant(false)]
@@ -214,7 +213,7 @@ public class UserAccountHelper : SingletonFactory<UserAccountHelper>
 	/// </summary>
 	internal void MiTalkLoginResultArrived(string credentialToVerify)
 	{
-		PacketHandlerProcessor.Ins().SendToServer_RequestCredentialVerification(E_LOGIN_SERVICE_TYPE.MI_TALK_LOGIN, credentialToVerify);
+		PacketHandlerProcessor.Ins().SendToServer_RequestCredentialVerification(E_LOGIN_SERVICE_TYPE.MITALK_LOGIN, credentialToVerify);
 	}
 
     /// <summary>

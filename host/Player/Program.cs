@@ -1,10 +1,11 @@
 // The host: it does Unity's part and no more. It registers what each scene index holds, loads
 // scene 0, runs the frame loop and plays the user's part from typed commands:
-//   frames <n>            run n frames (1/30 s each)
+//   frames <n>            run n frames (1/30 s each, in real time)
 //   click <object path>   an NGUI click on the object (its OnClick receivers)
 //   type <path> <text>    type text into the object's UIInput
 //   dump                  the active hierarchy, with each label's text and sprite's name
 //   quit
+// The game's server is not rebuilt: the stand-in (stubs/GameServer) runs on loopback beside it.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -13,13 +14,16 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        RegisterScenes();
-        Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
-        Engine.Frame();
-        string line;
-        while ((line = Console.ReadLine()) != null)
+        using (new GameServer())
         {
-            if (!Run(line.Trim(), Console.Out)) break;
+            RegisterScenes();
+            Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
+            Engine.Frame();
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (!Run(line.Trim(), Console.Out)) break;
+            }
         }
         return 0;
     }
@@ -49,7 +53,12 @@ public static class Program
             case "quit":
                 return false;
             case "frames":
-                Engine.Run(parts.Length > 1 ? int.Parse(parts[1]) : 1);
+                // In real time, as the device would run them.
+                for (int i = parts.Length > 1 ? int.Parse(parts[1]) : 1; i > 0; i--)
+                {
+                    Engine.Frame();
+                    System.Threading.Thread.Sleep((int)(Engine.FrameTime * 1000));
+                }
                 break;
             case "click":
                 GameObject target = Find(parts, output);

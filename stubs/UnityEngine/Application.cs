@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's application and settings classes (Application, PlayerPrefs):
 // level loading goes through Engine; preferences are kept in memory.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -40,5 +41,14 @@ namespace UnityEngine
 		public static void DeleteKey(string key) { sValues.Remove(key); }
 		public static void DeleteAll() { sValues.Clear(); }
 		public static void Save() { }
+	}
+}
+
+namespace UnityEngine
+{
+	// Stand-in for the engine's web request; only the URL escaping is used here.
+	public class WWW
+	{
+		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
 	}
 }

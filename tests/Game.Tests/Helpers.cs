@@ -29,6 +29,19 @@ static class Helpers
         return sheet;
     }
 
+    // Runs frames until the condition holds (the server stand-in answers from its own threads).
+    public static bool RunUntil(Func<bool> condition, int maxMilliseconds = 5000)
+    {
+        System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (watch.ElapsedMilliseconds > maxMilliseconds) return false;
+            Engine.Frame();
+            System.Threading.Thread.Sleep(2);
+        }
+        return true;
+    }
+
     // The warnings and errors logged while the action runs.
     public static List<string> Logged(System.Action action)
     {

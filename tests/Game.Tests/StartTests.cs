@@ -15,22 +15,45 @@ public class StartTests
     }
 
     [Fact]
-    public void The_splash_waits_then_the_intro_loads_the_sheets_and_goes_to_the_lobby()
+    public void The_splash_waits_then_the_intro_loads_the_sheets_logs_in_and_goes_to_the_lobby()
     {
-        StartPlayer();
-        SingletonFactory<DataSheet>.Ins().ClearParsedDataSheet();
-        Assert.NotNull(Object.FindObjectOfType(typeof(SplashUI)));
-
-        float start = Time.time;
-        for (int i = 0; i < 300 && Application.loadedLevel == (int)SCENE_NO.SCENE_SPLASH; i++)
+        using (GameServer server = new GameServer())
         {
+            StartPlayer();
+            SingletonFactory<DataSheet>.Ins().ClearParsedDataSheet();
+            Assert.NotNull(Object.FindObjectOfType(typeof(SplashUI)));
+
+            float start = Time.time;
+            for (int i = 0; i < 300 && Application.loadedLevel == (int)SCENE_NO.SCENE_SPLASH; i++)
+            {
+                Engine.Frame();
+            }
+            Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
+            Assert.InRange(Time.time - start, OptionConfig.Ins.WaitSplashTime, OptionConfig.Ins.WaitSplashTime + 0.2f);
             Engine.Frame();
+            Assert.Equal("Knight", SingletonFactory<DataSheet>.Ins().GetHeroData(101).HeroDispName);
+            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+            Assert.NotNull(server.LastRequest(PacketId.ID_CS_PACKETVERSIONMD5));
+            ReadPacket.CS_REQUEST_ANONYMOUS_LOGIN login = new ReadPacket.CS_REQUEST_ANONYMOUS_LOGIN(server.LastRequest(PacketId.ID_CS_REQUEST_ANONYMOUS_LOGIN), 2);
+            Assert.Equal(PhoneCID.DevicePhoneNumber, login.clientPhoneCID);
+            Assert.Equal(SingletonFactory<DataSheet>.Ins().SystemConfig.FirstCreatedHeroProperty.FirstGem, SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserGem);
+            PacketHandlerProcessor.Ins().Disconnect();
         }
-        Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
-        Assert.InRange(Time.time - start, OptionConfig.Ins.WaitSplashTime, OptionConfig.Ins.WaitSplashTime + 0.2f);
-        Engine.Run(2);
-        Assert.Equal("Knight", SingletonFactory<DataSheet>.Ins().GetHeroData(101).HeroDispName);
-        Assert.Equal((int)SCENE_NO.SCENE_LOBBY, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void A_refused_version_keeps_the_game_out_of_the_lobby()
+    {
+        using (GameServer server = new GameServer("another version"))
+        {
+            StartPlayer();
+            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_INTRO));
+            Assert.True(Helpers.RunUntil(() => server.LastRequest(PacketId.ID_CS_PACKETVERSIONMD5) != null));
+            Helpers.RunUntil(() => !PacketHandlerProcessor.Ins().IsConnected, 2000);
+            Engine.Run(30);
+            Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
+            Assert.Null(server.LastRequest(PacketId.ID_CS_REQUEST_ANONYMOUS_LOGIN));
+        }
     }
 
     [Fact]
