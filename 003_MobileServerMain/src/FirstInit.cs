@@ -18,6 +18,7 @@ public class FirstInit : MMBehavior
         SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
         SingletonFactory<SoundHelper>.Ins().CreateAudioComponent();
         InitializeInOrder_DataSheet(false);
+        SingletonFactory<PlayerData>.Ins().PlayerGameOption.SetApplicationTargetFPS();
         ConnectAndLogin();
     }
 

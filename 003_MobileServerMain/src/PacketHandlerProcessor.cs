@@ -204,6 +204,16 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
         Send(SendPacket.CS_SAVE_USER_NICKNAME.MakePacket(mSendBuffer, nickName));
     }
 
+    public void SendToServer_SaveUserOption(bool isNightPushOn, bool isEventPushOn)
+    {
+        Send(SendPacket.CS_SAVE_OPTION.MakePacket(mSendBuffer, isNightPushOn, isEventPushOn));
+    }
+
+    public void SendToServer_GetCurrentWorldBoss()
+    {
+        Send(SendPacket.CS_GET_CURRENT_WORLDBOSS.MakePacket(mSendBuffer));
+    }
+
     public void SendToServer_RequestCredentialVerification(E_LOGIN_SERVICE_TYPE loginServiceType, string credentialToVerify)
     {
         Send(SendPacket.CS_REQUEST_CREDENTIAL_VERIFICATION.MakePacket(mSendBuffer, loginServiceType, credentialToVerify));

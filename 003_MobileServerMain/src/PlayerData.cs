@@ -20,6 +20,21 @@ public class PlayerData : SingletonFactory<PlayerData>
 
     public int SelectedServerIndex;
 
+    private GameOption mPlayerGameOption;
+
+    // The player's options, read from the preferences on first use.
+    public GameOption PlayerGameOption
+    {
+        get
+        {
+            if (mPlayerGameOption == null)
+            {
+                mPlayerGameOption = new GameOption();
+            }
+            return mPlayerGameOption;
+        }
+    }
+
     // The player's settings, kept in the device's preferences.
     public bool GetBoolValue(string key)
     {

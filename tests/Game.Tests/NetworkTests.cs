@@ -1,0 +1,135 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The client's requests and the server's replies over loopback, through the server stand-in.
+public class NetworkTests : IDisposable
+{
+    readonly GameServer mServer;
+
+    public NetworkTests()
+    {
+        Engine.Reset();
+        Resources.RootPath = null;
+        FirstInit.InitializeInOrder_DataSheet(true);
+        mServer = new GameServer();
+        DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+        Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
+    }
+
+    public void Dispose()
+    {
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+    }
+
+    static GameObject Window(string name)
+    {
+        return GameObject.Find(WindowManager.UI_ROOT_NAME + "/" + name);
+    }
+
+    [Fact]
+    public void A_saved_nickname_reaches_the_server_and_its_reply_closes_the_window()
+    {
+        bool closed = false;
+        UserNickNameUI.ShowUserNickNameUI(() => closed = true);
+        Window("InputNickNameUI").FindChildAndComponent<UIInput>("30_message_bg").value = "Hana";
+        Window("InputNickNameUI").FindChild("70_OK_btn").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => closed));
+        Assert.Equal("Hana", new ReadPacket.CS_SAVE_USER_NICKNAME(mServer.LastRequest(PacketId.ID_CS_SAVE_USER_NICKNAME), 2).nickname);
+        Engine.Frame();
+        Assert.Null(Window("InputNickNameUI"));
+
+        // A name the server already has is refused: the window stays and can be used again.
+        UserNickNameUI.ShowUserNickNameUI(() => closed = false);
+        GameObject window = Window("InputNickNameUI");
+        window.FindChildAndComponent<UIInput>("30_message_bg").value = "Hana";
+        window.FindChild("70_OK_btn").SendMessage("OnClick");
+        Assert.False(window.FindChild("70_OK_btn").GetComponent<BoxCollider>().enabled);
+        Assert.True(Helpers.RunUntil(() => window.FindChild("70_OK_btn").GetComponent<BoxCollider>().enabled));
+        Assert.True(closed);
+        Assert.NotNull(Window("InputNickNameUI"));
+    }
+
+    [Fact]
+    public void Server_notices_open_the_notice_windows_with_their_text()
+    {
+        mServer.SendNotice("Patch", "New heroes.");
+        Assert.True(Helpers.RunUntil(() => Window("NoticeUI") != null));
+        Assert.Equal("Patch \n\n\n New heroes.", Window("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
+        SingletonFactory<WindowManager>.Ins().CloseAndPopWindow();
+        Engine.Frame();
+
+        GameServerNoticeUI.isClosed = false;
+        mServer.SendGameServerNotice("Server", "Restart at 5.", "Event", "Double gold.");
+        Assert.True(Helpers.RunUntil(() => Window("NoticeUI") != null));
+        Assert.Equal("Server \n\n\n Restart at 5.", Window("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
+        Assert.Equal("Double gold.", EventNoticeUI.noticeContentsText);
+    }
+
+    [Fact]
+    public void The_current_world_boss_comes_from_the_server()
+    {
+        PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
+        CurrentWorldBossData boss = SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss;
+        boss.NeedRefreshWorldBossUI = false;
+        Assert.True(Helpers.RunUntil(() => boss.NeedRefreshWorldBossUI));
+        Assert.Equal(E_WORLDBOSS_STATUS.E_BOSS_IN_BATTLE, boss.WorldBossStatus);
+        Assert.Equal(1000L, boss.WorldBossMaxHp);
+    }
+
+    [Fact]
+    public void Options_load_and_save_their_prefs_apply_their_settings_and_send_the_push_flags()
+    {
+        PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("EFO", 1);
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
+        GameOption option = new GameOption();
+        Assert.True(option.IsEffectSoundOn);
+        Assert.False(SoundHelper.Ins().IsMute);
+        Assert.False(option.ScreenMaintainOn);
+        Assert.Equal(SleepTimeout.SystemSetting, Screen.sleepTimeout);
+        option.ScreenMaintainOn = true;
+        Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+        Assert.Equal(1, PlayerPrefs.GetInt("SMO", 0));
+        option.IsEffectSoundOn = false;
+        Assert.True(SoundHelper.Ins().IsMute);
+        Assert.Equal(0, PlayerPrefs.GetInt("EFO", 1));
+        option.ScreenMaintainOn = false;
+        Assert.Equal(SleepTimeout.SystemSetting, Screen.sleepTimeout);
+        option.SetTargetFrameRate(GameOption.E_TARGET_FPS.FPS_MAX);
+        Assert.Equal(OptionConfig.Ins.FPS_HIGH_VALUE, Application.targetFrameRate);
+        Assert.True(new GameOption().IsEffectSoundOn == false);
+
+        option.IsNightPushOn = true;
+        Assert.True(Helpers.RunUntil(() => mServer.LastRequest(PacketId.ID_CS_SAVE_OPTION) != null));
+        ReadPacket.CS_SAVE_OPTION saved = new ReadPacket.CS_SAVE_OPTION(mServer.LastRequest(PacketId.ID_CS_SAVE_OPTION), 2);
+        Assert.True(saved.nightTimeMessage);
+        Assert.False(saved.serverPush);
+        SoundHelper.Ins().IsMute = false;
+    }
+
+    [Fact]
+    public void Guest_and_sdk_logins_call_back_with_their_result()
+    {
+        UserAccountHelper account = SingletonFactory<UserAccountHelper>.Ins();
+        string result = null;
+        account.StartGuestLogin((what, ok, credential) => result = what + ":" + ok + ":" + credential);
+        Assert.Equal("LOGIN_GUEST:True:" + PhoneCID.DevicePhoneNumber, result);
+
+        account.StartGooglePlusLogin((what, ok, credential) => result = what + ":" + ok);
+        Assert.Equal("LOGIN_GOOGLE_PLUS:True", result);
+
+        result = null;
+        int asked = GameProxy.LoginRequests;
+        account.StartUCLogin((what, ok, credential) => result = what + ":" + credential);
+        Assert.Equal(asked, GameProxy.LoginRequests);
+        Application.platform = RuntimePlatform.Android;
+        account.StartUCLogin((what, ok, credential) => result = what + ":" + credential);
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Assert.Equal(asked + 1, GameProxy.LoginRequests);
+        Assert.Null(result);
+        new UserListenerImpl().OnLoginSuccess(new ChannelUser { ChannelType = "UC", Token = "tok" });
+        Assert.Equal("LOGIN_UC:tok", result);
+    }
+}
