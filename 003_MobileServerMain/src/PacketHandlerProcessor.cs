@@ -214,6 +214,16 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
         Send(SendPacket.CS_GET_CURRENT_WORLDBOSS.MakePacket(mSendBuffer));
     }
 
+    public void SendToServer_CS_ADMINCOMMAND(ADMINCOMMAND adminCommand, int commandArgInt1, int commandArgInt2, float commandArgFloat1 = 0f, float commandArgFloat2 = 0f)
+    {
+        Send(SendPacket.CS_ADMINCOMMAND.MakePacket(mSendBuffer, adminCommand, commandArgInt1, commandArgInt2, commandArgFloat1, commandArgFloat2, string.Empty));
+    }
+
+    public void SendToServer_CS_CONNECTED_ACCOUNTS()
+    {
+        Send(SendPacket.CS_CONNECTED_ACCOUNTS.MakePacket(mSendBuffer));
+    }
+
     public void SendToServer_RequestCredentialVerification(E_LOGIN_SERVICE_TYPE loginServiceType, string credentialToVerify)
     {
         Send(SendPacket.CS_REQUEST_CREDENTIAL_VERIFICATION.MakePacket(mSendBuffer, loginServiceType, credentialToVerify));

@@ -8,6 +8,21 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
     public List<UserHero> UserHeroList = new List<UserHero>();
     public List<UserItem> UserItemList = new List<UserItem>();
 
+    // The admin menu's debug switches.
+    public BHSAdminOption BHSOption = new BHSAdminOption();
+
+    // Forgets the user's state and goes back to the intro, which logs in again.
+    public static void ResetAllGotoIntroScene()
+    {
+        PersistantFromLobby lobby = SingletonFactory<PersistantFromLobby>.Ins();
+        lobby.HoldingUserData = new UserData();
+        lobby.CurrentWorldBoss = new CurrentWorldBossData();
+        lobby.UserHeroList.Clear();
+        lobby.UserItemList.Clear();
+        PacketHandlerProcessor.Ins().Disconnect();
+        UnityEngine.Application.LoadLevel((int)SCENE_NO.SCENE_INTRO);
+    }
+
     // What the lobby shows first when it opens.
     public LobbyUI.E_SHOW_LOBBY_UI ShowLobbyUI = LobbyUI.E_SHOW_LOBBY_UI.NONE;
 

@@ -35,6 +35,12 @@ public class PlayerData : SingletonFactory<PlayerData>
         }
     }
 
+    // Writes the options' preferences out now.
+    public void SaveIntoUserOptionPref()
+    {
+        PlayerPrefs.Save();
+    }
+
     // The player's settings, kept in the device's preferences.
     public bool GetBoolValue(string key)
     {

@@ -12,5 +12,8 @@ public class UIWindowConfig
     public UIWindowData SDKRegisterUI = new UIWindowData("Art/UI/Login/SDKRegisterUI");
     public UIWindowData PopupUI = new UIWindowData("Art/UI/Popup/PopupUI");
     public UIWindowData DeckUI = new UIWindowData("Art/UI/Deck/DeckUI");
+    public UIWindowData OptionUI = new UIWindowData("Art/UI/Option/OptionUI");
+    public UIWindowData ChannelUI = new UIWindowData("Art/UI/Option/ChannelUI");
+    public UIWindowData TestOptionUI = new UIWindowData("Art/UI/Option/TestOptionUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

@@ -109,6 +109,38 @@ public class NetworkTests : IDisposable
         SoundHelper.Ins().IsMute = false;
     }
 
+    static ReadPacket.CS_ADMINCOMMAND LastAdminCommand(GameServer server, int count)
+    {
+        Assert.True(Helpers.RunUntil(() => server.Received.FindAll(r => r.Key == PacketId.ID_CS_ADMINCOMMAND).Count == count));
+        return new ReadPacket.CS_ADMINCOMMAND(server.LastRequest(PacketId.ID_CS_ADMINCOMMAND), 2);
+    }
+
+    [Fact]
+    public void Admin_menu_entries_toggle_their_flags_and_send_their_commands()
+    {
+        OptionUI.ShowOptionUI();
+        GameObject menu = Window("OptionUI");
+        UILabel messages = menu.FindChildAndComponent<UILabel>("OptionSelect_ViewAllMessages");
+        Assert.Equal("View Chatting", messages.text);
+        messages.gameObject.SendMessage("OnClick");
+        Assert.True(SingletonFactory<PersistantFromLobby>.Ins().BHSOption.VIEW_ALL_MESSAGES);
+        Assert.Equal("View All Messages", messages.text);
+
+        menu.FindChild("OptionSelect_OpenAllMaps").SendMessage("OnClick");
+        Assert.Equal(ADMINCOMMAND.TG_CS_OPENALLMAPS, LastAdminCommand(mServer, 1).adminCommand);
+
+        menu.FindChild("OptionSelect_SetItemEnchantNo").SendMessage("OnClick");
+        Engine.Frame();
+        Assert.Null(Window("OptionUI"));
+        GameObject picker = Window("ChannelUI");
+        Assert.Equal("set item enchantNo", picker.FindChildAndComponent<UILabel>("Title_Label").text);
+        picker.FindChild("Channel_7").SendMessage("OnClick");
+        ReadPacket.CS_ADMINCOMMAND enchant = LastAdminCommand(mServer, 2);
+        Assert.Equal(ADMINCOMMAND.ADMINCOMMAND_SETITEMENCHANTNO, enchant.adminCommand);
+        Assert.Equal(7, enchant.commandArgInt1);
+        SingletonFactory<PersistantFromLobby>.Ins().BHSOption.VIEW_ALL_MESSAGES = false;
+    }
+
     [Fact]
     public void Guest_and_sdk_logins_call_back_with_their_result()
     {
