@@ -161,6 +161,11 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         E_INDICATE_MAKE_ITEM_UI_IN_EQUIPWORLDMAP,
         E_INDICATE_LVELUP_BUTTON_IN_CHARACTERINFOUI,
         E_INDICATE_CAN_USE_EXP_PORTION,
+        E_INDICATE_PARTY_SELECT_YOURLEADER,
+        E_INDICATE_CHARACTER_CHANGE_BATTLEPARTY_SELECTPOPUP,
+        E_INDICATE_BACKKEY_PARTY,
+        E_INDICATE_BACKKEY_MAP,
+        E_INDICATE_DECK_REINFORCE,
     }
     #endregion
     #region [인던 난이도 유형]
@@ -470,6 +475,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
     {        
         EPM_NORMAL_FIELD_MAP,
         EPM_WORLD_BOSS_MAP,
+        E_PLAY_GUIDE_MAP_TYPE_TOWER_GUIDE,
     }
     #endregion
     #region [Log Res Change]

@@ -106,6 +106,11 @@ public static class ExtensionHelper
         list.Add(value);
     }
 
+    public static bool Empty<TKey, TValue>(this Dictionary<TKey, TValue> dictionary)
+    {
+        return dictionary == null || dictionary.Count == 0;
+    }
+
     public static bool Empty<T>(this List<T> list)
     {
         return list == null || list.Count == 0;

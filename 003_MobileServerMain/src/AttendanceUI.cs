@@ -12,7 +12,7 @@ public class AttendanceUI : WindowBase
 
 	#region variables
 
-	private Action mCloseCallback = null;
+	private System.Action mCloseCallback = null;
 
 	// 출석 데이터 셋팅.
 	private UIReuseDraggablePanel reuseDraggablePanel = null;
@@ -42,7 +42,7 @@ public class AttendanceUI : WindowBase
 	#region method
 
 	 
-	public static void ShowAttendanceUI(Action closeCallback, bool IsShowAttendanceAnim)
+	public static void ShowAttendanceUI(System.Action closeCallback, bool IsShowAttendanceAnim)
 	{
 		GameObject targetGameObject = SingletonFactory<WindowManager>.Ins().OpenWindowGetWindowGameObject(UIWindowConfig.Ins.AttendanceUI);
 
@@ -137,13 +137,13 @@ public class AttendanceUI : WindowBase
 	{
 		if (characterHeaderPanel != null)
 		{
-			Unity3dHelper.SetSafeActive(characterHeaderPanel.gameObject, data.RewardResType == DataSheet.E_RES_TYPE.HERO);
+			Unity3dHelper.SetSafeActive(characterHeaderPanel.gameObject, data.RewardResType == DataSheet.E_RES_TYPE.ERT_HERO);
 			// Only the null check on characterHeaderPanel is made here, so cardPanel must also
 			// have been found in OnAwake.
-			Unity3dHelper.SetSafeActive(cardPanel.gameObject, data.RewardResType != DataSheet.E_RES_TYPE.HERO);
+			Unity3dHelper.SetSafeActive(cardPanel.gameObject, data.RewardResType != DataSheet.E_RES_TYPE.ERT_HERO);
 		}
 		
-		if(data.RewardResType == DataSheet.E_RES_TYPE.HERO)
+		if(data.RewardResType == DataSheet.E_RES_TYPE.ERT_HERO)
 		{
 			StartCoroutine(characterSpwanTemplate.CreateHero(data.RewardTemplateId, characterInfoHeader, 0));
 			

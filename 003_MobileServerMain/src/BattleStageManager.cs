@@ -1,8 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// The battle scene's stage: it shows the battle and its screens.
 /// </summary>
 public class BattleStageManager : MMBehavior
 {
+    // The root of the battle's main screen.
+    public GameObject BattleMainUI;
+
     void Awake()
     {
         StaticClassDataHelper<BattleStageManager>.SetStaticClass(this);

@@ -17,6 +17,7 @@ public class FirstInit : MMBehavior
     {
         SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
         SingletonFactory<SoundHelper>.Ins().CreateAudioComponent();
+        BackKeyListenerManager.Ins();
         InitializeInOrder_DataSheet(false);
         SingletonFactory<PlayerData>.Ins().PlayerGameOption.SetApplicationTargetFPS();
         ConnectAndLogin();

@@ -40,15 +40,15 @@ public class LobbyButtonManager : MMBehavior
         {
             // Only buttons added to mLobbyBtnMap get their "new" marker refreshed by ShowNewIndex
             // and can be toggled by SetVisibleUI.
-            mLobbyBtnMap.AddVal(E_UI_NAME.SHOP_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_SHOP, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyDailyShopButtonComponent>(this.gameObject, "19-20_lobby_Dailyshop", (LobbyDailyShopButtonComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.DAILY_SHOP_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_DAILY_SHOP, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyPartyDeckButtonComponent>(this.gameObject, "11-12_lobby_partyDeck_btn", (LobbyPartyDeckButtonComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.PARTY_MNG_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_PARTYDECK, sender);
         });
         // This lookup registers nothing in mLobbyBtnMap, so this button gets no periodic "new"
         // refresh.
@@ -57,35 +57,35 @@ public class LobbyButtonManager : MMBehavior
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyEnterMapButtonComponent>(this.gameObject, "44_lobby_entermap_btn", (LobbyEnterMapButtonComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.SELECT_MAP_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_ENTERMAP, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyMessageComponent>(this.gameObject, "21-22_lobby_message", (LobbyMessageComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.MESSAGE_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_MESSAGE, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyGuideComponent>(this.gameObject, "Guide_Button", (LobbyGuideComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.GUIDE_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_GUIDE, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyAchievementComponent>(this.gameObject, "19-21_lobby_Achievement", (LobbyAchievementComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.ACHIEVE_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_ACHIEVEMENT, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyCharacterBookComponent>(this.gameObject, "19-21_lobby_CharacterBook", (LobbyCharacterBookComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.CHAR_LIST_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_CHARACTERBOOK, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyKnightComponent>(this.gameObject, "19-21_lobby_Knight", (LobbyKnightComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.HERO_INFO_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_KNIGHT, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyInstanceDungeonComponent>(this.gameObject, "44_lobby_instancedungeon_btn", (LobbyInstanceDungeonComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.INSTANCE_DUNGEON_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_INSTANCEDUNGEON, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyFriendComponent>(this.gameObject, "lobby_Friend", (LobbyFriendComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.FRIEND_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_FRIEND, sender);
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyMakeItemComponent>(this.gameObject, "19-20_lobby_MakeItem", (LobbyMakeItemComponent sender) =>
         {
@@ -101,7 +101,7 @@ public class LobbyButtonManager : MMBehavior
         });
         Unity3dHelper.FindChildAndComponentDoAction<LobbyInventoryButtonComponent>(this.gameObject, "19-21_lobby_Inventory", (LobbyInventoryButtonComponent sender) =>
         {
-            mLobbyBtnMap.AddVal(E_UI_NAME.INVEN_WND, sender);
+            mLobbyBtnMap.AddVal(E_UI_NAME.E_BUTTON_LOBBY_INVENTORY, sender);
         });
         
         // Never exits; the loop stops only when the coroutine is stopped or the object is disabled
@@ -164,7 +164,7 @@ public class LobbyButtonManager : MMBehavior
 
         // Only the guide button is also deactivated outright; the others stay active and merely
         // look disabled.
-        if (uiName == E_UI_NAME.GUIDE_WND)
+        if (uiName == E_UI_NAME.E_BUTTON_LOBBY_GUIDE)
             targetUI.gameObject.SetActive(IsVisible);
     }
 }

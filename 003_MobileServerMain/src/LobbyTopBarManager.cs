@@ -62,7 +62,7 @@ public class LobbyTopBarManager : MMBehavior
         if (targetGameObj != null)
         {
             UIEventListenerHelper.OnClickEvent(targetGameObj, OnClickWindowBackButton, E_SYSTEM_SOUND.WINDOW_CLOSE);
-            UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(E_INDICATE_UI.BACK, targetGameObj);
+            UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(E_INDICATE_UI.E_INDICATE_CLOSE_BUTTON_IN_WINDOW, targetGameObj);
         }
 
         targetGameObj = mLobbyTopInfo.GetVal(UIWindowData.E_LOBBY_TOP_INFO_TYPE.LTIT_OPTION_BUTTON);

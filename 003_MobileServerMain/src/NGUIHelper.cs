@@ -26,4 +26,24 @@ public static class NGUIHelper
         }
         return null;
     }
+
+    // Puts a guide's arrow on the target, drawn above the target's panel.
+    public static void SetIndicatePrefabSortingOrderAndPosition(GameObject target, GameObject indicatePrefab)
+    {
+        if (target == null || indicatePrefab == null)
+        {
+            return;
+        }
+        indicatePrefab.transform.position = target.transform.position;
+        UIPanel targetPanel = NGUITools.FindInParents<UIPanel>(target);
+        if (targetPanel == null)
+        {
+            return;
+        }
+        foreach (UIPanel panel in indicatePrefab.GetComponentsInChildren<UIPanel>(true))
+        {
+            panel.depth = targetPanel.depth + 1;
+            panel.sortingOrder = targetPanel.sortingOrder + 1;
+        }
+    }
 }

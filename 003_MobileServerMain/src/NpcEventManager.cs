@@ -19,7 +19,7 @@ public class NpcEventManager : UnitySingletonPersistent<NpcEventManager>
 	private ImageTextViewEventData currentEventData = null; //notice_recent 열린 UI
 
 	public bool IsCheckEnable = true;
-	private Action onceCallBack_EventAllFinish;
+	private System.Action onceCallBack_EventAllFinish;
 
 	public void AllClearEventFromServer()
 	{

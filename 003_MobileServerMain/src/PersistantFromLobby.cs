@@ -1,3 +1,4 @@
+using SA.common.Datas.BattleDefine;
 using System.Collections.Generic;
 
 /// <summary>
@@ -7,6 +8,13 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
 {
     public List<UserHero> UserHeroList = new List<UserHero>();
     public List<UserItem> UserItemList = new List<UserItem>();
+
+    // The attendance the server sent: the calendar, today's day, and whether to show it; the
+    // congratulations waiting for the lobby.
+    public DataSheet.E_ATTENDANCE_TYPE UserAttendType = DataSheet.E_ATTENDANCE_TYPE.EATT_NORMAL;
+    public int UserAttendanceDay = 1;
+    public bool ShowAttendance;
+    public Queue<CongratulationValue> CongratulationList = new Queue<CongratulationValue>();
 
     // The admin menu's debug switches.
     public BHSAdminOption BHSOption = new BHSAdminOption();
@@ -33,7 +41,7 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
     }
 
     // Whether count more heroes or items fit in the user's slots.
-    public bool IsPermitInven(DataSheet.E_RES_TYPE resType, int templateId, int count, bool isNowInBattle)
+    public bool IsPermitInven(DataSheet.E_RES_TYPE resType, int templateId, int count, bool isNowInBattle = false)
     {
         switch (resType)
         {
@@ -43,6 +51,61 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
                 return UserItemList.Count + count <= HoldingUserData.ItemSlotSize;
         }
         return true;
+    }
+
+    // The friend's hero picked to fight beside the party, null while none is picked.
+    public UserHero CurrentFriendHero;
+    public BATTLETYPE UserSelected_BattleType = BATTLETYPE.BATTLETYPE_STORY;
+    public int UserSelected_MapId;
+    public int UserSelected_PlayGuideId;
+
+    public List<UserHero> GetUserHeroList()
+    {
+        return UserHeroList;
+    }
+
+    public UserHero GetUserHeroFromHeroUniqueId(long heroUniqueId)
+    {
+        return UserHeroList.Find(val => val.heroUniqueId == heroUniqueId);
+    }
+
+    // Items no hero wears.
+    public List<UserItem> GetNotEquippedItemList()
+    {
+        return UserItemList.FindAll(val => val.EquippedHeroUniqueId == 0);
+    }
+
+    // Whether the user can pay for some equipment other than a weapon (slot 1) at the making UI.
+    public bool HasCanMakableEquipArmorItem()
+    {
+        foreach (DataSheet.MakingEquipItemData data in SingletonFactory<DataSheet>.Ins().GetMakingEquipItemDataDictionary().Values)
+        {
+            if (data.ItemEquipSlot == DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_SLOT1)
+            {
+                continue;
+            }
+            string failReason = null;
+            bool ret = false;
+            ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, HoldingUserData, data.Price, data.PaymentResType, data.PaymentResTemplateId);
+            if (ret)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    // Keeps what the battle needs and loads the battle scene.
+    public void FromLobbyEnterGame(bool IsPlayGuide, int mapId, BATTLETYPE battleType, bool IsRetry, int playGuideId, bool IsUseFriend, bool IsAutoBattle)
+    {
+        UserSelected_BattleType = battleType;
+        UserSelected_MapId = mapId;
+        UserSelected_PlayGuideId = IsPlayGuide ? playGuideId : 0;
+        if (!IsUseFriend)
+        {
+            CurrentFriendHero = null;
+        }
+        UnityEngine.Application.LoadLevel((int)SCENE_NO.SCENE_BATTLE);
     }
 
     public UserData HoldingUserData = new UserData();

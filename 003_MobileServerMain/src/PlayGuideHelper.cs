@@ -1,3 +1,4 @@
+using SA.common.Datas.BattleDefine;
 using System;
 using UnityEngine;
 using System.Collections.Generic;
@@ -199,7 +200,7 @@ public class PlayGuideHelper : UnitySingletonPersistent<PlayGuideHelper>
             isValid = (root == SingletonFactory<WindowManager>.Ins().CurrentTopWindow);
 
             // E_INDICATE_UI_BACKKEY_LOBBY exception
-            if (!isValid && indicateUI == E_INDICATE_UI.E_INDICATE_UI_BACKKEY_LOBBY) {
+            if (!isValid && indicateUI == E_INDICATE_UI.E_INDICATE_WINDOW_CLOSE_BUTTON) {
                 StaticClassDataHelper<LobbyUI>.DoAction((LobbyUI sender) => {
                     isValid = sender.gameObject == root;
                 });
@@ -384,12 +385,12 @@ public class PlayGuideHelper : UnitySingletonPersistent<PlayGuideHelper>
             return;
         }
 
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_1, playGuideData.HeroPos_1_heroTemplateId, true);
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_2, playGuideData.HeroPos_2_heroTemplateId, true);
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_3, playGuideData.HeroPos_3_heroTemplateId, true);
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_4, playGuideData.HeroPos_4_heroTemplateId, true);
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_5, playGuideData.HeroPos_5_heroTemplateId, true);
-        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.HERO_POS_6, playGuideData.HeroPos_6_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_1, playGuideData.HeroPos_1_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_2, playGuideData.HeroPos_2_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_3, playGuideData.HeroPos_3_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_4, playGuideData.HeroPos_4_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_5, playGuideData.HeroPos_5_heroTemplateId, true);
+        SingletonFactory<CustomParty>.Ins().SetPartyData(HERO_POS.USERHERO_SUB, playGuideData.HeroPos_6_heroTemplateId, true);
 
         BATTLETYPE battleType = BATTLETYPE.BATTLETYPE_STORY;
         if (playGuideData.MapType == E_PLAY_GUIDE_MAP_TYPE.E_PLAY_GUIDE_MAP_TYPE_TOWER_GUIDE) {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -73,5 +74,20 @@ public class PlayerData : SingletonFactory<PlayerData>
     {
         PlayerPrefs.SetFloat(key, value);
         PlayerPrefs.Save();
+    }
+
+    // The daily and weekly quests and the PvP season's, in id order.
+    public List<DataSheet.Achievement> GetPeriodAchievementList()
+    {
+        List<DataSheet.Achievement> list = new List<DataSheet.Achievement>();
+        foreach (DataSheet.Achievement achieve in SingletonFactory<DataSheet>.Ins().GetAchievementDictionary().Values)
+        {
+            if (achieve.AchievementPeriod != DataSheet.E_ACHIEVEMENT_PERIOD.AP_NONE)
+            {
+                list.Add(achieve);
+            }
+        }
+        list.Sort((a, b) => a.AchievementId.CompareTo(b.AchievementId));
+        return list;
     }
 }

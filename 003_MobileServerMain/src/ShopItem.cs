@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// One item of the shop's lists.
 /// </summary>
@@ -12,5 +14,29 @@ public class ShopItem : MMBehavior
             return true;
         }
         return ShopHelper.GetUserShopLeftCount(shopId) > 0;
+    }
+
+    // A card shown only to look at, such as a reward's, hides its buy button and takes no click.
+    public bool IsBuyButtonVisible = true;
+    public bool CanClickEvent = true;
+    public int ShopId;
+
+    // Fills the card: name, description, price with its sprite, the left count and the icon.
+    public void SetData(int shopId, int price, string shopName, string shopDescription, int leftCount, bool IsVipItem, bool IsBonusItem, bool IsDailyItem, string priceSpriteName, string iconSpriteName, string tagString)
+    {
+        ShopId = shopId;
+        Unity3dHelper.FindChildAndComponent<UILabel>(gameObject, "Name_Label").SetText(shopName);
+        Unity3dHelper.FindChildAndComponent<UILabel>(gameObject, "Description_Label").SetText(shopDescription);
+        Unity3dHelper.FindChildAndComponent<UILabel>(gameObject, "Price_Label").SetText(price > 0 ? price.ToStringWithComma() : string.Empty);
+        Unity3dHelper.FindChildAndComponent<UILabel>(gameObject, "LeftCount_Label").SetText(IsDailyItem ? leftCount.ToString() : tagString);
+        Unity3dHelper.FindChildAndComponentDoAction<UISprite>(gameObject, "Price_Sprite", sender => sender.spriteName = priceSpriteName);
+        Unity3dHelper.FindChildAndComponentDoAction<UISprite>(gameObject, "Icon_Sprite", sender => sender.spriteName = iconSpriteName);
+        Unity3dHelper.SetSafeActive(gameObject.FindChild("Vip"), IsVipItem);
+        Unity3dHelper.SetSafeActive(gameObject.FindChild("Bonus"), IsBonusItem);
+        Unity3dHelper.SetSafeActive(gameObject.FindChild("Buy_btn"), IsBuyButtonVisible);
+        foreach (BoxCollider collider in gameObject.GetComponentsInChildren<BoxCollider>(true))
+        {
+            collider.enabled = CanClickEvent;
+        }
     }
 }

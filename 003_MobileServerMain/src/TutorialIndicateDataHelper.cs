@@ -14,12 +14,12 @@ public static class TutorialIndicateDataHelper
         switch (indicateUI)
         {
             case E_INDICATE_UI.E_INDICATE_PARTY_SELECT_YOURLEADER:
-            case E_INDICATE_UI.E_INDICATE_EQUIPINFO_EQUIP_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_EQUIP_BUTTON:
             case E_INDICATE_UI.E_INDICATE_CHARACTER_CHANGE_BATTLEPARTY_SELECTPOPUP:
             case E_INDICATE_UI.E_INDICATE_BACKKEY_PARTY:
-            case E_INDICATE_UI.E_INDICATE_DECK_FIRST_FOCUS_CARD:
+            case E_INDICATE_UI.E_INDICATE_FIRST_HERO_CARD_IN_DECK:
             case E_INDICATE_UI.E_INDICATE_BACKKEY_MAP:
-            case E_INDICATE_UI.E_INDICATE_EQUIPINFO_MAKE_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_MAKE_ITEM_UI_IN_EQUIPWORLDMAP:
                 return true;
             default:
                 return false;
@@ -35,11 +35,11 @@ public static class TutorialIndicateDataHelper
     {
         switch (indicateUI)
         {
-            case E_INDICATE_UI.E_INDICATE_GOTO_ONCE_NORMAL_LOTTERY:
-            case E_INDICATE_UI.E_INDICATE_GOTO_ONCE_SHOP_RAREITEM:
+            case E_INDICATE_UI.E_INDICATE_NORMAL_HERO_SPWAN_CARD_IN_SHOP:
+            case E_INDICATE_UI.E_INDICATE_RARE_HERO_SPWAN_CARD_IN_SHOP:
                 return CanUserBuyAtShop(indicateUI);
 
-            case E_INDICATE_UI.E_INDICATE_DECK_FIRST_FOCUS_CARD:
+            case E_INDICATE_UI.E_INDICATE_FIRST_HERO_CARD_IN_DECK:
                 {
                     bool ret = false;
                     StaticClassDataHelper<DeckManager>.DoAction((deckManager) => {
@@ -48,7 +48,7 @@ public static class TutorialIndicateDataHelper
                     return ret;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_ENCHANT_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_ENCHANT_PROCESS_BUTTON:
                 {
                     bool ret = false;
 
@@ -66,7 +66,7 @@ public static class TutorialIndicateDataHelper
                     return ret;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_CHARACTERINFO_MERGE:
+            case E_INDICATE_UI.E_INDICATE_MERGE_IN_HEROINFO:
                 {
                     bool ret = false;
 
@@ -83,7 +83,7 @@ public static class TutorialIndicateDataHelper
                     return ret;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_CHARACTERINFO_EVOLVE:
+            case E_INDICATE_UI.E_INDICATE_EVOLVE_IN_HEROINFO:
                 {
                     bool ret = false;
 
@@ -105,7 +105,7 @@ public static class TutorialIndicateDataHelper
                     return ret;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_CHARACTERINFO_SELL:
+            case E_INDICATE_UI.E_INDICATE_SELL_IN_HEROINFO:
                 {
                     bool ret = false;
 
@@ -133,11 +133,11 @@ public static class TutorialIndicateDataHelper
                     return ret;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_EQUIPINFO_EQUIP_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_EQUIP_BUTTON:
                 {
                     return SingletonFactory<PersistantFromLobby>.Ins().GetNotEquippedItemList().Count > 0;
                 }
-            case E_INDICATE_UI.E_INDICATE_INDICATE_BUTTON_FRIEND:
+            case E_INDICATE_UI.E_INDICATE_FREIND_SELECT_BUTTON:
                 {
                     // The friend step is skipped once a friend hero is picked or auto-selection
                     // has been unlocked by map progress, and otherwise depends on the friend
@@ -148,10 +148,10 @@ public static class TutorialIndicateDataHelper
                     if (SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.LastClearedMapId >= SingletonFactory<DataSheet>.Ins().SystemConfig.FriendLeaderHero.EnableAutoFriendSelectClearedMapId)
                         return false;
 
-                    bool IsActive = UnitySingletonPersistent<PlayGuideHelper>.Ins().IsActiveIndicateGameObject(E_INDICATE_UI.E_INDICATE_INDICATE_BUTTON_FRIEND);
+                    bool IsActive = UnitySingletonPersistent<PlayGuideHelper>.Ins().IsActiveIndicateGameObject(E_INDICATE_UI.E_INDICATE_FREIND_SELECT_BUTTON);
                     return IsActive;
                 }
-            case E_INDICATE_UI.E_INDICATE_PARTY_EQUIPINFO:
+            case E_INDICATE_UI.E_INDICATE_PARTYIN_BUTTON_HEROINFO:
                 {
                     bool ret = false;
 
@@ -161,19 +161,19 @@ public static class TutorialIndicateDataHelper
 
                     return ret;
                 }
-            case E_INDICATE_UI.E_INDICATE_PARTY_LEVELUP:
+            case E_INDICATE_UI.E_INDICATE_LVELUP_BUTTON_IN_CHARACTERINFOUI:
                 {
                     List<UserHero> heroLst = SingletonFactory<PersistantFromLobby>.Ins().GetUserHeroList();
                     // Offered only while fewer than 5 heroes are in the battle party.
                     return heroLst.Where(val => val.IsInBattlePartyDeck == true).Count() < 5;
                 }
 
-            case E_INDICATE_UI.E_INDICATE_EQUIPINFO_MAKE_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_MAKE_ITEM_UI_IN_EQUIPWORLDMAP:
                 {
                     return SingletonFactory<PersistantFromLobby>.Ins().HasCanMakableEquipArmorItem();
                 }
 
-            case E_INDICATE_UI.E_INDICATE_GUARDARMOR_EQUIP_EXECUTE:
+            case E_INDICATE_UI.E_INDICATE_FIRST_EQUIP_BUTTON:
                 {
                     bool ret = false;
 

@@ -11,4 +11,9 @@ public class UISettingConfig
     public string PVP_PlatinumGradeSpriteName = "pvp_grade_platinum";
     public string PVP_DiamoneGradeSpriteName = "pvp_grade_diamond";
     public string PVP_ChallengerGradeSpriteName = "pvp_grade_challenger";
+
+    // The attendance calendar's day marking: the colour fade in, the wait, then the stamp.
+    public float AttendanceEnableDuration = 0.5f;
+    public float AttendanceWaitTime = 0.3f;
+    public float AttendanceCompleteAlphaDuration = 0.3f;
 }

@@ -1,9 +1,14 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The windows of the game and how each opens.
 /// </summary>
 public class UIWindowConfig
 {
     public static readonly UIWindowConfig Ins = new UIWindowConfig();
+
+    // The top bar's parts hidden in the plain lobby.
+    public List<UIWindowData.E_LOBBY_TOP_INFO_TYPE> NotShowBasicUserInfo = new List<UIWindowData.E_LOBBY_TOP_INFO_TYPE> { UIWindowData.E_LOBBY_TOP_INFO_TYPE.LTIT_BACK_BUTTON };
 
     public UIWindowData NpcUI = new UIWindowData("Art/UI/Npc/NpcUI");
     public UIWindowData StoryIllustUI = new UIWindowData("Art/UI/Npc/StoryIllustUI");
@@ -15,5 +20,9 @@ public class UIWindowConfig
     public UIWindowData OptionUI = new UIWindowData("Art/UI/Option/OptionUI");
     public UIWindowData ChannelUI = new UIWindowData("Art/UI/Option/ChannelUI");
     public UIWindowData TestOptionUI = new UIWindowData("Art/UI/Option/TestOptionUI");
+    public UIWindowData AttendanceUI = new UIWindowData("Art/UI/Attendance/AttendanceUI");
+    public UIWindowData CharacterInfoUI = new UIWindowData("Art/UI/CharacterBook/CharacterInfoUI");
+    public UIWindowData DailyQuestUI = new UIWindowData("Art/UI/Quest/DailyQuestUI");
+    public UIWindowData CongratulationUI = new UIWindowData("Art/UI/Popup/CongratulationUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

@@ -112,7 +112,7 @@ public static class Unity3dHelper
         }
     }
 
-    public static void SetSafeActive(GameObject gameObject, bool active)
+    public static void SetSafeActive(this GameObject gameObject, bool active)
     {
         if (gameObject != null && gameObject.activeSelf != active)
         {

@@ -15,6 +15,9 @@ public class UserData
     // The map after the last cleared one, and the highest tower floor cleared.
     public int NextLastCleardMapId;
     public int UserClearedMaxTowerId;
+    // The last map the user cleared, and the star particles the user holds for evolving heroes.
+    public int LastClearedMapId;
+    public long UserStarParticle;
 
     public int GetCurrentUserVipLevel()
     {
@@ -37,5 +40,10 @@ public class UserData
     public bool IsCanBuyItem_UseSpirit(int price)
     {
         return UserSpirit >= price;
+    }
+
+    public bool IsCanBuyItem_UseStarParticle(int price)
+    {
+        return UserStarParticle >= price;
     }
 }

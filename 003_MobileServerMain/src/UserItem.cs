@@ -5,4 +5,6 @@ public class UserItem
 {
     public long ItemUniqueId;
     public int ItemTemplateId;
+    // The hero wearing the item, 0 for none.
+    public long EquippedHeroUniqueId;
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 /// runs OnAwake on it; CloseWindow asks OnBeforeWindowClose, closes through WindowManager, then
 /// runs OnAfterWindowClose. The back key closes the top window when IsUseBackKey allows it.
 /// </summary>
-public class WindowBase : MMBehavior
+public class WindowBase : MMBehavior, IKeyListener
 {
     protected virtual bool IsUseBackKey
     {
@@ -31,9 +31,9 @@ public class WindowBase : MMBehavior
         OnAwake();
     }
 
-    void Update()
+    public void Keyup(KeyCode keyCode)
     {
-        if (IsUseBackKey && Input.GetKeyDown(KeyCode.Escape) && SingletonFactory<WindowManager>.Ins().CurrentTopWindow == gameObject)
+        if (keyCode == KeyCode.Escape && IsUseBackKey)
         {
             CloseWindow();
         }

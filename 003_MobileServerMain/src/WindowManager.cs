@@ -17,6 +17,10 @@ public class WindowManager : SingletonFactory<WindowManager>
 
     private List<OpenedWindow> mOpenedWindows = new List<OpenedWindow>();
 
+    // The lobby's top bar while the lobby is open; it shows the title of the top window that
+    // uses it.
+    public LobbyTopBarManager CurrentLobbyTopBarManager;
+
     public GameObject CurrentTopWindow
     {
         get
@@ -55,7 +59,37 @@ public class WindowManager : SingletonFactory<WindowManager>
         }
         GameObject window = NGUITools.AddChild(GetUIRoot(), prefab);
         mOpenedWindows.Add(new OpenedWindow { Data = windowData, Window = window });
+        RefreshLobbyTopBar();
         return window;
+    }
+
+    // The top opened window that shows with the lobby's top bar.
+    OpenedWindow GetFirstUseLobbyTopBarWindow()
+    {
+        RemoveClosed();
+        return mOpenedWindows.FindLast(opened => opened.Data.windowType == UIWindowData.E_WINDOW_TYPE.WT_USE_WITH_USER_INFO);
+    }
+
+    public GameObject GetFirstUseLobbyTopBarWindowGameObj()
+    {
+        OpenedWindow opened = GetFirstUseLobbyTopBarWindow();
+        return opened == null ? null : opened.Window;
+    }
+
+    void RefreshLobbyTopBar()
+    {
+        if (CurrentLobbyTopBarManager == null)
+        {
+            return;
+        }
+        OpenedWindow opened = GetFirstUseLobbyTopBarWindow();
+        if (opened == null)
+        {
+            CurrentLobbyTopBarManager.SetBasicShowUI();
+            return;
+        }
+        CurrentLobbyTopBarManager.SetCurrentTopWindowData(opened.Data, opened.Window);
+        CurrentLobbyTopBarManager.SetWindowTitleFromFirstUseLobbyTopBarWindowData(opened.Data);
     }
 
     public bool IsOpenedWindow(UIWindowData windowData)
@@ -81,6 +115,30 @@ public class WindowManager : SingletonFactory<WindowManager>
         {
             Object.Destroy(window);
         }
+        RefreshLobbyTopBar();
+    }
+
+    // Congratulations and the NPC's talk wait until no window is open.
+    public bool IsCanShowCongratulationUI()
+    {
+        return CurrentTopWindow == null;
+    }
+
+    public bool IsCanShowNpcUI()
+    {
+        return CurrentTopWindow == null;
+    }
+
+    // Drops the touches under way, so a press begun before a guide step does not click after it.
+    public void SetAllToucnDisable()
+    {
+        if (UICamera.currentTouch != null)
+        {
+            UICamera.currentTouch.pressed = null;
+            UICamera.currentTouch.dragged = null;
+        }
+        UICamera.hoveredObject = null;
+        UICamera.selectedObject = null;
     }
 
     // Puts the object's cameras above every opened window's cameras.

@@ -68,6 +68,8 @@ public class UIPanel : UIRect
 	public int depth;
 	public int sortingOrder;
 	public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
+	public Vector2 viewSize = new Vector2(1280f, 720f);
+	public Vector2 GetViewSize() { return viewSize; }
 	public int RefreshCount { get; private set; }
 	public void Refresh() { RefreshCount++; }
 }

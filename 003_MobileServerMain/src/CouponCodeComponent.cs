@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's coupon code button.
+/// </summary>
+public class CouponCodeComponent : LobbyButtonComponent
+{
+}

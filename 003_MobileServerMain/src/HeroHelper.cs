@@ -1,0 +1,26 @@
+/// <summary>
+/// Rules of heroes read from the sheets.
+/// </summary>
+public static class HeroHelper
+{
+    // Star particles needed to evolve a hero of this grade.
+    public static int GetEvolveNeedStarParticle(DataSheet.E_STARGRADE starGrade)
+    {
+        var need = SingletonFactory<DataSheet>.Ins().SystemConfig.EvolveNeedParticle;
+        return PickEvolveFrom(starGrade, need.EvolveFrom1Star, need.EvolveFrom2Star, need.EvolveFrom3Star, need.EvolveFrom4Star, need.EvolveFrom5Star);
+    }
+
+    // Picks the setting of the grade a hero evolves from; a 6 star hero has no step.
+    internal static int PickEvolveFrom(DataSheet.E_STARGRADE starGrade, int from1Star, int from2Star, int from3Star, int from4Star, int from5Star)
+    {
+        switch (starGrade)
+        {
+            case DataSheet.E_STARGRADE.STAR_GRADE_1: return from1Star;
+            case DataSheet.E_STARGRADE.STAR_GRADE_2: return from2Star;
+            case DataSheet.E_STARGRADE.STAR_GRADE_3: return from3Star;
+            case DataSheet.E_STARGRADE.STAR_GRADE_4: return from4Star;
+            case DataSheet.E_STARGRADE.STAR_GRADE_5: return from5Star;
+        }
+        return int.MaxValue;
+    }
+}

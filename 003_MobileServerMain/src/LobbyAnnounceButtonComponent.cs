@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's announcement button.
+/// </summary>
+public class LobbyAnnounceButtonComponent : LobbyButtonComponent
+{
+}

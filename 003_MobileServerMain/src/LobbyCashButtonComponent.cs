@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's button to buy gems.
+/// </summary>
+public class LobbyCashButtonComponent : LobbyButtonComponent
+{
+}

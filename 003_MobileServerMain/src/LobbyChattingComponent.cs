@@ -1,0 +1,6 @@
+/// <summary>
+/// The top bar's chat button.
+/// </summary>
+public class LobbyChattingComponent : LobbyButtonComponent
+{
+}

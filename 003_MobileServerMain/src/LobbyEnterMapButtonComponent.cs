@@ -1,0 +1,10 @@
+/// <summary>
+/// The lobby's button to the world map.
+/// </summary>
+public class LobbyEnterMapButtonComponent : LobbyButtonComponent
+{
+    protected override DataSheet.E_UI_NAME UIName
+    {
+        get { return DataSheet.E_UI_NAME.E_BUTTON_LOBBY_ENTERMAP; }
+    }
+}

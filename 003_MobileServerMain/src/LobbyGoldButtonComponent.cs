@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's button to buy gold.
+/// </summary>
+public class LobbyGoldButtonComponent : LobbyButtonComponent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's crafting button.
+/// </summary>
+public class LobbyMakeItemComponent : LobbyButtonComponent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's button to buy stamina.
+/// </summary>
+public class LobbyStaminaButtonComponent : LobbyButtonComponent
+{
+}

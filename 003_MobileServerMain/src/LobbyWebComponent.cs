@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's button to the game's web page.
+/// </summary>
+public class LobbyWebComponent : LobbyButtonComponent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The lobby's market settings button.
+/// </summary>
+public class PPSettingComponent : LobbyButtonComponent
+{
+}
