@@ -149,6 +149,21 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                     }
                 });
                 break;
+            case PacketId.ID_SC_IMAGE_TEXT_VIEWER:
+                ReadPacket.SC_IMAGE_TEXT_VIEWER viewer = new ReadPacket.SC_IMAGE_TEXT_VIEWER(frame, BEGIN);
+                PersistantFromLobby lobby = SingletonFactory<PersistantFromLobby>.Ins();
+                lobby.ShowAttendance = viewer.showAttendance;
+                lobby.UserAttendType = (DataSheet.E_ATTENDANCE_TYPE)viewer.attendType;
+                lobby.UserAttendanceDay = viewer.attendanceDay;
+                foreach (ReadPacket.SC_IMAGE_TEXT_VIEWER.textViewerTuple view in viewer.textViewerTupleList)
+                {
+                    UnitySingletonPersistent<NpcEventManager>.Ins().AddEventId(new ImageTextViewEventData(view.viewId, ImageTextViewEventData.E_IMAGE_TEXTVIEW_EVENT_FROM_WHAT.EFW_STORY));
+                }
+                if (viewer.requestedFromLobby)
+                {
+                    UnitySingletonPersistent<NpcEventManager>.Ins().StartEventManger();
+                }
+                break;
             case PacketId.ID_SC_SEND_NOTICE:
                 ReadPacket.SC_SEND_NOTICE notice = new ReadPacket.SC_SEND_NOTICE(frame, BEGIN);
                 NoticeUI.noticeTitleText = notice.NoticeTitle;
@@ -207,6 +222,11 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     public void SendToServer_SaveUserOption(bool isNightPushOn, bool isEventPushOn)
     {
         Send(SendPacket.CS_SAVE_OPTION.MakePacket(mSendBuffer, isNightPushOn, isEventPushOn));
+    }
+
+    public void SendToServer_CS_ON_LOBBY_QUERY_TO_SERVER()
+    {
+        Send(SendPacket.CS_ON_LOBBY_QUERY_TO_SERVER.MakePacket(mSendBuffer));
     }
 
     public void SendToServer_GetCurrentWorldBoss()

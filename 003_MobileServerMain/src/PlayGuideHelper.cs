@@ -368,6 +368,8 @@ public class PlayGuideHelper : UnitySingletonPersistent<PlayGuideHelper>
         UICamera[] uiCameras = root.GetComponentsInChildren<UICamera>(true);
         foreach (UICamera uiCamera in uiCameras) {
             if (mTempSaveCameraEventMaskMap.TryGetValue(uiCamera, out saveEventReceiveMask)) {
+                uiCamera.eventReceiverMask = saveEventReceiveMask;
+                mTempSaveCameraEventMaskMap.Remove(uiCamera);
             }
         }
 

@@ -17,7 +17,7 @@ public class UIWindowConfig
     public UIWindowData SDKRegisterUI = new UIWindowData("Art/UI/Login/SDKRegisterUI");
     public UIWindowData PopupUI = new UIWindowData("Art/UI/Popup/PopupUI");
     public UIWindowData DeckUI = new UIWindowData("Art/UI/Deck/DeckUI");
-    public UIWindowData OptionUI = new UIWindowData("Art/UI/Option/OptionUI");
+    public UIWindowData OptionUI = new UIWindowData("Art/UI/Option/OptionUI") { windowType = UIWindowData.E_WINDOW_TYPE.WT_USE_WITH_USER_INFO, TitleDisplayString = E_DisplayString.OPTION_UI_WINDOW_TITLE };
     public UIWindowData ChannelUI = new UIWindowData("Art/UI/Option/ChannelUI");
     public UIWindowData TestOptionUI = new UIWindowData("Art/UI/Option/TestOptionUI");
     public UIWindowData AttendanceUI = new UIWindowData("Art/UI/Attendance/AttendanceUI");

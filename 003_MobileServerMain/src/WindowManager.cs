@@ -2,13 +2,12 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Opens the windows from their views under the UI root and keeps them in the order opened; the
-/// last one is the top window.
+/// Opens the windows from their views, each a root of its own as the game's code expects
+/// (NGUITools.GetRoot of a window's button is the window), and keeps them in the order opened;
+/// the last one is the top window.
 /// </summary>
 public class WindowManager : SingletonFactory<WindowManager>
 {
-    public const string UI_ROOT_NAME = "UI Root";
-
     class OpenedWindow
     {
         public UIWindowData Data;
@@ -35,17 +34,6 @@ public class WindowManager : SingletonFactory<WindowManager>
         mOpenedWindows.RemoveAll(opened => opened.Window == null);
     }
 
-    static GameObject GetUIRoot()
-    {
-        GameObject root = GameObject.Find(UI_ROOT_NAME);
-        if (root == null)
-        {
-            root = new GameObject(UI_ROOT_NAME);
-            root.AddComponent<UIRoot>();
-        }
-        return root;
-    }
-
     public GameObject OpenWindowGetWindowGameObject(UIWindowData windowData)
     {
         if (windowData == null)
@@ -57,7 +45,8 @@ public class WindowManager : SingletonFactory<WindowManager>
         {
             return null;
         }
-        GameObject window = NGUITools.AddChild(GetUIRoot(), prefab);
+        GameObject window = (GameObject)Object.Instantiate(prefab);
+        window.name = prefab.name;
         mOpenedWindows.Add(new OpenedWindow { Data = windowData, Window = window });
         RefreshLobbyTopBar();
         return window;

@@ -25,7 +25,7 @@ public class NetworkTests : IDisposable
 
     static GameObject Window(string name)
     {
-        return GameObject.Find(WindowManager.UI_ROOT_NAME + "/" + name);
+        return GameObject.Find(name);
     }
 
     [Fact]
@@ -83,6 +83,7 @@ public class NetworkTests : IDisposable
     {
         PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("EFO", 1);
+        SoundHelper.Ins().IsMute = false;
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         GameOption option = new GameOption();
         Assert.True(option.IsEffectSoundOn);

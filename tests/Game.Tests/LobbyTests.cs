@@ -1,0 +1,171 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The lobby scene as host/Player registers it: its view, buttons, top bar, entry events and the
+// tutorial's indication.
+public class LobbyTests
+{
+    class TalkListener : IImageTextVeiwerEventListener
+    {
+        public List<string> Calls = new List<string>();
+        public void ImageTextViewerEvent(ImageTextViewEventData eventData)
+        {
+            Calls.Add("event " + eventData.ImageTextViewId);
+            NpcUI.ShowNpcUI(eventData);
+        }
+        public void ImageTextViewerEventFinish(ImageTextViewEventData eventData)
+        {
+            Calls.Add("finish " + eventData.ImageTextViewId);
+        }
+    }
+
+    public LobbyTests()
+    {
+        Engine.Reset();
+        Resources.RootPath = null;
+        FirstInit.InitializeInOrder_DataSheet(true);
+        PlayerPrefs.DeleteAll();
+        PersistantFromLobby lobby = SingletonFactory<PersistantFromLobby>.Ins();
+        lobby.ShowAttendance = false;
+        lobby.CongratulationList.Clear();
+        lobby.UserAttendType = DataSheet.E_ATTENDANCE_TYPE.EATT_NORMAL;
+        lobby.UserAttendanceDay = 1;
+        EventNoticeUI.isClosed = true;
+        Program.RegisterScenes();
+    }
+
+    static GameObject EnterLobby()
+    {
+        Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
+        Engine.Frame();
+        Engine.Frame();
+        return GameObject.Find("LobbyUI");
+    }
+
+    static void Click(GameObject button)
+    {
+        Assert.NotNull(button);
+        button.SendMessage("OnClick");
+    }
+
+    [Fact]
+    public void The_lobby_refreshes_its_new_markers_and_its_top_bar_follows_the_window_and_goes_back()
+    {
+        GameObject lobby = EnterLobby();
+        GameObject shop = lobby.FindChild("19-20_lobby_shop");
+        GameObject dailyShop = lobby.FindChild("19-20_lobby_Dailyshop");
+        Assert.True(Helpers.RunUntil(() => !dailyShop.FindChild("New").activeSelf));
+        Assert.True(shop.FindChild("New").activeSelf);
+        Click(shop);
+        Assert.True(Helpers.RunUntil(() => !shop.FindChild("New").activeSelf, 2000));
+
+        GameObject back = lobby.FindChild("1_back_btn");
+        Assert.False(back.activeSelf);
+        Click(lobby.FindChild("2_option_btn"));
+        Assert.NotNull(GameObject.Find("OptionUI"));
+        Assert.Equal("Options", lobby.FindChildAndComponent<UILabel>("Label_menu").text);
+        Assert.True(back.activeSelf);
+        Click(back);
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
+        Assert.False(back.activeSelf);
+    }
+
+    [Fact]
+    public void Entering_the_lobby_shows_attendance_quests_congratulation_and_notice_in_turn_then_the_npc_talk()
+    {
+        using (GameServer server = new GameServer())
+        {
+            server.PendingImageTextViews.Add(1);
+            DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+            Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
+            SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Enqueue(new CongratulationValue { CongratulationType = E_CONGRATULATION.NormalAchievement, CongratulationArgument = 501 });
+            EventNoticeUI.isClosed = false;
+            EventNoticeUI.noticeTitleText = "Event";
+            EventNoticeUI.noticeContentsText = "Double gold";
+            TalkListener listener = new TalkListener();
+            UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY, listener);
+            EnterLobby();
+
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
+            Assert.Null(GameObject.Find("DailyQuestUI"));
+            Click(GameObject.Find("AttendanceUI").FindChild("70_OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("DailyQuestUI") != null));
+            Assert.Equal(new[] { "501", "502" }, QuestNames(GameObject.Find("DailyQuestUI")));
+            Click(GameObject.Find("DailyQuestUI").FindChild("70_OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("CongratulationUI") != null));
+            Assert.Equal("Clear 3 maps done: Gold x 500 (Daily)", GameObject.Find("CongratulationUI").FindChildAndComponent<UILabel>("Message_Label").text);
+            Click(GameObject.Find("CongratulationUI").FindChild("OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("NoticeUI") != null));
+            Assert.Empty(listener.Calls);
+            Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
+
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("NpcUI") != null));
+            Assert.Equal(new[] { "event 1" }, listener.Calls);
+            UILabel script = GameObject.Find("NpcUI").FindChildAndComponent<UILabel>("Script_Label");
+            Assert.Equal("Welcome back, commander.", script.text);
+            Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
+            Assert.Equal("The shop has new heroes today.", script.text);
+            Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
+            Assert.Equal(new[] { "event 1", "finish 1" }, listener.Calls);
+            Assert.False(NpcUI.IsNpcUIOpened);
+            PacketHandlerProcessor.Ins().Disconnect();
+        }
+    }
+
+    static List<string> QuestNames(GameObject window)
+    {
+        List<string> names = new List<string>();
+        foreach (Transform item in window.FindChild("QuestGrid").transform)
+        {
+            names.Add(item.name);
+        }
+        return names;
+    }
+
+    [Fact]
+    public void The_indicated_button_alone_takes_touches_its_click_is_replayed_and_the_guide_then_clears()
+    {
+        GameObject lobby = EnterLobby();
+        GameObject shop = lobby.FindChild("19-20_lobby_shop");
+        UICamera uiCamera = lobby.FindChildAndComponent<UICamera>("Camera");
+        int modal = Unity3dHelper.GetLayerBit("ModalButton");
+        bool finished = false;
+        UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_SHOP, shop);
+        UnitySingletonPersistent<PlayGuideHelper>.Ins().StartIndicateButtons(3, () => finished = true);
+
+        Assert.NotNull(Object.FindObjectOfType(typeof(TutorialCameraFilter)));
+        Assert.Equal(modal, (int)uiCamera.eventReceiverMask);
+        Assert.Equal(LayerMask.NameToLayer("ModalButton"), shop.layer);
+        Assert.NotEqual(shop.layer, lobby.FindChild("19-20_lobby_Dailyshop").layer);
+        Assert.True(UnitySingletonPersistent<BackKeyListenerManager>.Ins().IsStopAddKeyCodeFromDevice);
+
+        Click(shop);
+        Assert.Equal(2, PlayerPrefs.GetInt("E_BUTTON_LOBBY_SHOP", 0));
+        Assert.True(Helpers.RunUntil(() => finished));
+        Assert.Null(Object.FindObjectOfType(typeof(TutorialCameraFilter)));
+        Assert.Equal(-1, (int)uiCamera.eventReceiverMask);
+        Assert.Equal(LayerMask.NameToLayer("Default"), shop.layer);
+        Assert.False(UnitySingletonPersistent<BackKeyListenerManager>.Ins().IsStopAddKeyCodeFromDevice);
+    }
+
+    [Fact]
+    public void The_attendance_calendar_lists_the_days_shows_the_last_reward_hero_and_calls_back_on_ok()
+    {
+        bool closed = false;
+        AttendanceUI.ShowAttendanceUI(() => closed = true, false);
+        GameObject window = GameObject.Find("AttendanceUI");
+        Assert.Equal(3, window.FindChildAndComponent<UIReuseDraggablePanel>("UserCardList").ItemCount);
+        Assert.Equal("1/3", window.FindChildAndComponent<UILabel>("DayCounter").text);
+        Assert.Equal("Daily attendance", window.FindChildAndComponent<UILabel>("50_Label_title").text);
+        Assert.True(window.FindChild("01CharacterHeader_Panel").activeSelf);
+        Assert.False(window.FindChild("02Card_Panel").activeSelf);
+        Assert.Equal("Knight", window.FindChildAndComponent<UILabel>("Name_Label").text);
+        Assert.True(Helpers.RunUntil(() => window.FindChildAndComponent<CharacterSpwanTemplate>("Character").SpawnedHero != null));
+
+        Click(window.FindChild("70_OK_btn"));
+        Assert.True(closed);
+        Engine.Frame();
+        Assert.Null(GameObject.Find("AttendanceUI"));
+    }
+}
