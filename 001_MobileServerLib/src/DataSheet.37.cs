@@ -207,6 +207,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 		mFirstClearDungeonDictionary.Clear();
 		mFirstMessageDictionary.Clear();
 		mFirstOpenUIEventDataDictionary.Clear();
+		mItemEquipSlotDataDictionary.Clear();
 		mGoldDungeonDictionary.Clear();
 		mGoldDungeonEnemyDictionary.Clear();
 		mHeroAnimEffectDictionary.Clear();

@@ -166,6 +166,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         E_INDICATE_BACKKEY_PARTY,
         E_INDICATE_BACKKEY_MAP,
         E_INDICATE_DECK_REINFORCE,
+        // The gacha's reward window, whose closing ends a shop step of the tutorial.
+        GACHA_REWARD,
     }
     #endregion
     #region [인던 난이도 유형]
@@ -186,6 +188,11 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         EQUIP_SLOT2,
         EQUIP_SLOT3,
         EQUIP_SLOT4,
+        // The slots by what they hold, as the crafting screen names them.
+        EQUIP_WEAPON = EQUIP_SLOT1,
+        EQUIP_ARMOR = EQUIP_SLOT2,
+        EQUIP_ACCESSORY = EQUIP_SLOT3,
+        EQUIP_CASH_ACCESSORY = EQUIP_SLOT4,
     }
     #endregion
     #region [아이템 스탯 랜덤화 타입 정보 TYPE]

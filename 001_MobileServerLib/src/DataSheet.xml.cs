@@ -181,6 +181,12 @@ public partial class DataSheet : SingletonFactory<DataSheet>
 			ParseFirstMessage( childNode );
 	}
 	break;
+	case "ItemEquipSlotData" :
+	foreach( XmlNode childNode in node.ChildNodes )
+	{
+			ParseItemEquipSlotData( childNode );
+	}
+	break;
 	case "FirstOpenUIEventData" :
 	foreach( XmlNode childNode in node.ChildNodes )
 	{

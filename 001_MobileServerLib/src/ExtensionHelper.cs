@@ -117,6 +117,17 @@ public static class ExtensionHelper
     }
 
     // The element at the index, or the default where the index is outside the list.
+    // The keys in the dictionary's order.
+    public static List<TKey> ToKeyList<TKey, TValue>(this Dictionary<TKey, TValue> dictionary)
+    {
+        return new List<TKey>(dictionary.Keys);
+    }
+
+    public static T FirstElement<T>(this List<T> list)
+    {
+        return list == null || list.Count == 0 ? default(T) : list[0];
+    }
+
     public static T GetValue<T>(this List<T> list, int index)
     {
         return list != null && index >= 0 && index < list.Count ? list[index] : default(T);

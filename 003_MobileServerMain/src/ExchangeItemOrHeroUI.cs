@@ -80,20 +80,20 @@ public class ExchangeItemOrHeroUI : WindowBase
 			// the indicator, and clicking the hero tab adds it back.
 			if (tab == E_ITEM_OR_HERO_TAB.E_ITEM_TAB)
 			{
-				UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_EXCHANGE_EQUIP_TAB_BTN_UI, sender.gameObject);
+				UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_TAB, sender.gameObject);
 			}
 			UIEventListenerHelper.OnClickEvent(sender.gameObject, delegate(GameObject clickSender)
 			{
 				this.SetVisibleTab(tab);
 				if (tab == E_ITEM_OR_HERO_TAB.E_ITEM_TAB)
 				{
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_EXCHANGE_EQUIP_TAB_BTN_UI);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_TAB);
 				}
 				else
 				{
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_EXCHANGE_EQUIP_TAB_BTN_UI, sender.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_TAB, sender.gameObject);
 				}
-			}, DataSheet.E_SYSTEM_SOUND.TAB);
+			}, DataSheet.E_SYSTEM_SOUND.BUTTON_TAB);
 		});
 	}
 

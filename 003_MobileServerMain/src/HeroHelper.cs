@@ -23,4 +23,26 @@ public static class HeroHelper
         }
         return int.MaxValue;
     }
+
+    public static string GetHeroDispName(DataSheet.HeroData heroData)
+    {
+        return SingletonFactory<DataSheet>.Ins().GetHeroDataDispString(heroData.HeroTemplateId);
+    }
+
+    // The class's name, the display string STR_HERO_CLASS_ and the class, e.g. STR_HERO_CLASS_HC_FIGHTER.
+    public static string GetHeroClassString(DataSheet.E_HERO_CLASS heroClass)
+    {
+        E_DisplayString displayString;
+        if (!System.Enum.TryParse("STR_HERO_CLASS_" + heroClass, out displayString))
+        {
+            return heroClass.ToString();
+        }
+        return SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(displayString);
+    }
+
+    // The class's icon, e.g. "class_fighter".
+    public static string GetHeroClassSpriteName(DataSheet.E_HERO_CLASS heroClass)
+    {
+        return "class_" + heroClass.ToString().Substring("HC_".Length).ToLower();
+    }
 }

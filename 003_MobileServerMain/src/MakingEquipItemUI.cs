@@ -20,6 +20,32 @@ public class MakingEquipItemUI : WindowBase
 	DataSheet.E_ITEM_EQUIP_SLOT selectedEquipSlot = DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_WEAPON;
 
 	Dictionary<int, EquipUserToken> userTokenMap = new Dictionary<int, EquipUserToken>();
+
+	/// <summary>
+	/// Wires the panel's parts: the close button, a tab per hero class, a counter per material
+	/// (named Token_ and the material's template id), the slot list and the item list; then
+	/// selects the first class, which builds the item list.
+	/// </summary>
+	protected override void OnAwake()
+	{
+		NGUIExtensionHelper.FindChildAndAddClickEvent(gameObject, "70_Close_btn", MakingEquipItemUI_UIEventListenerVoidDelegate, DataSheet.E_SYSTEM_SOUND.WINDOW_CLOSE);
+		FindHeroClassButton("Defender_Tab", DataSheet.E_HERO_CLASS.HC_DEFENDER);
+		FindHeroClassButton("Fighter_Tab", DataSheet.E_HERO_CLASS.HC_FIGHTER);
+		FindHeroClassButton("Assasin_Tab", DataSheet.E_HERO_CLASS.HC_ASSASIN);
+		FindHeroClassButton("Healer_Tab", DataSheet.E_HERO_CLASS.HC_HEALER);
+		FindHeroClassButton("Supporter_Tab", DataSheet.E_HERO_CLASS.HC_SUPPORTER);
+		foreach (var it in SingletonFactory<DataSheet>.Ins().GetMakingEquipItemDataDictionary())
+		{
+			if (!userTokenMap.ContainsKey(it.Value.PaymentResTemplateId))
+			{
+				FindUserToken("Token_" + it.Value.PaymentResTemplateId, it.Value.PaymentResTemplateId);
+			}
+		}
+		Unity3dHelper.FindChildAndComponentDoAction<UIReuseDraggablePanel>(gameObject, "ItemSlotList", MakingEquipItemUI_UIReuseDraggablePanelDelegate);
+		Unity3dHelper.FindChildAndComponentDoAction<UIReuseDraggablePanel>(gameObject, "MakingItemList", MakingEquipItemUI_UIReuseDraggablePanelDelegate2);
+		gameObject.Component<ObserverManagerBehavior>().AddObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERSTACKITEM_PACKET, OnEventFromObserver);
+		OnClickHeroClass(DataSheet.E_HERO_CLASS.HC_DEFENDER);
+	}
 	
 	/// <summary>
 	/// When a new stack-item packet arrives, the material counters are redrawn. The item list is
@@ -95,7 +121,7 @@ public class MakingEquipItemUI : WindowBase
 
 		// Cleared before rebuilding because reused rows re-add this hint in SetMakingEquipItemId.
 		// Otherwise it would stay on a button that now shows a different item.
-		UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_FIRST_ACCESSORY_ITEM);
+		UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_FIRST_MAKABLE_ARMOR_ITEM_IN_MAKEUI);
 
 		var listData = GetCurrentMakingItemList();
 
@@ -131,7 +157,7 @@ public class MakingEquipItemUI : WindowBase
 
 			// CanEquipHeroClass NONE means any class may use the item, so it is kept for every
 			// tab.
-			if (data.CanEquipHeroClass != DataSheet.E_HERO_CLASS.NONE)
+			if (data.CanEquipHeroClass != DataSheet.E_HERO_CLASS.HC_UNDEFINED)
 			{
 				if (data.CanEquipHeroClass != selectedHeroClass)
 				{
@@ -306,16 +332,16 @@ public class MakingEquipItemUI : WindowBase
 			switch(slot)
 			{
 				case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_WEAPON:
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_WEAPON, itemSlot.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_WEAPON_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 					break;
 				case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ARMOR:
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ARMOR, itemSlot.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ARMOR_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 					break;
 				case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ACCESSORY:
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ACCESSORY, itemSlot.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ACCESSORY_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 					break;
 				case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_CASH_ACCESSORY:
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_CASH_ACCESSORY, itemSlot.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_CLASS_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 					break;
 			}
 
@@ -328,28 +354,28 @@ public class MakingEquipItemUI : WindowBase
 					switch(slot)
 					{
 						case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_WEAPON:
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_WEAPON);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ARMOR, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ACCESSORY, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_CASH_ACCESSORY, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_WEAPON_ITEM_TAB_IN_MAKEUI);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ARMOR_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ACCESSORY_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_CLASS_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 							break;
 						case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ARMOR:
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_WEAPON, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_ARMOR);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ACCESSORY, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_CASH_ACCESSORY, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_WEAPON_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_ARMOR_ITEM_TAB_IN_MAKEUI);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ACCESSORY_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_CLASS_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 							break;
 						case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ACCESSORY:
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_WEAPON, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ARMOR, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_ACCESSORY);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_CASH_ACCESSORY, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_WEAPON_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ARMOR_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_ACCESSORY_ITEM_TAB_IN_MAKEUI);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_CLASS_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
 							break;
 						case DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_CASH_ACCESSORY:
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_WEAPON, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ARMOR, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_ACCESSORY, itemSlot.gameObject);
-							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_CASH_ACCESSORY);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_WEAPON_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ARMOR_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_ACCESSORY_ITEM_TAB_IN_MAKEUI, itemSlot.gameObject);
+							UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_CLASS_ITEM_TAB_IN_MAKEUI);
 							break;
 					}
 				};

@@ -103,7 +103,7 @@ public class MakingitemList : MMBehavior
 		}
 
 		// 이 튜토리얼 스텝 완료 여부를 계산하는 것으로 이미 첫 완료가 지나갔는지 체크할 수 있음. 
-		if (false == UnitySingletonPersistent<PlayGuideHelper>.Ins().IsAlreadyAddIndicateGameObject(DataSheet.E_INDICATE_UI.EI_MAKING_FIRST_ACCESSORY_ITEM))
+		if (false == UnitySingletonPersistent<PlayGuideHelper>.Ins().IsAlreadyAddIndicateGameObject(DataSheet.E_INDICATE_UI.E_INDICATE_FIRST_MAKABLE_ARMOR_ITEM_IN_MAKEUI))
 		{
 			if (DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ARMOR != makingEquipItemData.ItemEquipSlot)
 			{
@@ -114,7 +114,7 @@ public class MakingitemList : MMBehavior
 			{
 				return;
 			}
-			UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.EI_MAKING_FIRST_ACCESSORY_ITEM, buttonGameObj);
+			UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_FIRST_MAKABLE_ARMOR_ITEM_IN_MAKEUI, buttonGameObj);
 		}
 		else
 		{
@@ -128,11 +128,11 @@ public class MakingitemList : MMBehavior
 				return;
 			}
 
-			GameObject goItem = UnitySingletonPersistent<PlayGuideHelper>.Ins().GetIndicateGameObj(DataSheet.E_INDICATE_UI.EI_MAKING_FIRST_ACCESSORY_ITEM);
+			GameObject goItem = UnitySingletonPersistent<PlayGuideHelper>.Ins().GetIndicateGameObj(DataSheet.E_INDICATE_UI.E_INDICATE_FIRST_MAKABLE_ARMOR_ITEM_IN_MAKEUI);
 
 			if (goItem == buttonGameObj)
 			{
-				UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.EI_MAKING_FIRST_ACCESSORY_ITEM);
+				UnitySingletonPersistent<PlayGuideHelper>.Ins().RemoveIndicateButton(DataSheet.E_INDICATE_UI.E_INDICATE_FIRST_MAKABLE_ARMOR_ITEM_IN_MAKEUI);
 
 				SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_CHANGE_INDICATE_BUTTON_STATE);
 			}

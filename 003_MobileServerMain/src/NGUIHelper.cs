@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -45,5 +46,28 @@ public static class NGUIHelper
             panel.depth = targetPanel.depth + 1;
             panel.sortingOrder = targetPanel.sortingOrder + 1;
         }
+    }
+
+    // Rows of the list forward their drags to it, so a drag on a row scrolls the list.
+    public static void AddDragScrollComponent_IfHasAnchorTarget(UIReuseDraggablePanel scrollView)
+    {
+        if (scrollView == null)
+        {
+            return;
+        }
+        foreach (UIListItem item in scrollView.List)
+        {
+            foreach (Collider collider in item.Target.GetComponentsInChildren<Collider>(true))
+            {
+                Unity3dHelper.Component<UIDragScrollView>(collider).scrollView = scrollView;
+            }
+        }
+    }
+
+    // Fills the list with the dictionary's keys, ordered by their values.
+    public static void SortByValue<TKey, TValue>(ref List<TKey> list, Dictionary<TKey, TValue> dictionary, System.Comparison<TValue> comparison)
+    {
+        list = new List<TKey>(dictionary.Keys);
+        list.Sort((first, second) => comparison(dictionary[first], dictionary[second]));
     }
 }

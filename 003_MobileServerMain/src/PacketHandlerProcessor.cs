@@ -164,6 +164,19 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                     UnitySingletonPersistent<NpcEventManager>.Ins().StartEventManger();
                 }
                 break;
+            case PacketId.ID_SC_USERSTACKITEM:
+                ReadPacket.SC_USERSTACKITEM stackItems = new ReadPacket.SC_USERSTACKITEM(frame, BEGIN);
+                UserToken userToken = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserToken;
+                if (stackItems.clearCache)
+                {
+                    userToken.Clear();
+                }
+                foreach (ReadPacket.SC_USERSTACKITEM.userStackItemsTuple item in stackItems.userStackItemsTupleList)
+                {
+                    userToken.SetStackItem(item.templateId, item.amount);
+                }
+                SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERSTACKITEM_PACKET);
+                break;
             case PacketId.ID_SC_SEND_NOTICE:
                 ReadPacket.SC_SEND_NOTICE notice = new ReadPacket.SC_SEND_NOTICE(frame, BEGIN);
                 NoticeUI.noticeTitleText = notice.NoticeTitle;
@@ -227,6 +240,16 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     public void SendToServer_CS_ON_LOBBY_QUERY_TO_SERVER()
     {
         Send(SendPacket.CS_ON_LOBBY_QUERY_TO_SERVER.MakePacket(mSendBuffer));
+    }
+
+    public void SendToServer_CS_MAKING_HERO(int makingHeroId)
+    {
+        Send(SendPacket.CS_MAKING_HERO.MakePacket(mSendBuffer, makingHeroId));
+    }
+
+    public void SendToServer_CS_MAKING_EQUIP_ITEM(int makingEquipItemId)
+    {
+        Send(SendPacket.CS_MAKING_EQUIP_ITEM.MakePacket(mSendBuffer, makingEquipItemId));
     }
 
     public void SendToServer_GetCurrentWorldBoss()

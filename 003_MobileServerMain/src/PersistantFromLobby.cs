@@ -75,12 +75,12 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
         return UserItemList.FindAll(val => val.EquippedHeroUniqueId == 0);
     }
 
-    // Whether the user can pay for some equipment other than a weapon (slot 1) at the making UI.
+    // Whether the user can pay for some armor at the making UI.
     public bool HasCanMakableEquipArmorItem()
     {
         foreach (DataSheet.MakingEquipItemData data in SingletonFactory<DataSheet>.Ins().GetMakingEquipItemDataDictionary().Values)
         {
-            if (data.ItemEquipSlot == DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_SLOT1)
+            if (data.ItemEquipSlot != DataSheet.E_ITEM_EQUIP_SLOT.EQUIP_ARMOR)
             {
                 continue;
             }
@@ -106,6 +106,17 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
             CurrentFriendHero = null;
         }
         UnityEngine.Application.LoadLevel((int)SCENE_NO.SCENE_BATTLE);
+    }
+
+    // Whether count more heroes fit; with IsShowPopup a refusal tells the user.
+    public bool IsPermitHeroInven(int count, bool IsShowPopup)
+    {
+        bool isPermit = IsPermitInven(DataSheet.E_RES_TYPE.ERT_HERO, 0, count);
+        if (!isPermit && IsShowPopup)
+        {
+            PopupManager.ShowPopupAlertMessage(SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.HERO_INVEN_FULL), null);
+        }
+        return isPermit;
     }
 
     public UserData HoldingUserData = new UserData();

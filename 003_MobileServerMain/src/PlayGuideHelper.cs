@@ -248,7 +248,7 @@ public class PlayGuideHelper : UnitySingletonPersistent<PlayGuideHelper>
     /// Called from outside for steps whose completion is a later event; the callback is removed
     /// before it runs, so it fires at most once.
     /// </summary>
-    public void FinishIndicateUI(E_INDICATE_UI indicateUI, bool isNeedEventCheckAfter)
+    public void FinishIndicateUI(E_INDICATE_UI indicateUI, bool isNeedEventCheckAfter = false)
     {
         if (isNeedEventCheckAfter && TutorialIndicateDataHelper.IsAfterEventCheckIndicateUI(indicateUI)) {
             return;

@@ -16,6 +16,9 @@ public class ShopItem : MMBehavior
         return ShopHelper.GetUserShopLeftCount(shopId) > 0;
     }
 
+    // Buying is closed while a purchase's result is shown; the gacha's reward window opens it again.
+    public static bool IsCanBuyItem = true;
+
     // A card shown only to look at, such as a reward's, hides its buy button and takes no click.
     public bool IsBuyButtonVisible = true;
     public bool CanClickEvent = true;

@@ -8,7 +8,7 @@ public static class UIEventListenerHelper
     /// <summary>
     /// Replaces any earlier onClick on go; a null delegate leaves clicks silent, with no sound.
     /// </summary>
-    public static void OnClickEvent(GameObject go, UIEventListener.VoidDelegate clickDelegate, E_SYSTEM_SOUND clickSound = E_SYSTEM_SOUND.NONE)
+    public static void OnClickEvent(this GameObject go, UIEventListener.VoidDelegate clickDelegate, E_SYSTEM_SOUND clickSound = E_SYSTEM_SOUND.NONE)
     {
         if (go == null) {
             return;

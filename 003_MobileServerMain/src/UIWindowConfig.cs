@@ -24,5 +24,8 @@ public class UIWindowConfig
     public UIWindowData CharacterInfoUI = new UIWindowData("Art/UI/CharacterBook/CharacterInfoUI");
     public UIWindowData DailyQuestUI = new UIWindowData("Art/UI/Quest/DailyQuestUI");
     public UIWindowData CongratulationUI = new UIWindowData("Art/UI/Popup/CongratulationUI");
+    public UIWindowData ExchangeItemOrHeroUI = new UIWindowData("Art/UI/Making/ExchangeItemOrHeroUI");
+    public UIWindowData DropInfoUI = new UIWindowData("Art/UI/Making/DropInfoUI");
+    public UIWindowData GachaRewardUI = new UIWindowData("Art/UI/Gacha/GachaRewardUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

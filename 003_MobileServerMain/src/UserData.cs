@@ -18,6 +18,7 @@ public class UserData
     // The last map the user cleared, and the star particles the user holds for evolving heroes.
     public int LastClearedMapId;
     public long UserStarParticle;
+    public UserToken UserToken = new UserToken();
 
     public int GetCurrentUserVipLevel()
     {

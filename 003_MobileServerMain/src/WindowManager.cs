@@ -97,8 +97,13 @@ public class WindowManager : SingletonFactory<WindowManager>
         }
     }
 
+    // Closes the window that holds the object.
     public void CloseWindow(GameObject window)
     {
+        if (window != null)
+        {
+            window = window.transform.root.gameObject;
+        }
         mOpenedWindows.RemoveAll(opened => opened.Window == window || opened.Window == null);
         if (window != null)
         {

@@ -402,3 +402,14 @@ namespace UnityEngine
 		public static float GetAxis(string axisName) { return 0f; }
 	}
 }
+
+// Namespaces the scripts import; only their names are used.
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+}
+
+namespace UnityEngine.SocialPlatforms
+{
+	public enum TimeScope { Today, Week, AllTime }
+}

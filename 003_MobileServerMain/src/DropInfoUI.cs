@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Where a hero's pieces drop: the hero piece dungeons whose drop box holds the piece.
+/// </summary>
+public class DropInfoUI : WindowBase
+{
+    public static void ShowHeroPieceDropInfoUI(int makingHeroId)
+    {
+        DataSheet.MakingHeroData makingHeroData = SingletonFactory<DataSheet>.Ins().GetMakingHeroData(makingHeroId);
+        GameObject window = SingletonFactory<WindowManager>.Ins().OpenWindowGetWindowGameObject(UIWindowConfig.Ins.DropInfoUI);
+        if (window == null || makingHeroData == null)
+        {
+            return;
+        }
+        Unity3dHelper.Component<DropInfoUI>(window);
+        List<string> places = new List<string>();
+        foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
+        {
+            List<DataSheet.DropBox> drops = SingletonFactory<DataSheet>.Ins().GetDropBox(dungeon.DropBoxId1);
+            if (drops != null && drops.Exists(drop => drop.RewardResType == DataSheet.E_RES_TYPE.ERT_STACKITEM && drop.TemplateId == makingHeroData.StackItemId))
+            {
+                places.Add(dungeon.HeroPieceDunName);
+            }
+        }
+        Unity3dHelper.FindChildAndComponent<UILabel>(window, "Drop_Label").SetText(string.Join("\n", places.ToArray()));
+    }
+
+    protected override void OnAwake()
+    {
+        NGUIExtensionHelper.FindChildAndAddClickEvent(gameObject, "70_OK_btn", sender => CloseWindow(), DataSheet.E_SYSTEM_SOUND.BUTTON_SMALL);
+    }
+}
