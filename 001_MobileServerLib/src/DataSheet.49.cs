@@ -544,6 +544,9 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         RT_COIN,
         RT_CHIP_CHEST,
         RT_RUSH_TICKET,
+        // Achievement rewards with no atlas sprite: a picture-and-text page, and gold.
+        IMAGETEXT,
+        GOLD,
     }
     #endregion
     #region [RewardType Sprite 유형]

@@ -28,6 +28,24 @@ public class AssetBundleManager : UnitySingletonPersistent<AssetBundleManager>
         return prefab == null ? null : (GameObject)Instantiate(prefab);
     }
 
+    public void LoadResouceAndIntantiate(string path, System.Action<GameObject> callback)
+    {
+        callback(LoadResouceAndIntantiate(path));
+    }
+
+    // Fetches every bundle of the AssetBundleConfig sheet, reporting done and total after each.
+    // The bundles' assets ship under Resources/, so there is nothing to download and no WWW to
+    // report.
+    public void AllPreLoadAssetBundleAndDownload(System.Action<int, int> progressCallback, System.Action<WWW, int, int> downloadCallback)
+    {
+        int total = SingletonFactory<DataSheet>.Ins().GetAssetBundleConfigDictionary().Count;
+        for (int index = 1; index <= total; index++)
+        {
+            downloadCallback(null, index, total);
+            progressCallback(index, total);
+        }
+    }
+
     // Loads and instantiates on the next frame, then hands the new object to the callback.
     public void AsyncLoadResouceAndInstantiate(string path, System.Action<GameObject> callback)
     {

@@ -22,4 +22,10 @@ public class MMBehavior : MonoBehaviour
         GameObject cameraObject = GameObject.Find(name);
         return cameraObject == null ? null : cameraObject.GetComponent<Camera>();
     }
+
+    // Whether Resources/ holds an asset at the path.
+    public static bool CheckResourceExist(string path)
+    {
+        return !string.IsNullOrEmpty(path) && Resources.Load(path) != null;
+    }
 }

@@ -50,5 +50,7 @@ namespace UnityEngine
 	public class WWW
 	{
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
+		public int size;
+		public float progress;
 	}
 }
