@@ -45,4 +45,10 @@ public static class HeroHelper
     {
         return "class_" + heroClass.ToString().Substring("HC_".Length).ToLower();
     }
+
+    // The hero's small picture of the rank lists.
+    public static string GetHeroMiniThumbnailPath(int heroTemplateId)
+    {
+        return "Art/HeroThumbnail/" + heroTemplateId;
+    }
 }

@@ -124,10 +124,13 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 ReadPacket.SC_USERDATA userData = new ReadPacket.SC_USERDATA(frame, BEGIN);
                 UserData holding = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
                 holding.UserNickName = userData.userNickName;
+                holding.SnsNickname = userData.snsNickname;
+                holding.ProfileIconUrl = userData.profileIconUrl;
                 holding.UserMoney = userData.userMoney;
                 holding.UserGem = userData.userGem;
                 holding.UserSpirit = userData.userSpirit;
                 holding.UserClearedMaxTowerId = userData.UserClearedMaxTowerId;
+                holding.UserClearedLastTowerId = userData.UserClearedLastTowerId;
                 holding.HeroDeckSize = userData.CurrentUserHeroSlotSize;
                 holding.ItemSlotSize = userData.CurrentUserItemSlotSize;
                 if (OnUserDataReceived != null)
@@ -176,6 +179,10 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                     userToken.SetStackItem(item.templateId, item.amount);
                 }
                 SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERSTACKITEM_PACKET);
+                break;
+            case PacketId.ID_SC_USERFRIEND:
+                ReadPacket.SC_USERFRIEND friends = new ReadPacket.SC_USERFRIEND(frame, BEGIN);
+                SingletonFactory<PersistantFromLobby>.Ins().UserFriends.SetFriendList(friends.friendTab, friends.friendTupleList);
                 break;
             case PacketId.ID_SC_SEND_NOTICE:
                 ReadPacket.SC_SEND_NOTICE notice = new ReadPacket.SC_SEND_NOTICE(frame, BEGIN);

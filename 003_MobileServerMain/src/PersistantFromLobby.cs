@@ -120,6 +120,7 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
     }
 
     public UserData HoldingUserData = new UserData();
+    public UserFriends UserFriends = new UserFriends();
     public CurrentWorldBossData CurrentWorldBoss = new CurrentWorldBossData();
 
     // The battle speed the user chose, and whether the fastest one is open to the user.

@@ -12,6 +12,12 @@ public class UISettingConfig
     public string PVP_DiamoneGradeSpriteName = "pvp_grade_diamond";
     public string PVP_ChallengerGradeSpriteName = "pvp_grade_challenger";
 
+    // The picture of a user with none of their own.
+    public UnityEngine.Texture DefaultProfileIcon
+    {
+        get { return UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<UnityEngine.Texture>("Art/UI/Profile/DefaultProfileIcon"); }
+    }
+
     // The attendance calendar's day marking: the colour fade in, the wait, then the stamp.
     public float AttendanceEnableDuration = 0.5f;
     public float AttendanceWaitTime = 0.3f;

@@ -27,5 +27,6 @@ public class UIWindowConfig
     public UIWindowData ExchangeItemOrHeroUI = new UIWindowData("Art/UI/Making/ExchangeItemOrHeroUI");
     public UIWindowData DropInfoUI = new UIWindowData("Art/UI/Making/DropInfoUI");
     public UIWindowData GachaRewardUI = new UIWindowData("Art/UI/Gacha/GachaRewardUI");
+    public UIWindowData WorldBossInfoUI = new UIWindowData("Art/UI/WorldBoss/WorldBossInfoUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

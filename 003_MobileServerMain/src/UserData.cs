@@ -12,9 +12,19 @@ public class UserData
     public int HeroDeckSize = SingletonFactory<DataSheet>.Ins().SystemConfig.MyDeck.InitHeroDeckSize;
     public int ItemSlotSize = SingletonFactory<DataSheet>.Ins().SystemConfig.MyDeck.InitItemSlotSize;
     public string UserNickName = string.Empty;
+    // The user's name and picture on the SNS the account is tied to.
+    public string SnsNickname = string.Empty;
+    public string ProfileIconUrl = string.Empty;
     // The map after the last cleared one, and the highest tower floor cleared.
     public int NextLastCleardMapId;
     public int UserClearedMaxTowerId;
+    // The tower floor cleared last; the next one is played next, and floors above it up to the
+    // highest cleared can be jumped to.
+    public int UserClearedLastTowerId;
+    public int NextPlayTowerFloor
+    {
+        get { return UserClearedLastTowerId + 1; }
+    }
     // The last map the user cleared, and the star particles the user holds for evolving heroes.
     public int LastClearedMapId;
     public long UserStarParticle;

@@ -50,7 +50,7 @@ public class WorldBossCurrentInfo : DateTimeTick
 	protected override void SecondUpdate()
 	{
 		var worldBossStatus = SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss.WorldBossStatus;
-		var isStatusWorldBossBattle = (worldBossStatus == E_WORLDBOSS_STATUS.WB_BATTLE);
+		var isStatusWorldBossBattle = (worldBossStatus == E_WORLDBOSS_STATUS.E_BOSS_IN_BATTLE);
 		// During battle the countdown runs to the end tick; in any other status it runs to the
 		// begin tick.
 		var worldBossTime = (isStatusWorldBossBattle) ? E_DisplayString.WORLD_BOSS_REMAIN_BATTLE_TIME : E_DisplayString.WORLD_BOSS_PLAYABLE_BEGIN_TIME;

@@ -179,6 +179,12 @@ public class TweenPosition : UITweener
 		set { if (worldSpace) transform.position = value; else transform.localPosition = value; }
 	}
 	protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
+	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos, bool worldSpace)
+	{
+		if (worldSpace && go.transform.parent != null) pos = go.transform.parent.InverseTransformPoint(pos);
+		return Begin(go, duration, pos);
+	}
+
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
 	{
 		TweenPosition comp = Begin<TweenPosition>(go, duration);
