@@ -168,6 +168,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         E_INDICATE_DECK_REINFORCE,
         // The gacha's reward window, whose closing ends a shop step of the tutorial.
         GACHA_REWARD,
+        // The world map, whose step ends once its current world boss and PvP have arrived.
+        WORLDMAP,
     }
     #endregion
     #region [인던 난이도 유형]

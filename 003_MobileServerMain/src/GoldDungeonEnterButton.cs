@@ -1,3 +1,4 @@
+using SA.common.Datas.BattleDefine;
 using UnityEngine;
 
 public class GoldDungeonEnterButton : MMBehavior

@@ -34,4 +34,55 @@ public class MapHelper : SingletonFactory<MapHelper>
         }
         return string.IsNullOrEmpty(stage2Enemy) ? DataSheet.E_STAGE.E_STAGE1 : DataSheet.E_STAGE.E_STAGE2;
     }
+
+    public int GetDungeonMapNeedStamina(int mapId)
+    {
+        DataSheet.MapData mapData = SingletonFactory<DataSheet>.Ins().GetMapData(mapId);
+        return mapData == null ? 0 : mapData.NeedStamina;
+    }
+
+    // The stamina of the first gold dungeon of that kind.
+    public int GetGoldDungeonNeedStamina(DataSheet.E_GOLD_DUNGEON goldDungeonType)
+    {
+        foreach (DataSheet.GoldDungeon goldDungeon in SingletonFactory<DataSheet>.Ins().GetGoldDungeonDictionary().Values)
+        {
+            if (goldDungeon.GoldDungeonType == goldDungeonType)
+            {
+                return goldDungeon.NeedStamina;
+            }
+        }
+        return 0;
+    }
+
+    // The tickets of the first hero piece dungeon of the group.
+    public int GetHeroPieceDungeonNeedTicket(int groupId)
+    {
+        foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
+        {
+            if (dungeon.HeroPieceDungeonGroupId == groupId)
+            {
+                return dungeon.NeedTicket;
+            }
+        }
+        return 0;
+    }
+
+    public bool HasHeroPieceDungeonGroupId(int groupId)
+    {
+        foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
+        {
+            if (dungeon.HeroPieceDungeonGroupId == groupId)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    // Whether the drop box can give that resource.
+    public bool IsDropBoxContainResType(int dropBoxId, DataSheet.E_RES_TYPE resType, int templateId)
+    {
+        System.Collections.Generic.List<DataSheet.DropBox> dropBoxList = SingletonFactory<DataSheet>.Ins().GetDropBox(dropBoxId);
+        return dropBoxList != null && dropBoxList.Exists(drop => drop.RewardResType == resType && drop.TemplateId == templateId);
+    }
 }

@@ -70,4 +70,13 @@ public static class NGUIHelper
         list = new List<TKey>(dictionary.Keys);
         list.Sort((first, second) => comparison(dictionary[first], dictionary[second]));
     }
+
+    // A row put into a scrolling list draws with the list's panel, so its own panels go.
+    public static void DestroyNotRequiredPanel(GameObject gameObject)
+    {
+        foreach (UIPanel panel in gameObject.GetComponentsInChildren<UIPanel>(true))
+        {
+            Object.Destroy(panel);
+        }
+    }
 }

@@ -131,6 +131,10 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 holding.UserSpirit = userData.userSpirit;
                 holding.UserClearedMaxTowerId = userData.UserClearedMaxTowerId;
                 holding.UserClearedLastTowerId = userData.UserClearedLastTowerId;
+                holding.LastClearedMapId = userData.UserClearedLastMapId;
+                holding.NextLastCleardMapId = userData.UserClearedLastMapId + 1;
+                holding.UserClearedLastGoldDungeonType = userData.UserClearedLastGoldDungeonType;
+                holding.UserClearedLastHeroPieceDungeonGroupId = userData.UserClearedLastHeroPieceDungeonGroupId;
                 holding.HeroDeckSize = userData.CurrentUserHeroSlotSize;
                 holding.ItemSlotSize = userData.CurrentUserItemSlotSize;
                 if (OnUserDataReceived != null)
@@ -184,6 +188,13 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 ReadPacket.SC_USERFRIEND friends = new ReadPacket.SC_USERFRIEND(frame, BEGIN);
                 SingletonFactory<PersistantFromLobby>.Ins().UserFriends.SetFriendList(friends.friendTab, friends.friendTupleList);
                 break;
+            case PacketId.ID_SC_USERCLEARMAPSCORE:
+                ReadPacket.SC_USERCLEARMAPSCORE scores = new ReadPacket.SC_USERCLEARMAPSCORE(frame, BEGIN);
+                foreach (ReadPacket.SC_USERCLEARMAPSCORE.userClearMapScoreTuple score in scores.userClearMapScoreTupleList)
+                {
+                    SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.SetClearMapScore(score.battleType, score.areaNo, score.scoreVal);
+                }
+                break;
             case PacketId.ID_SC_SEND_NOTICE:
                 ReadPacket.SC_SEND_NOTICE notice = new ReadPacket.SC_SEND_NOTICE(frame, BEGIN);
                 NoticeUI.noticeTitleText = notice.NoticeTitle;
@@ -217,6 +228,10 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 current.LastWorldBossBeginTick = worldBoss.LastBeginTick;
                 current.LastWorldBossInitialEndTick = worldBoss.LastInitialEndTick;
                 current.NeedRefreshWorldBossUI = true;
+                SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_CURRENT_WORLDBOSS_PACKET);
+                break;
+            case PacketId.ID_SC_CURRENT_PVP:
+                SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_CURRENT_PVP_PACKET);
                 break;
             default:
                 DebugLogHelper.Log("PacketHandlerProcessor: no handler for packet " + packetId);
@@ -257,6 +272,11 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     public void SendToServer_CS_MAKING_EQUIP_ITEM(int makingEquipItemId)
     {
         Send(SendPacket.CS_MAKING_EQUIP_ITEM.MakePacket(mSendBuffer, makingEquipItemId));
+    }
+
+    public void SendToServer_GetCurrentPVP()
+    {
+        Send(SendPacket.CS_GET_CURRENT_PVP.MakePacket(mSendBuffer));
     }
 
     public void SendToServer_GetCurrentWorldBoss()

@@ -28,5 +28,10 @@ public class UIWindowConfig
     public UIWindowData DropInfoUI = new UIWindowData("Art/UI/Making/DropInfoUI");
     public UIWindowData GachaRewardUI = new UIWindowData("Art/UI/Gacha/GachaRewardUI");
     public UIWindowData WorldBossInfoUI = new UIWindowData("Art/UI/WorldBoss/WorldBossInfoUI");
+    public UIWindowData WorldMapUI = new UIWindowData("Art/UI/WorldMap/WorldMapUI") { windowType = UIWindowData.E_WINDOW_TYPE.WT_USE_WITH_USER_INFO, TitleDisplayString = E_DisplayString.WORLDMAP_UI_WINDOW_TITLE };
+    public UIWindowData TowerUI = new UIWindowData("Art/UI/TowerUI/TowerUI");
+    public UIWindowData PVPRankUI = new UIWindowData("Art/UI/PVP/PVPRankUI");
+    public UIWindowData EquipDungeonWorldMapUI = new UIWindowData("Art/UI/WorldMap/EquipDungeonWorldMapUI");
+    public UIWindowData WorldBossRankUI = new UIWindowData("Art/UI/WorldBoss/WorldBossRankUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
 }

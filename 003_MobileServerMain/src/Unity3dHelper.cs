@@ -190,4 +190,10 @@ public static class Unity3dHelper
     {
         return Vector3.Scale(vector, scale);
     }
+
+    // Registers the instance as its type's one instance (StaticClassDataHelper).
+    public static void SetStaticClass<T>(this T instance) where T : class
+    {
+        StaticClassDataHelper<T>.SetStaticClass(instance);
+    }
 }

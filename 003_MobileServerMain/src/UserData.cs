@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// What the user holds, as the server last sent it: money, gems, spirit and the like.
 /// </summary>
@@ -24,6 +26,51 @@ public class UserData
     public int NextPlayTowerFloor
     {
         get { return UserClearedLastTowerId + 1; }
+    }
+    // The last gold dungeon and hero piece dungeon group cleared; the next ones are open.
+    public int UserClearedLastGoldDungeonType;
+    public int UserClearedLastHeroPieceDungeonGroupId;
+    public int NextPlayFromClearedLastGoldDungeonType
+    {
+        get { return UserClearedLastGoldDungeonType + 1; }
+    }
+    public int NextPlayFromClearedLastHeroPieceDungeonGroupId
+    {
+        get { return UserClearedLastHeroPieceDungeonGroupId + 1; }
+    }
+    // The stars each cleared map was cleared with, by battle type.
+    private Dictionary<SA.common.Datas.BattleDefine.BATTLETYPE, Dictionary<int, int>> mClearMapScore = new Dictionary<SA.common.Datas.BattleDefine.BATTLETYPE, Dictionary<int, int>>();
+
+    public void SetClearMapScore(SA.common.Datas.BattleDefine.BATTLETYPE battleType, int mapId, int score)
+    {
+        if (!mClearMapScore.ContainsKey(battleType))
+        {
+            mClearMapScore[battleType] = new Dictionary<int, int>();
+        }
+        mClearMapScore[battleType][mapId] = score;
+    }
+
+    public int GetClearMapScore(SA.common.Datas.BattleDefine.BATTLETYPE battleType, int mapId)
+    {
+        Dictionary<int, int> scores = mClearMapScore.GetVal(battleType);
+        return scores == null ? 0 : scores.GetVal(mapId);
+    }
+
+    // The area of the map to play next, and of the map after the last cleared one.
+    public int GetAreaNumberFromNextPlayMapId()
+    {
+        return GetAreaNumber(LastClearedMapId + 1);
+    }
+
+    public int GetAreaNumberFromNextLastClearMapId()
+    {
+        return GetAreaNumber(NextLastCleardMapId);
+    }
+
+    static int GetAreaNumber(int mapId)
+    {
+        DataSheet.MapData mapData = SingletonFactory<DataSheet>.Ins().GetMapData(mapId);
+        return mapData != null ? mapData.AreaNumber : (mapId - 1) / 10;
     }
     // The last map the user cleared, and the star particles the user holds for evolving heroes.
     public int LastClearedMapId;

@@ -131,7 +131,7 @@ public class WorldMapStageList : MMBehavior {
                 icon.Clear();
                 icon.SetStageString(GetGoldDungeonName(selectedGoldDungeon));
                 icon.SetStageNeedStamina(SingletonFactory<MapHelper>.Ins().GetGoldDungeonNeedStamina(selectedGoldDungeon));
-                icon.SetBossBackType(DataSheet.E_NORMAL_OR_BOSS.NORMAL);
+                icon.SetBossBackType(DataSheet.E_NORMAL_OR_BOSS.NORMAL_HERO);
                 icon.SetVisibleNewFlag(false);
                 // A gold dungeon is open when its number does not exceed the next playable gold
                 // dungeon type.
@@ -198,7 +198,7 @@ public class WorldMapStageList : MMBehavior {
                 icon.Clear();
                 icon.SetStageString(GetHeroPieceDungeonName(groupId));
                 icon.SetStageNeedStamina(SingletonFactory<MapHelper>.Ins().GetHeroPieceDungeonNeedTicket(groupId));
-                icon.SetBossBackType(DataSheet.E_NORMAL_OR_BOSS.NORMAL);
+                icon.SetBossBackType(DataSheet.E_NORMAL_OR_BOSS.NORMAL_HERO);
                 icon.SetVisibleNewFlag(false);
                 // Locked when the group id has no dungeon, or is past the next playable group.
                 var IsLock = (SingletonFactory<MapHelper>.Ins().HasHeroPieceDungeonGroupId(groupId) == false ||
@@ -255,7 +255,7 @@ public class WorldMapStageList : MMBehavior {
         foreach(var dungeonPair in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Where(val => val.Value.HeroPieceDungeonGroupId == groupId)) {
             var dropBoxId = dungeonPair.Value.DropBoxId1;
             foreach(var heroData in SingletonFactory<DataSheet>.Ins().GetMakingHeroDataDictionary()) {
-                if(SingletonFactory<MapHelper>.Ins().IsDropBoxContainResType(dropBoxId, DataSheet.E_RES_TYPE.CHAR_A, heroData.Value.StackItemId)) {
+                if(SingletonFactory<MapHelper>.Ins().IsDropBoxContainResType(dropBoxId, DataSheet.E_RES_TYPE.ERT_STACKITEM, heroData.Value.StackItemId)) {
                     retDropBoxId = dropBoxId;
                     return true;
                 }

@@ -1,0 +1,69 @@
+using SA.common.Datas.BattleDefine;
+using UnityEngine;
+
+/// <summary>
+/// The world map's stage view: the stages of an area, the gold dungeons or the hero piece
+/// dungeons. A click on an open stage selects it; its enter button starts its battle.
+/// </summary>
+public class StageManagerInWorldMap : MMBehavior
+{
+    private WorldMapStageList mStageList;
+    private BATTLETYPE mBattleType = BATTLETYPE.NORMAL_DUNGEON;
+    private int mAreaId;
+    private int mSelectedId;
+    private int mHeroPieceGroupId = 1;
+
+    void Awake()
+    {
+        mStageList = Unity3dHelper.FindChildAndComponent<WorldMapStageList>(gameObject, "StageList");
+    }
+
+    public void SetSelectedMapIdFromUser(int mapId)
+    {
+        mSelectedId = mapId;
+    }
+
+    public void SetAreaId(int areaId)
+    {
+        mBattleType = BATTLETYPE.NORMAL_DUNGEON;
+        mAreaId = areaId;
+        ClearStages();
+        mStageList.SetAreaNumber(areaId, mSelectedId, mapId => { mSelectedId = mapId; SetAreaId(mAreaId); }, EnterSelectedStage);
+    }
+
+    public void SetHeroPieceDungeon(int groupId)
+    {
+        mHeroPieceGroupId = groupId;
+        OnClickHeroPieceDungeonEnterBtn();
+    }
+
+    public void OnClickGoldEnterBtn()
+    {
+        mBattleType = BATTLETYPE.GOLD_DUNGEON;
+        ClearStages();
+        mStageList.SetGoldDungeonUI(goldDungeon => { mSelectedId = (int)goldDungeon; OnClickGoldEnterBtn(); }, mSelectedId, EnterSelectedStage);
+    }
+
+    public void OnClickHeroPieceDungeonEnterBtn()
+    {
+        mBattleType = BATTLETYPE.HERO_PIECE_DUNGEON;
+        ClearStages();
+        mStageList.SetHeroPieceDungeonUI(groupId => { mHeroPieceGroupId = groupId; OnClickHeroPieceDungeonEnterBtn(); }, mHeroPieceGroupId, EnterSelectedStage);
+    }
+
+    // The stage list adds a new icon under each stage slot; the old ones go first.
+    void ClearStages()
+    {
+        foreach (WorldMapStageIcon icon in mStageList.GetComponentsInChildren<WorldMapStageIcon>(true))
+        {
+            icon.transform.parent = null;
+            Destroy(icon.gameObject);
+        }
+    }
+
+    void EnterSelectedStage(GameObject stageIcon)
+    {
+        int battleId = mBattleType == BATTLETYPE.HERO_PIECE_DUNGEON ? mHeroPieceGroupId : mSelectedId;
+        SingletonFactory<PersistantFromLobby>.Ins().FromLobbyEnterGame(false, battleId, mBattleType, false, 0, false, false);
+    }
+}
