@@ -28,4 +28,16 @@ public class MMBehavior : MonoBehaviour
     {
         return !string.IsNullOrEmpty(path) && Resources.Load(path) != null;
     }
+
+    // A new copy of the view at the path; null where there is none.
+    protected GameObject LoadResourceFromGameObjectPool(string path)
+    {
+        return UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate(path);
+    }
+
+    // False once the object is destroyed or inactive.
+    protected bool ThisGameObjectIsAlive()
+    {
+        return this != null && gameObject.activeInHierarchy;
+    }
 }

@@ -1,0 +1,13 @@
+/// <summary>
+/// Settings of the battle screen's floating texts: the wait between two texts of a kind and how
+/// far an animated text may start from its place.
+/// </summary>
+public class BattleConfig
+{
+    public static readonly BattleConfig Ins = new BattleConfig();
+
+    public float DamageFontDelayTime = 0.1f;
+    public float NotDamageFontDelayTime = 0.3f;
+    public float BattleTextRandomPosX = 20f;
+    public float BattleTextRandomPosY = 10f;
+}
