@@ -82,7 +82,7 @@ public class WorldBossHpEffect : MMBehavior
 			return;
 		}
 		
-		if(WorldBossHeroPos == HERO_POS.HERO_POS_NONE )
+		if(WorldBossHeroPos == HERO_POS.INVALID_HERO_POS )
 		{
 			return;
 		}
