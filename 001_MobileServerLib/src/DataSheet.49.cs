@@ -170,6 +170,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         GACHA_REWARD,
         // The world map, whose step ends once its current world boss and PvP have arrived.
         WORLDMAP,
+        // The first skill button of the battle.
+        BATTLE_HERO_SKILL_SLOT_1,
     }
     #endregion
     #region [인던 난이도 유형]

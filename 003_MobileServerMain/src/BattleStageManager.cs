@@ -26,4 +26,33 @@ public class BattleStageManager : MMBehavior
             child.gameObject.SetActive(false);
         }
     }
+
+    // In PvP the skills go by themselves; a click tells so.
+    public void ShowNotUseSkillForPvp()
+    {
+        PopupManager.ShowPopupAlertMessage(SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.CANNOT_USE_SKILL_IN_PVP));
+    }
+
+    // Shows the skill's popup for the hero.
+    public void SetSkillExplainAndShow(HERO_POS heroPos, int skillTemplateId, int reduceSkillCoolPercent)
+    {
+        UserBattleHeroData heroData = SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext.GetHeroData(heroPos);
+        SkillExplainEffect explain = GetComponentInChildren<SkillExplainEffect>(true);
+        if (heroData == null || explain == null)
+        {
+            return;
+        }
+        explain.SetSkillExplain_AndShow(heroPos, skillTemplateId, heroData.HeroTemplateId, heroData.HeroLevel, heroData.HeroEnchantNo, reduceSkillCoolPercent);
+    }
+
+    // Asks the server to use the hero's skill at its turn; the button blinks while it waits.
+    public void RegisterUserSkill(HERO_POS heroPos, int skillTemplateId, Vector3 skillIconPosition)
+    {
+        UnitySingletonPersistent<PacketHandlerProcessor>.Ins().SendToServer_CS_HERO_REQUESTUSESKILL(heroPos, skillTemplateId);
+        UserInfo userInfo = UserInfo.UserInfoList.Find(info => info.UserInfo_HeroPos == heroPos);
+        if (userInfo != null)
+        {
+            userInfo.SetSkillIconReservation(skillTemplateId, true);
+        }
+    }
 }

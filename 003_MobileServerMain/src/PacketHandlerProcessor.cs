@@ -279,6 +279,11 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
         Send(SendPacket.CS_GET_CURRENT_PVP.MakePacket(mSendBuffer));
     }
 
+    public void SendToServer_CS_HERO_REQUESTUSESKILL(HERO_POS heroPos, int skillTemplateId)
+    {
+        Send(SendPacket.CS_HERO_REQUESTUSESKILL.MakePacket(mSendBuffer, (int)heroPos, skillTemplateId));
+    }
+
     public void SendToServer_GetCurrentWorldBoss()
     {
         Send(SendPacket.CS_GET_CURRENT_WORLDBOSS.MakePacket(mSendBuffer));

@@ -120,6 +120,8 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
     }
 
     public UserData HoldingUserData = new UserData();
+    // The heroes of the battle being played.
+    public UserBattleContext CurrentUserBattleContext = new UserBattleContext();
     public UserFriends UserFriends = new UserFriends();
     public CurrentWorldBossData CurrentWorldBoss = new CurrentWorldBossData();
 

@@ -12,4 +12,12 @@ public static class SkillDataHelper
         }
         return string.IsNullOrEmpty(skillData.SkillDescription) ? skillData.SkillDispName : skillData.SkillDispName + " : " + skillData.SkillDescription;
     }
+
+    // The skill as its popup in battle shows it: its name, what it does (the description's {0}
+    // and {1} are the hero's attack and defence) and its cool time.
+    public static string GetSkillExplain(DataSheet.SkillData skillData, int defence, int attack, int heroTemplateId, int heroLevel, int heroEnchantNo, int reduceSkillCoolPercent)
+    {
+        float coolSeconds = SharedFormula.CalculateSkillCoolMilliSeconds(skillData.CoolTime, reduceSkillCoolPercent) / 1000f;
+        return string.Format("{0}\n{1}\n{2:0.#}s", skillData.SkillDispName, (skillData.SkillDescription ?? string.Empty).SetParams(attack, defence), coolSeconds);
+    }
 }

@@ -1,3 +1,4 @@
+using SA.common.Datas.BattleDefine;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -165,4 +165,45 @@ public class NetworkTests : IDisposable
         new UserListenerImpl().OnLoginSuccess(new ChannelUser { ChannelType = "UC", Token = "tok" });
         Assert.Equal("LOGIN_UC:tok", result);
     }
+
+    [Fact]
+    public void A_heros_skill_button_cools_down_sends_the_skill_on_click_and_follows_death_and_revival()
+    {
+        new GameObject("BattleStage").AddComponent<BattleStageManager>();
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_BattleType = SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON;
+        SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo(HERO_POS.USERHERO_2, 100, 100);
+        GameObject panel = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Art/UI/Battle/UserInfo"));
+        UserInfo info = panel.GetComponent<UserInfo>();
+        info.UserInfo_HeroPos = HERO_POS.USERHERO_2;
+        Engine.Frame();
+        Assert.False(panel.activeSelf);
+        info.SetHeroInitSkillId(7002, 0, 0);
+        GameObject skill = panel.FindChild("base_skill");
+        Assert.Equal("skill_slash", skill.FindChildAndComponent<UISprite>("Icon_Sprite").spriteName);
+        info.SetHeroLeftSkillCooltime(7002, 1000);
+        Engine.Frame();
+        Assert.False(skill.FindChild("Ready").activeSelf);
+        Assert.InRange(skill.FindChildAndComponent<UISlider>("CoolTime_Slider").value, 0.5f, 1f);
+        Assert.True(Helpers.RunUntil(() => skill.FindChild("Ready").activeSelf, 3000));
+
+        skill.SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => mServer.LastRequest(PacketId.ID_CS_HERO_REQUESTUSESKILL) != null));
+        ReadPacket.CS_HERO_REQUESTUSESKILL request = new ReadPacket.CS_HERO_REQUESTUSESKILL(mServer.LastRequest(PacketId.ID_CS_HERO_REQUESTUSESKILL), 2);
+        Assert.Equal((int)HERO_POS.USERHERO_2, request.heroPos);
+        Assert.Equal(7002, request.skillTemplateId);
+        Assert.True(skill.FindChild("Blink").activeSelf);
+
+        SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo(HERO_POS.USERHERO_2, 0, 100);
+        info.SetDead();
+        Assert.True(skill.FindChild("Disable").activeSelf);
+        Assert.False(skill.GetComponent<BoxCollider>().enabled);
+        Assert.False(skill.FindChild("Blink").activeSelf);
+        Engine.Frame();
+        Assert.False(skill.FindChild("Ready").activeSelf);
+        SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo(HERO_POS.USERHERO_2, 40, 100);
+        info.SetRevive();
+        Assert.True(skill.GetComponent<BoxCollider>().enabled);
+        Engine.Frame();
+        Assert.True(skill.FindChild("Ready").activeSelf);
+    }
 }

@@ -3,4 +3,6 @@
 /// </summary>
 public class UserPropIntValue
 {
+    // The stat's value now, with the battle's buffs.
+    public int CurrentValue;
 }
