@@ -18,7 +18,7 @@ public class CharacterInfoManager
         {
             return false;
         }
-        DataSheet.HeroLevelEnachntConfigData config = SingletonFactory<DataSheet>.Ins().GetHeroLevelEnachntConfigData(hero.starGrade) ?? new DataSheet.HeroLevelEnachntConfigData();
+        DataSheet.HeroLevelEnachntConfigData config = SingletonFactory<DataSheet>.Ins().GetHeroLevelEnachntConfigDataOrNotNull(hero.starGrade);
         return hero.heroEnchant < config.MaxEnchant;
     }
 

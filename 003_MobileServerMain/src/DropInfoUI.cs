@@ -18,8 +18,7 @@ public class DropInfoUI : WindowBase
         List<string> places = new List<string>();
         foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
         {
-            List<DataSheet.DropBox> drops = SingletonFactory<DataSheet>.Ins().GetDropBox(dungeon.DropBoxId1);
-            if (drops != null && drops.Exists(drop => drop.RewardResType == DataSheet.E_RES_TYPE.ERT_STACKITEM && drop.TemplateId == makingHeroData.StackItemId))
+            if (SingletonFactory<MapHelper>.Ins().IsDropBoxContainResType(dungeon.DropBoxId1, DataSheet.E_RES_TYPE.ERT_STACKITEM, makingHeroData.StackItemId))
             {
                 places.Add(dungeon.HeroPieceDunName);
             }

@@ -57,26 +57,25 @@ public class MapHelper : SingletonFactory<MapHelper>
     // The tickets of the first hero piece dungeon of the group.
     public int GetHeroPieceDungeonNeedTicket(int groupId)
     {
-        foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
-        {
-            if (dungeon.HeroPieceDungeonGroupId == groupId)
-            {
-                return dungeon.NeedTicket;
-            }
-        }
-        return 0;
+        DataSheet.HeroPieceDungeon dungeon = GetFirstHeroPieceDungeon(groupId);
+        return dungeon == null ? 0 : dungeon.NeedTicket;
     }
 
     public bool HasHeroPieceDungeonGroupId(int groupId)
+    {
+        return GetFirstHeroPieceDungeon(groupId) != null;
+    }
+
+    DataSheet.HeroPieceDungeon GetFirstHeroPieceDungeon(int groupId)
     {
         foreach (DataSheet.HeroPieceDungeon dungeon in SingletonFactory<DataSheet>.Ins().GetHeroPieceDungeonDictionary().Values)
         {
             if (dungeon.HeroPieceDungeonGroupId == groupId)
             {
-                return true;
+                return dungeon;
             }
         }
-        return false;
+        return null;
     }
 
     // Whether the drop box can give that resource.

@@ -20,7 +20,7 @@ public class UserHero
     // The grade's max level, 30 when the sheet has no row for the grade.
     public bool IsMaxLevel()
     {
-        DataSheet.HeroLevelEnachntConfigData config = SingletonFactory<DataSheet>.Ins().GetHeroLevelEnachntConfigData(starGrade) ?? new DataSheet.HeroLevelEnachntConfigData();
+        DataSheet.HeroLevelEnachntConfigData config = SingletonFactory<DataSheet>.Ins().GetHeroLevelEnachntConfigDataOrNotNull(starGrade);
         return heroLevel >= config.MaxLevel;
     }
 
