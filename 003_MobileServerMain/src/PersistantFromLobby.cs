@@ -84,10 +84,7 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
             {
                 continue;
             }
-            string failReason = null;
-            bool ret = false;
-            ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, HoldingUserData, data.Price, data.PaymentResType, data.PaymentResTemplateId);
-            if (ret)
+            if (HoldingUserData.UserToken.IsCanUseStackItem(data.PaymentResTemplateId, data.Price))
             {
                 return true;
             }
