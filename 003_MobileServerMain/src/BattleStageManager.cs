@@ -18,6 +18,37 @@ public class BattleStageManager : MMBehavior
         StaticClassDataHelper<BattleStageManager>.Clear();
     }
 
+    // Runs the action on the battle's stage, when there is one.
+    public static void DoAction(System.Action<BattleStageManager> action)
+    {
+        StaticClassDataHelper<BattleStageManager>.DoAction(action);
+    }
+
+    // The hero stands again and its skills can be used again.
+    public void SetHeroRevive(HERO_POS heroPos)
+    {
+        GameObject hero = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(heroPos);
+        if (hero != null)
+        {
+            Unity3dHelper.Component<HeroAnimation>(hero).PlayAnimation(AniHelper.IDLE_STATE);
+        }
+        UserInfo userInfo = UserInfo.UserInfoList.Find(info => info.UserInfo_HeroPos == heroPos);
+        if (userInfo != null)
+        {
+            userInfo.SetRevive();
+        }
+    }
+
+    // The passive's name floats over its hero, when the skill shows it.
+    public void ShowPassiveBoxJustShowPassiveName(HERO_POS heroPos, int skillTemplateId)
+    {
+        DataSheet.SkillData skillData = SingletonFactory<DataSheet>.Ins().GetSkillData(skillTemplateId);
+        if (skillData != null && skillData.ShowPassiveName)
+        {
+            Action.Instance<BattleShowDamageAction>().OnShowMessageFont(heroPos, skillData.SkillDispName);
+        }
+    }
+
     // Hides the battle and its screens behind the black layer.
     public void SetBattleAndUIVisibleBlack()
     {

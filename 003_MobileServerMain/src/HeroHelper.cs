@@ -51,4 +51,19 @@ public static class HeroHelper
     {
         return "Art/HeroThumbnail/" + heroTemplateId;
     }
+
+    // One hit of a damage the server sent whole: hit curCount of maxCount takes an equal share
+    // and the last hit the rest; the HP shown falls from the live HP by the share and ends at the
+    // server's result HP.
+    public static void CaculateDamage(int totalDamage, ref int sendDamage, int resultHp, ref int sendHp, int liveHp, int curCount, int maxCount)
+    {
+        if (maxCount <= 1 || curCount >= maxCount)
+        {
+            sendDamage = totalDamage - totalDamage / System.Math.Max(maxCount, 1) * (System.Math.Max(maxCount, 1) - 1);
+            sendHp = resultHp;
+            return;
+        }
+        sendDamage = totalDamage / maxCount;
+        sendHp = System.Math.Max(resultHp, liveHp - sendDamage);
+    }
 }

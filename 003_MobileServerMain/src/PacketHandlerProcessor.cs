@@ -230,6 +230,9 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 current.NeedRefreshWorldBossUI = true;
                 SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_CURRENT_WORLDBOSS_PACKET);
                 break;
+            case PacketId.ID_SC_CASTSKILL_ACTIVATEEFFECT:
+                SingletonFactory<BattleOrderManager>.Ins().AddCastSkillActivateEffect(new ReadPacket.SC_CASTSKILL_ACTIVATEEFFECT(frame, BEGIN));
+                break;
             case PacketId.ID_SC_CURRENT_PVP:
                 SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_CURRENT_PVP_PACKET);
                 break;

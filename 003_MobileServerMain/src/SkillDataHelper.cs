@@ -3,6 +3,35 @@
 /// </summary>
 public static class SkillDataHelper
 {
+    // A skill is passive when some moment invokes it.
+    public static bool IsPassiveSkill(this DataSheet.SkillData skillData)
+    {
+        return skillData.WhenInvoke != DataSheet.E_WHEN_PASSIVE_SKILL.NOT;
+    }
+
+    // The prefab a skill's effect shows on its target: the effect's own, else the skill's.
+    public static string GetSkillHitPrefab(this DataSheet.SkillData skillData, int skillEffectId)
+    {
+        if (skillData == null)
+        {
+            return null;
+        }
+        string prefab = null;
+        if (skillEffectId == skillData.SkillEffect1)
+        {
+            prefab = skillData.SkillEffectId1HitPrefab;
+        }
+        else if (skillEffectId == skillData.SkillEffect2)
+        {
+            prefab = skillData.SkillEffectId2HitPrefab;
+        }
+        else if (skillEffectId == skillData.SkillEffect3)
+        {
+            prefab = skillData.SkillEffectId3HitPrefab;
+        }
+        return string.IsNullOrEmpty(prefab) ? skillData.HitPrefab : prefab;
+    }
+
     // The world boss's skill as its info shows it: the skill's name and what it does.
     public static string GetWorldBossSkillExplain(DataSheet.SkillData skillData)
     {

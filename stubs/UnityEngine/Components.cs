@@ -276,12 +276,26 @@ namespace UnityEngine
 	{
 		public int fullPathHash;
 		public float normalizedTime;
-		public bool IsName(string name) { return fullPathHash == name.GetHashCode(); }
+		public float length;
+		public bool IsName(string name) { return fullPathHash == Animator.StringToHash(name); }
 	}
 
-	// Keeps the parameters the code sets; no state machine runs.
+	// Keeps the parameters the code sets; no state machine runs. With no clips, every state
+	// played lasts STATE_LENGTH seconds of game time.
 	public class Animator : Behaviour
 	{
+		public const float STATE_LENGTH = 1f;
+		int mStateHash;
+		float mStateStartTime;
+		public static int StringToHash(string name) { return name.GetHashCode(); }
+		public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
+		{
+			if (mStateHash != stateNameHash || !float.IsNegativeInfinity(normalizedTime))
+			{
+				mStateStartTime = Time.time - STATE_LENGTH * (float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime);
+			}
+			mStateHash = stateNameHash;
+		}
 		readonly Dictionary<string, object> mParameters = new Dictionary<string, object>();
 		public float speed = 1f;
 		public bool applyRootMotion;
@@ -295,12 +309,12 @@ namespace UnityEngine
 		public int GetInteger(string name) { object v; return mParameters.TryGetValue(name, out v) ? (int)v : 0; }
 		public void SetTrigger(string name) { mParameters[name] = true; }
 		public void ResetTrigger(string name) { mParameters.Remove(name); }
-		public void Play(string stateName) { PlayedState = stateName; }
-		public void Play(string stateName, int layer, float normalizedTime) { PlayedState = stateName; }
-		public void CrossFade(string stateName, float transitionDuration) { PlayedState = stateName; }
+		public void Play(string stateName) { Play(stateName, -1, float.NegativeInfinity); }
+		public void Play(string stateName, int layer, float normalizedTime) { PlayedState = stateName; Play(StringToHash(stateName), layer, normalizedTime); }
+		public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
 		{
-			return new AnimatorStateInfo { fullPathHash = PlayedState == null ? 0 : PlayedState.GetHashCode() };
+			return new AnimatorStateInfo { fullPathHash = mStateHash, length = STATE_LENGTH, normalizedTime = (Time.time - mStateStartTime) / STATE_LENGTH };
 		}
 	}
 

@@ -111,6 +111,7 @@ public enum E_EFFECT_STATUS : int
     EES_NONE = 0,
     EES_AUTO_DESTROY,                       // Effect가 자동으로 Effect를 사라지게 한다.
     EES_AUTO_DESTROY_AFTER_FIXED_UPDATE,    // FixedUpdate() 이후가 불리자 마자 Effect를 사라지게 한다.
+    EES_KEEP,                               // Named by CommonUsingEffect: the effect stays until it is removed.
 }
 
 public enum E_LOBBY_STATE
