@@ -25,17 +25,17 @@ public static class ActionScriptHelper
 		// Only skill action types map to a column; any other type, such as a normal attack, yields
 		// 0.
 		switch (actionType) {
-		case E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_01:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_1:
 			return data.SkillTemplateId1;
-		case E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_02:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_2:
 			return data.SkillTemplateId2;
-		case E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_03:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_3:
 			return data.SkillTemplateId3;
-		case E_ACTION_TYPE_PLAY_GUIDE.PASSIVE_SKILL_01:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_PASSIVE_SKILL_1:
 			return data.PassiveSkillTemplateId1;
-		case E_ACTION_TYPE_PLAY_GUIDE.PASSIVE_SKILL_02:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_PASSIVE_SKILL_2:
 			return data.PassiveSkillTemplateId2;
-		case E_ACTION_TYPE_PLAY_GUIDE.ULTIMATE_SKILL:
+		case E_ACTION_TYPE_PLAY_GUIDE.EAT_ULTIMATE_SKILL:
 			return data.UltimateSkillTemplateId;
 
 		default:
@@ -261,7 +261,7 @@ public static class ActionScriptHelper
 			return;
 		}
 
-		if (casterPos == HERO_POS.NULL_POS || targetPos == HERO_POS.NULL_POS) 
+		if (casterPos == HERO_POS.INVALID_HERO_POS || targetPos == HERO_POS.INVALID_HERO_POS) 
 		{
 			return;
 		}
@@ -271,7 +271,7 @@ public static class ActionScriptHelper
 		SkillData skillData = SingletonFactory<DataSheet>.Ins ().GetSkillData (skillTemplateId);
 		if (skillData == null) 
 		{
-			list.AddListVal(new PlayGuideAttackEffects(casterPos, targetPos));
+			list.AddListVal(new PlayGuideAttackEffects(casterPos, targetPos, skillTemplateId, 0));
 			return;
 		}
 
@@ -297,7 +297,7 @@ public static class ActionScriptHelper
 			return;
 		}
 
-		if (casterPos == HERO_POS.NULL_POS || targetPos == HERO_POS.NULL_POS) 
+		if (casterPos == HERO_POS.INVALID_HERO_POS || targetPos == HERO_POS.INVALID_HERO_POS) 
 		{
 			return;
 		}
@@ -306,26 +306,22 @@ public static class ActionScriptHelper
 		// Attack-like types become attack effects and forced death becomes a death effect; every
 		// other type, including unknown ones, falls to the common effect.
 		switch (skillEffectData.EffectType) {
-		case E_EFFECT_TYPE.PHYSICAL_ATTACK:
-		case E_EFFECT_TYPE.MAGICAL_ATTACK:
-		case E_EFFECT_TYPE.PIERCE_ATTACK:
-		case E_EFFECT_TYPE.DISPLAY:
-		case E_EFFECT_TYPE.PHYSICALATTACK_ACCELERATEREMAININGTIME:
-		case E_EFFECT_TYPE.SKILLATTACK_ACCELERATEREMAININGTIME:
-		case E_EFFECT_TYPE.ALLATTACK_ACCELERATEREMAININGTIME:
+		case E_EFFECT_TYPE.DAMAGE:
+		case E_EFFECT_TYPE.DAMAGE_ABSOLUTE:
+		case E_EFFECT_TYPE.DAMAGE_FROMCAUSED:
+		case E_EFFECT_TYPE.DAMAGE_SPLASH:
 			effect = new PlayGuideAttackEffects(casterPos, targetPos, skillTemplateId, skillEffectData.SkillEffectId);
 			break;
 
-		case E_EFFECT_TYPE.COMPULSIVELYDIE:
+		case E_EFFECT_TYPE.DEATH:
 			effect = new PlayGuideDeathEffects(casterPos, targetPos, skillTemplateId, skillEffectData.SkillEffectId);
 			break;
 
-		case E_EFFECT_TYPE.NULL:
 		case E_EFFECT_TYPE.BUFF:
-		case E_EFFECT_TYPE.BUFF_COUNT:
-		case E_EFFECT_TYPE.DEBUFFE:
-		case E_EFFECT_TYPE.HEALING:
-		case E_EFFECT_TYPE.REMAINHPPERCENTSETEFFECT:
+		case E_EFFECT_TYPE.BUFF_ABSOLUTE:
+		case E_EFFECT_TYPE.DEBUFF:
+		case E_EFFECT_TYPE.HEAL:
+		case E_EFFECT_TYPE.HEAL_PERCENT:
 		default :
 			effect = new PlayGuideCommonEffects(casterPos, targetPos, skillTemplateId, skillEffectData.SkillEffectId);
 			break;

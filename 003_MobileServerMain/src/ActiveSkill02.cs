@@ -12,7 +12,7 @@ public class ActiveSkill02 : ActionScriptBase {
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_02;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_2;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

@@ -13,7 +13,7 @@ public class ActiveSkill03Action : ActionScriptBase {
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.ACTIVE_SKILL_03;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_3;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

@@ -7,6 +7,9 @@ public class BattleStageManager : MMBehavior
 {
     // The root of the battle's main screen.
     public GameObject BattleMainUI;
+    // The talk balloon over a hero (Art/UI/Battle/TalkBaloon: a side a child, named as
+    // E_BALOON_LOC, with its Label).
+    private GameObject mTalkBaloon;
 
     void Awake()
     {
@@ -16,6 +19,84 @@ public class BattleStageManager : MMBehavior
     void OnDestroy()
     {
         StaticClassDataHelper<BattleStageManager>.Clear();
+    }
+
+    // A play guide's map starts with the guide's opening events.
+    void Start()
+    {
+        PersistantFromLobby persistant = SingletonFactory<PersistantFromLobby>.Ins();
+        PlayGuideEventManager playGuide = SingletonFactory<PlayGuideEventManager>.Ins();
+        if (persistant.UserSelected_PlayGuideId != 0)
+        {
+            playGuide.CurrentPlayGuideId = persistant.UserSelected_PlayGuideId;
+        }
+        else
+        {
+            playGuide.CheckMapIdAndSetPlayGuideId(persistant.UserSelected_MapId);
+        }
+        playGuide.CheckAndInvokeEvent(DataSheet.E_WHEN_PLAY_GUIDE_EVENT.WWPGE_ON_START, null);
+    }
+
+    // The hero at the position: the play guide's while a guide plays, else the battle's.
+    public static int GetHeroTemplateId(HERO_POS heroPos)
+    {
+        int heroTemplateId;
+        if (SingletonFactory<PlayGuideEventManager>.Ins().TryGetHeroTemplateId(heroPos, out heroTemplateId))
+        {
+            return heroTemplateId;
+        }
+        UserBattleContext context = SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext;
+        UserBattleHeroData heroData = context == null ? null : context.GetHeroData(heroPos);
+        return heroData == null ? 0 : heroData.HeroTemplateId;
+    }
+
+    public void ShowHeroTalkBaloon(HERO_POS heroPos, string talkText, E_BALOON_LOC baloonLoc)
+    {
+        GameObject hero = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(heroPos);
+        if (hero == null)
+        {
+            return;
+        }
+        if (mTalkBaloon == null)
+        {
+            mTalkBaloon = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate("Art/UI/Battle/TalkBaloon");
+            mTalkBaloon.transform.parent = transform;
+        }
+        mTalkBaloon.transform.position = hero.transform.position;
+        mTalkBaloon.SetActive(true);
+        foreach (E_BALOON_LOC loc in new[] { E_BALOON_LOC.LEFT_BALOON, E_BALOON_LOC.RIGHT_BALOON })
+        {
+            mTalkBaloon.FindChild(loc.ToString()).SetActive(loc == baloonLoc);
+        }
+        mTalkBaloon.FindChild(baloonLoc.ToString()).FindChildAndComponent<UILabel>("Label").text = talkText;
+    }
+
+    public void HideTalkBaloon()
+    {
+        mTalkBaloon.SetSafeActive(false);
+    }
+
+    // While a guide's event plays, the battle screen's lock shows when the guide takes no touch.
+    public void SetIsStartPlayGuideEvent(bool isStart)
+    {
+        GameObject lockObject = BattleMainUI == null ? null : BattleMainUI.FindChild("Lock");
+        if (isStart)
+        {
+            UnitySingletonPersistent<PlayGuideHelper>.Ins().SetLockVisible(lockObject, SingletonFactory<PlayGuideEventManager>.Ins().CurrentPlayGuideId);
+        }
+        else
+        {
+            lockObject.SetSafeActive(false);
+        }
+    }
+
+    // Takes the heroes off the field.
+    public void Clear()
+    {
+        foreach (BattleCharacter character in GetComponentsInChildren<BattleCharacter>(true))
+        {
+            Destroy(character.gameObject);
+        }
     }
 
     // Runs the action on the battle's stage, when there is one.

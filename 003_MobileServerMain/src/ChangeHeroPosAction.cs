@@ -13,7 +13,7 @@ public class ChangeHeroPosAction : ActionScriptBase
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.CHANGEHERO_POS;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_CHANGE_HERO_POS;
 	}
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)
 	{
@@ -26,7 +26,7 @@ public class ChangeHeroPosAction : ActionScriptBase
 			return;
 		}
 
-		HERO_POS targetHeroPos = HERO_POS.NULL_POS;
+		HERO_POS targetHeroPos = HERO_POS.INVALID_HERO_POS;
 		// The first target slot that resolves to a live hero is used; targetHeroPos holds that
 		// slot's position.
 		UnityEngine.GameObject targetObj = GetValidFristTargetGameObject(data, ref targetHeroPos);
@@ -126,7 +126,7 @@ public class ChangeHeroPosAction : ActionScriptBase
 		// findHeroPos is overwritten on every attempt, so after a failed search it holds the last
 		// slot's conversion.
 		convertedHeroPos = PlayGuideActionScriptDataHelper.ConverHeroPosInPlayGuide_To_HeroPos (heroPos);
-		if (convertedHeroPos == HERO_POS.NULL_POS) 
+		if (convertedHeroPos == HERO_POS.INVALID_HERO_POS) 
 		{
 			return null;
 		}

@@ -13,7 +13,7 @@ public class ChangeHeroPosAndNotMoveOriginPosAction : ActionScriptBase
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.CHANGE_HEROPOS_NOT_MOVEORIGN_POS;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_CHANGE_HERO_POS_AND_TARGET_NOT_MOVE_ORIGIN_POS;
 	}
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)
 	{
@@ -26,7 +26,7 @@ public class ChangeHeroPosAndNotMoveOriginPosAction : ActionScriptBase
 			return;
 		}
 
-		HERO_POS targetHeroPos = HERO_POS.NULL_POS;
+		HERO_POS targetHeroPos = HERO_POS.INVALID_HERO_POS;
 		// Same target search as the plain position change.
 		UnityEngine.GameObject targetObj = ChangeHeroPosAction.GetValidFristTargetGameObject(data, ref targetHeroPos);
 		if (targetObj == null) 

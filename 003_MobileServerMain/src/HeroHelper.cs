@@ -66,4 +66,29 @@ public static class HeroHelper
         sendDamage = totalDamage / maxCount;
         sendHp = System.Math.Max(resultHp, liveHp - sendDamage);
     }
+
+    // Spawns the hero on the battle field: its model at the position's place plus the offset,
+    // facing as the place does, with its animation, character and floating texts; the battle's
+    // heroes then know it. A helper stands like the others. Null for a hero with no data.
+    public static UnityEngine.GameObject InstantiateHeroForBattle(UnityEngine.Transform parent, HERO_POS heroPos, int heroTemplateId, int heroLevel, UnityEngine.Vector3 offset, bool isHelper)
+    {
+        DataSheet.HeroData heroData = SingletonFactory<DataSheet>.Ins().GetHeroData(heroTemplateId);
+        UnityEngine.GameObject hero = heroData == null ? null : UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate(heroData.HeroShapeName);
+        if (hero == null)
+        {
+            return null;
+        }
+        hero.transform.parent = parent;
+        HeroPosData heroPosData = HeroPosDirHelper.GetHeroPosData(heroPos);
+        if (heroPosData != null)
+        {
+            hero.transform.position = heroPosData.WorldPos + offset;
+            hero.transform.rotation = heroPosData.WorldRotation;
+        }
+        Unity3dHelper.Component<HeroAnimation>(hero).PlayAnimation(AniHelper.IDLE_STATE);
+        new UnityEngine.GameObject("HUD").AddComponent<ShowFontHud>().transform.parent = hero.transform;
+        Unity3dHelper.Component<BattleCharacter>(hero).SetHeroPos(heroPos);
+        SingletonFactory<BattleHeroDataManager>.Ins().HeroSpawned(heroPos, hero);
+        return hero;
+    }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SA.common.Datas.BattleDefine;
 
 /// <summary>
@@ -83,5 +84,24 @@ public class MapHelper : SingletonFactory<MapHelper>
     {
         System.Collections.Generic.List<DataSheet.DropBox> dropBoxList = SingletonFactory<DataSheet>.Ins().GetDropBox(dropBoxId);
         return dropBoxList != null && dropBoxList.Exists(drop => drop.RewardResType == resType && drop.TemplateId == templateId);
+    }
+
+    // The enemies a play guide spawns itself: its first stage's PlayGuideEnemy rows, at enemy
+    // positions 1 to 5. Other battles' enemies come from the server.
+    public List<UserBattleHeroData> GetEnemyDataList(BATTLETYPE battleType, int id)
+    {
+        List<UserBattleHeroData> enemies = new List<UserBattleHeroData>();
+        if (battleType != BATTLETYPE.BT_PLAY_GUIDE)
+        {
+            return enemies;
+        }
+        foreach (DataSheet.PlayGuideEnemy enemy in SingletonFactory<DataSheet>.Ins().GetPlayGuideEnemyDictionary().Values)
+        {
+            if (enemy.PlayGuideId == id && enemy.Stage == DataSheet.E_STAGE.E_STAGE1)
+            {
+                enemies.Add(new UserBattleHeroData { HeroPos = HERO_POS.ENEMYHERO_1 + (enemy.Pos - 1), HeroTemplateId = enemy.HeroTemplateId, HeroLevel = enemy.Level });
+            }
+        }
+        return enemies;
     }
 }

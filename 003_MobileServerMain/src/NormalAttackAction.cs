@@ -13,7 +13,7 @@ public class NormalAttackAction : ActionScriptBase {
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.NORMAL_ATTACK;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_NORMAL_ATTAK;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

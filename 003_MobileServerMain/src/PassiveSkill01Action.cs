@@ -13,7 +13,7 @@ public class PassiveSkill01Action : ActionScriptBase {
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.PASSIVE_SKILL_01;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_PASSIVE_SKILL_1;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using SA.common.Datas.BattleDefine;
 
 public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, IImageTextVeiwerEventListener
 {
@@ -292,7 +293,7 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
         // spawned.
         StaticClassDataHelper<BattleStageManager>.DoAction((bsManager) => bsManager.SetIsStartPlayGuideEvent(true));
 
-        if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIHTPG_NONE)
+        if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_NONE)
         {
             return;
         }
@@ -316,21 +317,21 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
         var heroInstantiateDatas = new List<InstantiateHeroData>();
 
         // Only the user team types spawn slots HP_1 to HP_6, and only HP_6 is spawned as a helper.
-        if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIHTPG_USER_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIHTPG_USER_TEAM_SCRIPT)
+        if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ALL_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_USER_TEAM)
         {
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_1, playGuideData.HeroPos_1_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_1)));
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_2, playGuideData.HeroPos_2_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_2)));
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_3, playGuideData.HeroPos_3_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_3)));
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_4, playGuideData.HeroPos_4_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_4)));
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_5, playGuideData.HeroPos_5_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_5)));
-            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.HP_6, playGuideData.HeroPos_6_heroTemplateId, true, true, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.HP_6)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_1, playGuideData.HeroPos_1_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_1)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_2, playGuideData.HeroPos_2_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_2)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_3, playGuideData.HeroPos_3_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_3)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_4, playGuideData.HeroPos_4_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_4)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_5, playGuideData.HeroPos_5_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_5)));
+            heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_SUB, playGuideData.HeroPos_6_heroTemplateId, true, true, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_SUB)));
         }
 
-        // Enemies are spawned only when the map type is not EPGMT_MAP_ID, and only for USER_TEAM
+        // Enemies are spawned only when the map type is not EPM_NORMAL_FIELD_MAP, and only for USER_TEAM
         // or PLAYGUIDE_TEAM. USER_TEAM_SCRIPT gets allies only.
-        if (playGuideData.MapType != DataSheet.E_PLAY_GUIDE_MAP_TYPE.EPGMT_MAP_ID)
+        if (playGuideData.MapType != DataSheet.E_PLAY_GUIDE_MAP_TYPE.EPM_NORMAL_FIELD_MAP)
         {
-            if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIHTPG_USER_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIHTPG_PLAYGUIDE_TEAM)
+            if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ALL_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ENEMY_TEAM)
             {
                 var enemyDatas = SingletonFactory<MapHelper>.Ins().GetEnemyDataList(BATTLETYPE.BT_PLAY_GUIDE, playGuideData.PlayGuideId);
                 foreach (var enemyData in enemyDatas)
@@ -376,16 +377,16 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
         bool isBlackLayerClearEvent = false;
         switch (playGuideEventData.EventType)
         {
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_TEAM_POSE_RUN_AND_FADEOUT:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_GO_BOSS_AND_WHITE_FADE_OUT_WITH_END:
                 this.UserTeamGoRunBossAndWhiteFadeOutWithEnd();
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_TEAM_RUNAWAY:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_RUNAWAY_AND_FADE_OUT:
                 this.UserTeamFunAwayWithScreenFadeOut();
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_HERO_ACTION_SCRIPT:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_SHOW_HERO_ACTION_SCRIPT:
                 this.PrepareHeroActionScript(playGuideEventData.EventId);
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_IMAGE_AND_TEXT_VIEWER:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_SHOW_IMAGE_TEXTVIEWER:
                 // This event finishes in ImageTextViewerEventFinish, not in this method.
                 UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WWD_LOBBY_RESULT_BACK_BUTTON);
                 UnitySingletonPersistent<NpcEventManager>.Ins().AddEventId(new ImageTextViewEventData(playGuideEventData.EventId, ImageTextViewEventData.E_IMAGE_TEXTVIEW_EVENT_FROM_WHAT.EFW_PLAY_GUIDE));
@@ -397,14 +398,14 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
                 }
                 
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_ENTER_STAGE:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_GO_NEXT_PLAY_GUIDE:
                 StaticClassDataHelper<BattleStageManager>.DoAction(sender => sender.Clear());
                 UnitySingletonPersistent<PlayGuideHelper>.Ins().GoPlayGuideStage(playGuideEventData.EventId);
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_STAGE_ADD_STAR_COLLECT:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_SHOW_STAR_COLLECTING_DIRECT:
                 StarCollectingDirectUI.ShowStarCollectingDirectUI(playGuideEventData.EventId, InvokePlayGuideEventFinishCallback);
                 break;
-            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETPG_GO_TO_LOBBY:
+            case DataSheet.E_EVENT_TYPE_PLAY_GUIDE.EETP_GO_LOBBY_SCENE:
                 SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
                 break;
         }
@@ -481,7 +482,7 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
     {
         // This loop relies on HP_1 to HP_6 being consecutive enum values. Empty slots or heroes
         // without HeroAnimation are skipped.
-        for (HERO_POS iPos = HERO_POS.HP_1; iPos <= HERO_POS.HP_6; ++iPos)
+        for (HERO_POS iPos = HERO_POS.USERHERO_1; iPos <= HERO_POS.USERHERO_SUB; ++iPos)
         {
             var heroObj = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(iPos);
             if (heroObj == null)
@@ -501,7 +502,7 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
 
     private void UserTeamFunAwayWithScreenFadeOut()
     {
-        for (HERO_POS iPos = HERO_POS.HP_1; iPos <= HERO_POS.HP_6; ++iPos)
+        for (HERO_POS iPos = HERO_POS.USERHERO_1; iPos <= HERO_POS.USERHERO_SUB; ++iPos)
         {
             var heroObj = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(iPos);
             if (heroObj == null)

@@ -13,7 +13,7 @@ public class RunAction : ActionScriptBase
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.RUN;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_RUN;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)
@@ -45,7 +45,7 @@ public class RunAction : ActionScriptBase
 		heroAnimation.SetItweenMoveTo(validTargetPos, data.MoveTime, HeroAnimation.HeroMoveType.EHMT_NONE,
 			delegate() {
 				heroAnimation.PlayAnimation(AniHelper.IDLE_STATE);
-				battleCharacter.SetHeroRotationOriginLookAt();
+				battleCharacter.SetOriginLookAt();
 				// EventTime is a total step length measured from the start of the run: a move of
 				// 1.0 with EventTime 1.5 waits another 0.5 after arriving.
 				if(data.MoveTime >= data.EventTime)

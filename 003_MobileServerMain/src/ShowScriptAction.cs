@@ -13,7 +13,7 @@ public class ShowScriptAction : ActionScriptBase
 		
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.SHOW_SCRIPT;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_JUST_SHOW_SCRIPT;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

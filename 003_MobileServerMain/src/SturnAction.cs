@@ -13,7 +13,7 @@ public class SturnAction : ActionScriptBase
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.STURN;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_STURN;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

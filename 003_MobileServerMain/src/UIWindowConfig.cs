@@ -34,4 +34,5 @@ public class UIWindowConfig
     public UIWindowData EquipDungeonWorldMapUI = new UIWindowData("Art/UI/WorldMap/EquipDungeonWorldMapUI");
     public UIWindowData WorldBossRankUI = new UIWindowData("Art/UI/WorldBoss/WorldBossRankUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
+    public UIWindowData StarCollectingDirectUI = new UIWindowData("Art/UI/Popup/StarCollectingDirectUI");
 }

@@ -12,7 +12,7 @@ public class UltimateSkillAction : ActionScriptBase {
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.ULTIMATE_SKILL;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_ULTIMATE_SKILL;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

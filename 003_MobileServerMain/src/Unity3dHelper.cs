@@ -104,6 +104,17 @@ public static class Unity3dHelper
         }
     }
 
+    // "x,y,z" as a vector; zero where the text is not three numbers.
+    public static Vector3 StringToVector3_DefaultZero(string value)
+    {
+        string[] parts = string.IsNullOrEmpty(value) ? new string[0] : value.Split(',');
+        if (parts.Length != 3)
+        {
+            return Vector3.zero;
+        }
+        return new Vector3(parts[0].Trim().ToFloat(0f), parts[1].Trim().ToFloat(0f), parts[2].Trim().ToFloat(0f));
+    }
+
     public static void SafeInvoke<T>(this System.Action<T> action, T value)
     {
         if (action != null)

@@ -13,7 +13,7 @@ public class WinAction : ActionScriptBase
 
 	override public E_ACTION_TYPE_PLAY_GUIDE GetActionType()
 	{
-		return E_ACTION_TYPE_PLAY_GUIDE.WIN;
+		return E_ACTION_TYPE_PLAY_GUIDE.EAT_WIN;
 	}
 
 	protected override void ProcessActionsInScript (PlayGuideActionScriptData data, System.Action finishCallback)

@@ -35,6 +35,7 @@ public static class Program
         Engine.Scenes[(int)SCENE_NO.SCENE_SPLASH] = () => new GameObject("SplashUI").AddComponent<SplashUI>();
         Engine.Scenes[(int)SCENE_NO.SCENE_INTRO] = () => new GameObject("Intro").AddComponent<FirstInit>();
         Engine.Scenes[(int)SCENE_NO.SCENE_LOBBY] = () => new GameObject("LobbyUI").AddComponent<LobbyUI>();
+        Engine.Scenes[(int)SCENE_NO.SCENE_BATTLE] = () => new GameObject("BattleStage").AddComponent<BattleStageManager>();
         foreach (SCENE_NO scene in Enum.GetValues(typeof(SCENE_NO)))
         {
             if (!Engine.Scenes.ContainsKey((int)scene))

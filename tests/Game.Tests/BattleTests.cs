@@ -126,4 +126,100 @@ public class BattleTests
         Assert.Equal(AniHelper.IDLE_STATE, State(target));
         Engine.Run(100);
     }
+
+    static DataSheet.PlayGuideActionScriptData Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE heroPos, DataSheet.E_ACTION_TYPE_PLAY_GUIDE actionType, DataSheet.E_HERO_POS_IN_PLAY_GUIDE target = DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_NONE, float eventTime = 0f)
+    {
+        return new DataSheet.PlayGuideActionScriptData { HeroPos = heroPos, HeroActionType = actionType, TargetPos1 = target, EventTime = eventTime };
+    }
+
+    static void PlayStep(DataSheet.PlayGuideActionScriptData step)
+    {
+        bool done = false;
+        ActionSriptHandler.GetAction(step.HeroActionType).ProcessScript(step, () => done = true);
+        Assert.True(Helpers.RunUntil(() => done, 5000), step.HeroActionType + " never called back");
+    }
+
+    [Fact]
+    public void Each_hero_action_script_plays_on_its_hero_and_calls_back_when_done()
+    {
+        Transform stage = GameObject.Find("BattleStage").transform;
+        UserBattleContext context = new UserBattleContext();
+        context.HeroList.Add(new UserBattleHeroData { HeroPos = HERO_POS.USERHERO_1, HeroTemplateId = 101 });
+        SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext = context;
+        GameObject knight = HeroHelper.InstantiateHeroForBattle(stage, HERO_POS.USERHERO_1, 101, 0, Vector3.zero, false);
+        GameObject priest = HeroHelper.InstantiateHeroForBattle(stage, HERO_POS.USERHERO_2, 102, 0, Vector3.zero, false);
+        GameObject rogue = HeroHelper.InstantiateHeroForBattle(stage, HERO_POS.ENEMYHERO_1, 103, 0, Vector3.zero, false);
+        Assert.Equal(new Vector3(2, 0, 0), rogue.transform.position);
+
+        // A normal attack, with the step's line in a balloon over the hero.
+        DataSheet.PlayGuideActionScriptData attack = Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_NORMAL_ATTAK, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1);
+        attack.DispScript = "Hya!";
+        ActionSriptHandler.GetAction(attack.HeroActionType).ProcessScript(attack, null);
+        Assert.Equal(AniHelper.ATTACK_STATE, State(knight));
+        Assert.Equal("Hya!", stage.gameObject.FindChild("LEFT_BALOON").FindChildAndComponent<UILabel>("Label").text);
+        Assert.True(Helpers.RunUntil(() => State(rogue) == AniHelper.HIT_STATE, 3000));
+
+        // A skill: the hero casts its first skill, which strikes and stuns.
+        bool isCast = false;
+        ActionSriptHandler.GetAction(DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_1).ProcessScript(Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_1, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1), () => isCast = true);
+        Assert.Equal(AniHelper.CASTING1_STATE, State(knight));
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("Fx_Thunder_Hit_01(Clone)") != null, 3000));
+        Assert.NotNull(rogue.FindChild("Abnormality_302"));
+        Assert.True(Helpers.RunUntil(() => isCast, 3000));
+
+        DataSheet.PlayGuideActionScriptData run = Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_2, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_RUN, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1, 0.5f);
+        run.TargetPos1_offset = "-1,0,0";
+        run.MoveTime = 0.5f;
+        PlayStep(run);
+        Assert.Equal(new Vector3(1, 0, 0), priest.transform.position);
+        Assert.Equal(AniHelper.IDLE_STATE, State(priest));
+
+        PlayStep(Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_STURN, eventTime: 0.2f));
+        Assert.Equal(AniHelper.STUN_STATE, State(rogue));
+        PlayStep(Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_WIN));
+        Assert.Equal(AniHelper.IDLE_STATE, State(knight));
+
+        DataSheet.PlayGuideActionScriptData turn = Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_2, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_JUST_SHOW_SCRIPT, eventTime: 0.6f);
+        turn.HeroRotationOffset = "0,90,0";
+        PlayStep(turn);
+        Assert.Equal(180f, priest.transform.eulerAngles.y, 1);
+
+        Vector3 knightPlace = knight.transform.position;
+        PlayStep(Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_CHANGE_HERO_POS, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_2));
+        Assert.Equal(knightPlace, priest.transform.position);
+        Assert.Same(priest, SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.USERHERO_1));
+        Assert.Equal(HERO_POS.USERHERO_2, knight.GetComponent<BattleCharacter>().HeroPos);
+    }
+
+    [Fact]
+    public void A_play_guide_map_spawns_its_heroes_and_runs_its_events_in_order_up_to_the_lobby()
+    {
+        Program.RegisterScenes();
+        PersistantFromLobby lobby = SingletonFactory<PersistantFromLobby>.Ins();
+        lobby.HoldingUserData.LastClearedMapId = 30;
+        lobby.FromLobbyEnterGame(false, 31, SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, false, 0, false, false);
+        BattleHeroDataManager heroes = SingletonFactory<BattleHeroDataManager>.Ins();
+        Assert.True(Helpers.RunUntil(() => heroes.GetHero(HERO_POS.ENEMYHERO_1) != null && heroes.GetHero(HERO_POS.ENEMYHERO_1).name == "Rogue(Clone)", 3000));
+        GameObject knight = heroes.GetHero(HERO_POS.USERHERO_1);
+        GameObject rogue = heroes.GetHero(HERO_POS.ENEMYHERO_1);
+        Assert.Equal("Knight(Clone)", knight.name);
+        Assert.Equal("Priest(Clone)", heroes.GetHero(HERO_POS.USERHERO_2).name);
+        Assert.Equal(new Vector3(-2, 0, 1), knight.transform.position);
+        Assert.Equal(103, BattleStageManager.GetHeroTemplateId(HERO_POS.ENEMYHERO_1));
+
+        // The hero action script: the knight attacks with its line, then the rogue is stunned.
+        Assert.True(Helpers.RunUntil(() => State(knight) == AniHelper.ATTACK_STATE, 3000));
+        Assert.Equal("Watch this!", GameObject.Find("BattleStage").FindChild("LEFT_BALOON").FindChildAndComponent<UILabel>("Label").text);
+        Assert.True(Helpers.RunUntil(() => State(rogue) == AniHelper.STUN_STATE, 5000));
+
+        // The stars collected: the first is lit, the two added light up.
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("StarCollectingDirectUI") != null, 3000));
+        GameObject stars = GameObject.Find("StarCollectingDirectUI").FindChild("Star_Grid");
+        Assert.Equal(new[] { "star_on", "star_off", "star_off" }, stars.GetComponentsInChildren<UISprite>().Select(star => star.spriteName));
+        Assert.True(Helpers.RunUntil(() => stars.transform.GetChild(2).GetComponent<UISprite>().spriteName == "star_on", 3000));
+
+        // The team runs away under the fade, then the guide goes to the lobby.
+        Assert.True(Helpers.RunUntil(() => State(knight) == AniHelper.RUN_STATE, 3000));
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("LobbyUI") != null, 10000));
+    }
 }
