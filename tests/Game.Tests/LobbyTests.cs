@@ -69,6 +69,17 @@ public class LobbyTests
         Click(back);
         Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
         Assert.False(back.activeSelf);
+
+        // The extra character reacts to a tap on its pelvis, then stands idle again.
+        GameObject extra = lobby.FindChild("ExtraCharacter");
+        CharacterController controller = extra.FindChildAndComponent<CharacterController>("Bip01 Pelvis");
+        Assert.Equal(LobbyConfig.Ins.ExtraCharacterHeight, controller.height);
+        Click(extra.FindChild("Bip01 Pelvis"));
+        int[] hits = { AniHelper.EXTRA_HIT01_STATE, AniHelper.EXTRA_HIT02_STATE, AniHelper.EXTRA_HIT03_STATE, AniHelper.EXTRA_HIT04_STATE, AniHelper.EXTRA_HIT05_STATE };
+        Assert.Contains(AniHelper.GetCurrentAniNameHash(extra.GetComponent<Animator>()), hits);
+        Assert.False(controller.enabled);
+        Assert.True(Helpers.RunUntil(() => controller.enabled, 3000));
+        Assert.Equal(AniHelper.IDLE_STATE, AniHelper.GetCurrentAniNameHash(extra.GetComponent<Animator>()));
     }
 
     [Fact]
