@@ -551,6 +551,10 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         // Achievement rewards with no atlas sprite: a picture-and-text page, and gold.
         IMAGETEXT,
         GOLD,
+        // Battle rewards the world boss's result leaves out: crystals, friendship, friends.
+        Crystal,
+        Friendship,
+        FriendCount,
     }
     #endregion
     #region [RewardType Sprite 유형]

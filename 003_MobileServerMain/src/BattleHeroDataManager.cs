@@ -50,6 +50,20 @@ public class BattleHeroDataManager : SingletonFactory<BattleHeroDataManager>
         return hp != null && hp.CurHp <= 0;
     }
 
+    // Where the current world boss stands: the enemy position whose hero is the boss's.
+    public HERO_POS GetWorldBossHeroPos()
+    {
+        DataSheet.WorldBossData worldBossData = SingletonFactory<DataSheet>.Ins().GetWorldBossData(SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss.WorldBossTemplateId);
+        for (HERO_POS heroPos = HERO_POS.ENEMYHERO_1; worldBossData != null && heroPos <= HERO_POS.ENEMYHERO_5; heroPos++)
+        {
+            if (BattleStageManager.GetHeroTemplateId(heroPos) == worldBossData.HeroTemplateId)
+            {
+                return heroPos;
+            }
+        }
+        return HERO_POS.INVALID_HERO_POS;
+    }
+
     // The hero's HP ratio, or the given ratio while its HP is not known.
     public float CaculateHeroHealth(HERO_POS heroPos, float currentRatio)
     {

@@ -230,6 +230,14 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 current.NeedRefreshWorldBossUI = true;
                 SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_CURRENT_WORLDBOSS_PACKET);
                 break;
+            case PacketId.ID_SC_BATTLE_ENDED:
+                ReadPacket.SC_BATTLE_ENDED battleEnded = new ReadPacket.SC_BATTLE_ENDED(frame, BEGIN);
+                SingletonFactory<PersistantFromLobby>.Ins().BattleEndResult.SetBattleEnded(battleEnded);
+                if (battleEnded.battleType == SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS)
+                {
+                    WorldBossBattleResultUI.ShowWorldBossResultUI();
+                }
+                break;
             case PacketId.ID_SC_CASTSKILL_ACTIVATEEFFECT:
                 SingletonFactory<BattleOrderManager>.Ins().AddCastSkillActivateEffect(new ReadPacket.SC_CASTSKILL_ACTIVATEEFFECT(frame, BEGIN));
                 break;

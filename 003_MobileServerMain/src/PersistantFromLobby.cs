@@ -31,6 +31,9 @@ public class PersistantFromLobby : SingletonFactory<PersistantFromLobby>
         UnityEngine.Application.LoadLevel((int)SCENE_NO.SCENE_INTRO);
     }
 
+    // How the last battle ended.
+    public BattleEndResult BattleEndResult = new BattleEndResult();
+
     // What the lobby shows first when it opens.
     public LobbyUI.E_SHOW_LOBBY_UI ShowLobbyUI = LobbyUI.E_SHOW_LOBBY_UI.NONE;
 

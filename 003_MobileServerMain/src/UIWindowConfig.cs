@@ -34,5 +34,6 @@ public class UIWindowConfig
     public UIWindowData EquipDungeonWorldMapUI = new UIWindowData("Art/UI/WorldMap/EquipDungeonWorldMapUI");
     public UIWindowData WorldBossRankUI = new UIWindowData("Art/UI/WorldBoss/WorldBossRankUI");
     public UIWindowData GuideUI = new UIWindowData("Art/UI/Guide/GuideUI");
+    public UIWindowData WorldBossBattleRewardUI = new UIWindowData("Art/UI/WorldBoss/WorldBossBattleRewardUI");
     public UIWindowData StarCollectingDirectUI = new UIWindowData("Art/UI/Popup/StarCollectingDirectUI");
 }

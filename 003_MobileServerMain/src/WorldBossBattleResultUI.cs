@@ -47,7 +47,7 @@ public class WorldBossBattleResultUI : WindowBase
 
 				// The score shown is the current HP of the hero at the world boss position, not a
 				// damage total.
-				sender.SetText(SingletonFactory<BattleHeroDataManager>.Ins().GetCurhp(SingletonFactory<BattleHeroDataManager>.Ins().GetWorldBossHeroPos()).ToStringWithComma());
+				sender.SetText(SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(SingletonFactory<BattleHeroDataManager>.Ins().GetWorldBossHeroPos()).ToStringWithComma());
 			} else {
 				sender.SetText("-");
 			}
@@ -99,7 +99,7 @@ public class WorldBossBattleResultUI : WindowBase
 
 			// Gold, crystal, friendship and friend count rewards are never shown here; only the
 			// first other reward is displayed.
-			if (resType == DataSheet.E_RES_TYPE.Gold || resType == DataSheet.E_RES_TYPE.Crystal || resType == DataSheet.E_RES_TYPE.Friendship || resType == DataSheet.E_RES_TYPE.FriendCount) {
+			if (resType == DataSheet.E_RES_TYPE.GOLD || resType == DataSheet.E_RES_TYPE.Crystal || resType == DataSheet.E_RES_TYPE.Friendship || resType == DataSheet.E_RES_TYPE.FriendCount) {
 				continue;
 			}
 
