@@ -251,6 +251,8 @@ public enum HERO_POS
 	USERHERO_4,
 	USERHERO_5,
 	USERHERO_SUB,
+	// The effect tool's own hero, which stands as the first user hero.
+	MY = USERHERO_1,
 	USER_ULTIMATE_ITEM = 50,
 	
 	/// <summary>

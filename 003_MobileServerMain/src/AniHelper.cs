@@ -35,6 +35,9 @@ public static class AniHelper
         Boss_Phase,
     }
 
+    // Each state's name by its hash (filled as the hashes below are made).
+    private static readonly System.Collections.Generic.Dictionary<int, string> sStateNames = new System.Collections.Generic.Dictionary<int, string>();
+
     public static readonly int IDLE_STATE = State("Idle");
     public static readonly int ATTACK_STATE = State("Attack");
     public static readonly int RUN_STATE = State("Run");
@@ -81,7 +84,28 @@ public static class AniHelper
 
     static int State(string name)
     {
-        return Animator.StringToHash("Base Layer." + name);
+        int hash = Animator.StringToHash("Base Layer." + name);
+        sStateNames[hash] = name;
+        return hash;
+    }
+
+    // The world boss's show clip for a state: "WorldBoss<its clip prefix>_<state>" (the boss's
+    // final and boss states are directed with it).
+    public static string GetBossDirectClip(AniState aniState, int worldBossTemplateId)
+    {
+        return GetBossDirectClip(aniState.ToString(), worldBossTemplateId);
+    }
+
+    public static string GetBossDirectClipFrom(int stateNameHash, int worldBossTemplateId)
+    {
+        string stateName;
+        return sStateNames.TryGetValue(stateNameHash, out stateName) ? GetBossDirectClip(stateName, worldBossTemplateId) : null;
+    }
+
+    static string GetBossDirectClip(string stateName, int worldBossTemplateId)
+    {
+        DataSheet.WorldBossData worldBossData = SingletonFactory<DataSheet>.Ins().GetWorldBossData(worldBossTemplateId);
+        return worldBossData == null ? null : string.Format("WorldBoss{0}_{1}", worldBossData.WorldBossDirectClipPrefix, stateName);
     }
 
     public static int GetCurrentAniNameHash(Animator animator)

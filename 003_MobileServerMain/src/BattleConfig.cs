@@ -10,6 +10,8 @@ public class BattleConfig
     public float NotDamageFontDelayTime = 0.3f;
     public float BattleTextRandomPosX = 20f;
     public float BattleTextRandomPosY = 10f;
+    // How fast a projectile flies (units a second).
+    public int ProjectileSpeed = 10;
     // How a hero turns back to its place in a guide's script.
     public iTween.EaseType OriginRotationEaseType = iTween.EaseType.linear;
     public float OriginRotationTime = 0.5f;

@@ -11,4 +11,11 @@ public class DummyHelper
         GameObject dummy = model.FindChild(dummyName);
         return dummy == null ? null : dummy.transform;
     }
+
+    // Where the dummy stands, or the model itself when it has none.
+    public Vector3 GetPosition(string dummyName, GameObject model)
+    {
+        Transform dummy = GetDummy(model, dummyName);
+        return dummy == null ? model.transform.position : dummy.position;
+    }
 }

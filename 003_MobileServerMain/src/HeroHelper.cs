@@ -91,4 +91,30 @@ public static class HeroHelper
         SingletonFactory<BattleHeroDataManager>.Ins().HeroSpawned(heroPos, hero);
         return hero;
     }
+
+    public static bool IsWorldBoss(int heroTemplateId)
+    {
+        foreach (DataSheet.WorldBossData worldBossData in SingletonFactory<DataSheet>.Ins().GetWorldBossDataDictionary().Values)
+        {
+            if (worldBossData.HeroTemplateId == heroTemplateId)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    // A hero whose normal attack throws nothing strikes from near.
+    public static bool IsNearNormalAttack(int heroTemplateId)
+    {
+        DataSheet.HeroData heroData = SingletonFactory<DataSheet>.Ins().GetHeroData(heroTemplateId);
+        return heroData == null || string.IsNullOrEmpty(heroData.NormalAttackRangeProjectile);
+    }
+
+    // When the state playing now hits, in seconds from its start: the animations carry no hit
+    // marks here, so a state hits once, at its middle.
+    public static System.Collections.Generic.List<float> GetAfterHitTime(UnityEngine.Animator animator)
+    {
+        return new System.Collections.Generic.List<float> { animator.GetCurrentAnimatorStateInfo(0).length * 0.5f };
+    }
 }

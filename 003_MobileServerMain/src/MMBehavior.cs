@@ -35,6 +35,16 @@ public class MMBehavior : MonoBehaviour
         return UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate(path);
     }
 
+    // Runs the action on the object at the path, when there is one.
+    protected void FindGameObjectAndDoAction(string path, System.Action<GameObject> action)
+    {
+        GameObject found = GameObject.Find(path);
+        if (found != null)
+        {
+            action(found);
+        }
+    }
+
     // False once the object is destroyed or inactive.
     protected bool ThisGameObjectIsAlive()
     {

@@ -3,6 +3,12 @@
 /// </summary>
 public static class SkillDataHelper
 {
+    // How fast the skill's projectile flies: the skill's own speed, or the battle's for no skill.
+    public static int GetProjectileMoveSpeed(DataSheet.SkillData skillData)
+    {
+        return skillData == null ? BattleConfig.Ins.ProjectileSpeed : skillData.ProjectileMoveSpeed;
+    }
+
     // A skill is passive when some moment invokes it.
     public static bool IsPassiveSkill(this DataSheet.SkillData skillData)
     {

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The tools: the data verifiers over the sheets and views, and the asset-bundle test scene.
+// The tools: the data verifiers over the sheets and views, the asset-bundle test scene and the
+// effect preview.
 public class ToolsTests : IDisposable
 {
     public ToolsTests()
@@ -78,5 +80,38 @@ public class ToolsTests : IDisposable
         scene.FindChild("70_LoadTest_btn").SendMessage("OnClick");
         Assert.NotNull(GameObject.Find("Knight(Clone)"));
         Assert.NotNull(GameObject.Find("Rogue(Clone)"));
+    }
+
+    [Fact]
+    public void The_effect_preview_places_the_hero_plays_a_skill_with_its_cast_and_hits_on_dummy_enemies_and_stops()
+    {
+        SingletonFactory<EffectEditorToolHelper>.Ins().IsHeroCreatedLeft = true;
+        GameObject hero = new GameObject("Preview");
+        hero.AddComponent<Animator>();
+        CharacterAnimator preview = hero.AddComponent<CharacterAnimator>();
+        preview.HeroTemplateId = 101;
+        Assert.Equal(new Vector3(-3, 0, 0), hero.transform.position);
+
+        preview.CreateTarget();
+        preview.CreateTarget();
+        Assert.Equal(new[] { "Enemy 1", "Enemy 2" }, preview.targets.Select(target => target.name));
+        Assert.Equal(new Vector3(3, 0, -1), preview.targets[1].transform.position);
+
+        // The hero's Casting1 skill (7003): its cast shows on the hero, then its hit on each enemy.
+        preview.selectedAni = AniHelper.AniState.Casting1;
+        preview.StartAnimation(7003);
+        Assert.Equal(AniHelper.CASTING1_STATE, AniHelper.GetCurrentAniNameHash(hero.GetComponent<Animator>()));
+        Assert.NotNull(hero.FindChild("Effect"));
+        Assert.True(Helpers.RunUntil(() => preview.targets.All(target => target.FindChild("Fx_Thunder_Hit_01(Clone)") != null), 2000));
+        Assert.All(preview.targets, target => Assert.Equal(AniHelper.HIT_STATE, AniHelper.GetCurrentAniNameHash(target.GetComponent<Animator>())));
+
+        preview.StopAnimation();
+        Assert.Null(hero.FindChild("Effect"));
+        Assert.Equal(AniHelper.IDLE_STATE, AniHelper.GetCurrentAniNameHash(hero.GetComponent<Animator>()));
+        GameObject first = preview.targets[0];
+        preview.RemoveTarget();
+        Engine.Frame();
+        Assert.Empty(preview.targets);
+        Assert.True(first == null);
     }
 }
