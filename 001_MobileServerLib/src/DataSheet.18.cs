@@ -112,6 +112,9 @@ public partial class DataSheet : SingletonFactory<DataSheet>{
 					case "OPEN_MESSAGE_UI":
 						imageTextViewer.ActionCondition = E_WHEN_WILL_DO.OPEN_MESSAGE_UI;
 						break;
+					case "WWD_LOBBY_RESULT_BACK_BUTTON":
+						imageTextViewer.ActionCondition = E_WHEN_WILL_DO.WWD_LOBBY_RESULT_BACK_BUTTON;
+						break;
 					default:
 						if( GetNodeFieldValue(node, "actionCondition", string.Empty).Length > 0 ){
 							ExceptionLog.LogString("ImageTextViewer invalid colType: E_WHEN_WILL_DO : " + GetNodeFieldValue(node, "actionCondition", string.Empty)  + Environment.NewLine );

@@ -212,6 +212,12 @@ public class BattleTests
         Assert.Equal("Watch this!", GameObject.Find("BattleStage").FindChild("LEFT_BALOON").FindChildAndComponent<UILabel>("Label").text);
         Assert.True(Helpers.RunUntil(() => State(rogue) == AniHelper.STUN_STATE, 5000));
 
+        // The NPC's talk, until it is read.
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("NpcUI") != null, 3000));
+        Assert.Equal("Too strong. Fall back!", GameObject.Find("NpcUI").FindChildAndComponent<UILabel>("Script_Label").text);
+        Assert.Null(GameObject.Find("StarCollectingDirectUI"));
+        GameObject.Find("NpcUI").FindChild("Next_btn").SendMessage("OnClick");
+
         // The stars collected: the first is lit, the two added light up.
         Assert.True(Helpers.RunUntil(() => GameObject.Find("StarCollectingDirectUI") != null, 3000));
         GameObject stars = GameObject.Find("StarCollectingDirectUI").FindChild("Star_Grid");
