@@ -57,7 +57,9 @@ public class BattleOrderManager : SingletonFactory<BattleOrderManager>
             effects.Add(new RoundSkillEffect((HERO_POS)tuple.caster, (HERO_POS)tuple.target, tuple.skillTemplateId, tuple.skillEffectId, false));
         }
 
-        BattleCharacter.E_PLAY_ANIM_CATEGORY category = effects.Count > 0 ? effects[0].GetAnimCategory() : BattleCharacter.E_PLAY_ANIM_CATEGORY.EPAC_NORMAL_ATTACK;
+        // The main effect tells what the caster plays (a passive shown with it plays no swing).
+        BehavioralEffectsBase mainEffect = effects.Find(effect => effect.IsMain) ?? (effects.Count > 0 ? effects[0] : null);
+        BattleCharacter.E_PLAY_ANIM_CATEGORY category = mainEffect != null ? mainEffect.GetAnimCategory() : BattleCharacter.E_PLAY_ANIM_CATEGORY.EPAC_NORMAL_ATTACK;
         AnimCategoryData animData = new AnimCategoryData(casterPos, category, packet.concreteSkillTemplateId, packet.isWideArea, packet.ultimateItemId, effects, beforeAttackEffects, null);
         BeginPlayAnimCategory(casterPos, category);
         UnityEngine.GameObject caster = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(casterPos);

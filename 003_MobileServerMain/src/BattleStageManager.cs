@@ -28,6 +28,8 @@ public class BattleStageManager : MMBehavior
         PlayGuideEventManager playGuide = SingletonFactory<PlayGuideEventManager>.Ins();
         if (persistant.UserSelected_PlayGuideId != 0)
         {
+            // From 0, so a guide played again gets its events again.
+            playGuide.CurrentPlayGuideId = 0;
             playGuide.CurrentPlayGuideId = persistant.UserSelected_PlayGuideId;
         }
         else

@@ -127,6 +127,26 @@ public class BattleTests
         Engine.Run(100);
     }
 
+    [Fact]
+    public void A_passive_shown_with_the_attack_waits_for_the_swing_an_evaded_hit_floats_no_number_and_an_immune_target_says_so()
+    {
+        GameObject caster = SpawnHero(HERO_POS.USERHERO_3, 500, Vector3.zero);
+        GameObject target = SpawnHero(HERO_POS.ENEMYHERO_3, 500, Vector3.one);
+        SendPacket.SC_CASTSKILL_ACTIVATEEFFECT.skillEffect evaded = Effect(0, DataSheet.E_EFFECT_TYPE.NORMAL_ATTACK, 0, HERO_POS.USERHERO_3, HERO_POS.ENEMYHERO_3, 0, 500, 500);
+        evaded.isEvade = true;
+        SendPacket.SC_CASTSKILL_ACTIVATEEFFECT.skillEffect resisted = Effect(7003, DataSheet.E_EFFECT_TYPE.STUN, 302, HERO_POS.USERHERO_3, HERO_POS.ENEMYHERO_3, 0, 0, 0, false);
+        resisted.isImmune = true;
+        ReceiveCast(HERO_POS.USERHERO_3, 0, new[] { Effect(7005, DataSheet.E_EFFECT_TYPE.HEAL, 303, HERO_POS.USERHERO_3, HERO_POS.USERHERO_3, 30, 500, 500, false), evaded, resisted });
+        Engine.Run(5);
+        Assert.Empty(Texts(caster));
+        Assert.True(Helpers.RunUntil(() => Texts(caster).Length == 2, 3000));
+        Assert.Equal(new[] { "+30", "Drain" }, Texts(caster).OrderBy(text => text).ToArray());
+        Assert.True(Helpers.RunUntil(() => Texts(target).Length == 1, 1000));
+        Assert.Equal("Immune to stun", Texts(target)[0]);
+        Assert.True(target.GetComponent<Animator>() == null || State(target) != AniHelper.HIT_STATE);
+        Engine.Run(100);
+    }
+
     static DataSheet.PlayGuideActionScriptData Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE heroPos, DataSheet.E_ACTION_TYPE_PLAY_GUIDE actionType, DataSheet.E_HERO_POS_IN_PLAY_GUIDE target = DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_NONE, float eventTime = 0f)
     {
         return new DataSheet.PlayGuideActionScriptData { HeroPos = heroPos, HeroActionType = actionType, TargetPos1 = target, EventTime = eventTime };
