@@ -12,6 +12,8 @@ public class BattleTests
         Resources.RootPath = null;
         FirstInit.InitializeInOrder_DataSheet(true);
         SingletonFactory<AdminOption>.Ins().IsShowFont = true;
+        // A plain battle: no play guide's map.
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_MapId = 0;
         new GameObject("BattleStage").AddComponent<BattleStageManager>();
     }
 
@@ -247,5 +249,6 @@ public class BattleTests
         // The team runs away under the fade, then the guide goes to the lobby.
         Assert.True(Helpers.RunUntil(() => State(knight) == AniHelper.RUN_STATE, 3000));
         Assert.True(Helpers.RunUntil(() => GameObject.Find("LobbyUI") != null, 10000));
+        lobby.UserSelected_MapId = 0;
     }
 }
