@@ -316,7 +316,8 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
 
         var heroInstantiateDatas = new List<InstantiateHeroData>();
 
-        // Only the user team types spawn slots HP_1 to HP_6, and only HP_6 is spawned as a helper.
+        // Only the user team and all team types spawn slots USERHERO_1 to USERHERO_SUB, and only the
+        // sub slot is spawned as a helper.
         if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ALL_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_USER_TEAM)
         {
             heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_1, playGuideData.HeroPos_1_heroTemplateId, true, false, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_1)));
@@ -327,8 +328,8 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
             heroInstantiateDatas.AddListVal(new InstantiateHeroData(HERO_POS.USERHERO_SUB, playGuideData.HeroPos_6_heroTemplateId, true, true, PlayGuideDataHelper.GetHeroPosOffset(playGuideData, HERO_POS.USERHERO_SUB)));
         }
 
-        // Enemies are spawned only when the map type is not EPM_NORMAL_FIELD_MAP, and only for USER_TEAM
-        // or PLAYGUIDE_TEAM. USER_TEAM_SCRIPT gets allies only.
+        // Enemies are spawned only when the map type is not EPM_NORMAL_FIELD_MAP, and only for the all
+        // team and enemy team types. The user team type gets allies only.
         if (playGuideData.MapType != DataSheet.E_PLAY_GUIDE_MAP_TYPE.EPM_NORMAL_FIELD_MAP)
         {
             if (playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ALL_TEAM || playGuideEventData.InitHeroType == DataSheet.E_EVENT_INIT_HERO_TYPE_PLAY_GUIDE.EIP_INIT_ENEMY_TEAM)
@@ -480,7 +481,7 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
 
     private void UserTeamGoRunBossAndWhiteFadeOutWithEnd()
     {
-        // This loop relies on HP_1 to HP_6 being consecutive enum values. Empty slots or heroes
+        // This loop relies on USERHERO_1 to USERHERO_SUB being consecutive enum values. Empty slots or heroes
         // without HeroAnimation are skipped.
         for (HERO_POS iPos = HERO_POS.USERHERO_1; iPos <= HERO_POS.USERHERO_SUB; ++iPos)
         {
