@@ -57,14 +57,16 @@ public static class HeroHelper
     // server's result HP.
     public static void CaculateDamage(int totalDamage, ref int sendDamage, int resultHp, ref int sendHp, int liveHp, int curCount, int maxCount)
     {
-        if (maxCount <= 1 || curCount >= maxCount)
+        int hitCount = System.Math.Max(maxCount, 1);
+        int share = totalDamage / hitCount;
+        if (hitCount == 1 || curCount >= hitCount)
         {
-            sendDamage = totalDamage - totalDamage / System.Math.Max(maxCount, 1) * (System.Math.Max(maxCount, 1) - 1);
+            sendDamage = totalDamage - share * (hitCount - 1);
             sendHp = resultHp;
             return;
         }
-        sendDamage = totalDamage / maxCount;
-        sendHp = System.Math.Max(resultHp, liveHp - sendDamage);
+        sendDamage = share;
+        sendHp = System.Math.Max(resultHp, liveHp - share);
     }
 
     // Spawns the hero on the battle field: its model at the position's place plus the offset,
