@@ -3,11 +3,19 @@
 //   frames <n>            run n frames (1/30 s each, in real time)
 //   click <object path>   an NGUI click on the object (its OnClick receivers)
 //   type <path> <text>    type text into the object's UIInput
+//   key <KeyCode>         press a key (Escape: the device's back key) for one frame
+//   send <path> <method> [argument]   send a message to the object, as the editor's buttons do
+//   verify                run the data verifiers (the editor's checks) and print each result
 //   dump                  the active hierarchy, with each label's text and sprite's name
 //   quit
+// A path that holds spaces is written in double quotes; click takes the rest of its line.
+// Started with a tool scene's name (AssetBundleTest, or EffectPreview <hero template id>), it
+// opens that scene instead of the splash, as the editor plays it.
 // The game's server is not rebuilt: the stand-in (stubs/GameServer) runs on loopback beside it.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Program
@@ -17,7 +25,8 @@ public static class Program
         using (new GameServer())
         {
             RegisterScenes();
-            Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
+            if (args.Length == 0) Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
+            else if (!StartToolScene(args)) return 1;
             Engine.Frame();
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -46,48 +55,94 @@ public static class Program
         }
     }
 
+    // The tool scenes a developer opens in the editor and plays.
+    public static bool StartToolScene(string[] args)
+    {
+        switch (args[0])
+        {
+            case "AssetBundleTest":
+                UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Art/UI/AssetBundleTestUI"));
+                return true;
+            case "EffectPreview":
+                FirstInit.InitializeInOrder_DataSheet(true);
+                GameObject hero = new GameObject("CharacterAnimator");
+                hero.AddComponent<Animator>();
+                hero.AddComponent<CharacterAnimator>().HeroTemplateId = args.Length > 1 ? int.Parse(args[1]) : 0;
+                return true;
+        }
+        Console.Error.WriteLine("tool scenes: AssetBundleTest, EffectPreview <hero template id>");
+        return false;
+    }
+
+    // The command's words; a word in double quotes may hold spaces.
+    static List<string> Words(string command)
+    {
+        List<string> words = new List<string>();
+        foreach (Match m in Regex.Matches(command, "\"([^\"]*)\"|(\\S+)"))
+            words.Add(m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value);
+        return words;
+    }
+
     public static bool Run(string command, System.IO.TextWriter output)
     {
-        string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
-        if (parts.Length == 0) return true;
-        switch (parts[0])
+        List<string> words = Words(command);
+        if (words.Count == 0) return true;
+        switch (words[0])
         {
             case "quit":
                 return false;
             case "frames":
                 // In real time, as the device would run them.
-                for (int i = parts.Length > 1 ? int.Parse(parts[1]) : 1; i > 0; i--)
+                for (int i = words.Count > 1 ? int.Parse(words[1]) : 1; i > 0; i--)
                 {
                     Engine.Frame();
                     System.Threading.Thread.Sleep((int)(Engine.FrameTime * 1000));
                 }
                 break;
             case "click":
-                GameObject target = Find(parts, output);
+                GameObject target = Find(command.Substring(words[0].Length).Trim().Trim('"'), output);
                 if (target != null) target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
                 Engine.Frame();
                 break;
             case "type":
-                GameObject field = Find(parts, output);
+                GameObject field = Find(words.Count > 1 ? words[1] : "", output);
                 Component input = field == null ? null : field.GetComponent("UIInput");
-                if (input != null) input.GetType().GetProperty("value").SetValue(input, parts.Length > 2 ? parts[2] : "");
-                else if (field != null) output.WriteLine("no UIInput on " + parts[1]);
+                if (input != null) input.GetType().GetProperty("value").SetValue(input, string.Join(" ", words.GetRange(2, words.Count - 2)));
+                else if (field != null) output.WriteLine("no UIInput on " + words[1]);
                 Engine.Frame();
+                break;
+            case "key":
+                Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words.Count > 1 ? words[1] : "Escape"));
+                Engine.Frame();
+                break;
+            case "send":
+                GameObject receiver = Find(words.Count > 1 ? words[1] : "", output);
+                int number;
+                object argument = words.Count < 4 ? null : int.TryParse(words[3], out number) ? (object)number : words[3];
+                if (receiver != null && words.Count > 2) receiver.SendMessage(words[2], argument, SendMessageOptions.DontRequireReceiver);
+                Engine.Frame();
+                break;
+            case "verify":
+                FirstInit.InitializeInOrder_DataSheet(true);
+                foreach (Func<bool> check in new Func<bool>[] { DataVerifierAtlasConfig.CheckAtlasConfig, DataVerifierBattleStartAni.CheckBattleStartAniScript,
+                    DataVerifierCharacterVoice.CheckCharacterVoice, DataVerifierGoldDungeon.CheckGoldDungeonData, DataVerifierImageTextViewer.CheckImageTextViewScriptIds,
+                    DataVerifierItemIcon.CheckItemIcon, DataVerifierItemIcon.CheckSkillItemBuffIcon, DataVerifierLabelLocalize.CheckVerifierLabelLocalize })
+                    output.WriteLine(check.Method.DeclaringType.Name + "." + check.Method.Name + ": " + (check() ? "passed" : "failed"));
                 break;
             case "dump":
                 foreach (GameObject root in Engine.Roots()) Dump(root.transform, "", output);
                 break;
             default:
-                output.WriteLine("commands: frames <n>, click <path>, type <path> <text>, dump, quit");
+                output.WriteLine("commands: frames <n>, click <path>, type <path> <text>, key <KeyCode>, send <path> <method> [argument], verify, dump, quit");
                 break;
         }
         return true;
     }
 
-    static GameObject Find(string[] parts, System.IO.TextWriter output)
+    static GameObject Find(string path, System.IO.TextWriter output)
     {
-        GameObject go = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
-        if (go == null) output.WriteLine("not found: " + (parts.Length > 1 ? parts[1] : ""));
+        GameObject go = path.Length > 0 ? GameObject.Find(path) : null;
+        if (go == null) output.WriteLine("not found: " + path);
         return go;
     }
 
@@ -110,8 +165,8 @@ public static class Program
         for (Type t = c.GetType(); t != null; t = t.BaseType)
         {
             if (t.Name != typeName) continue;
-            PropertyInfo p = c.GetType().GetProperty(member);
-            return p == null ? null : (string)p.GetValue(c);
+            FieldInfo f = c.GetType().GetField(member);
+            return f == null ? null : (string)f.GetValue(c);
         }
         return null;
     }

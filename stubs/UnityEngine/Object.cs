@@ -102,11 +102,31 @@ namespace UnityEngine
 			go.layer = src.layer;
 			go.transform.CopyLocal(src.transform);
 			if (parent != null) go.transform.SetParentRaw(parent);
+			bool srcAsset = src.transform.root.gameObject.mAsset;
 			foreach (Component c in src.mComponents)
 			{
 				if (c is Transform) continue;
-				Component cc = (Component)c.MemberwiseClone();
+				// A fresh component (its fields from the class's initializers) takes what the view
+				// sets: its public and serialized fields (every field of a loaded view's, and of the
+				// engine's own components), lists and arrays copied, not shared.
+				Component cc = (Component)Activator.CreateInstance(c.GetType(), true);
 				cc.Reset(go);
+				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
+					if (t != typeof(MonoBehaviour)) foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						if (f.IsInitOnly || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+						if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false) && !srcAsset && t.Assembly != typeof(Object).Assembly) continue;
+						object v = f.GetValue(c);
+						if (v is Array) v = ((Array)v).Clone();
+						else if (v is IList && f.FieldType.IsGenericType)
+						{
+							IList l = (IList)Activator.CreateInstance(v.GetType());
+							foreach (object e in (IList)v) l.Add(e);
+							v = l;
+						}
+						else if (v is IEnumerable && !(v is string)) continue;
+						f.SetValue(cc, v);
+					}
 				go.mComponents.Add(cc);
 				map[c] = cc;
 			}

@@ -83,6 +83,18 @@ public class LobbyTests
     }
 
     [Fact]
+    public void The_lobby_entered_a_second_time_has_its_own_top_bar_whose_buttons_work()
+    {
+        EnterLobby();
+        GameObject lobby = EnterLobby();
+        Assert.Single(Object.FindObjectsOfType<LobbyTopBarManager>());
+        Click(lobby.FindChild("2_option_btn"));
+        Assert.NotNull(GameObject.Find("OptionUI"));
+        Click(lobby.FindChild("1_back_btn"));
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
+    }
+
+    [Fact]
     public void Entering_the_lobby_shows_attendance_quests_congratulation_and_notice_in_turn_then_the_npc_talk()
     {
         using (GameServer server = new GameServer())
