@@ -29,8 +29,8 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         VB_10_EquipDungeon_FriendSummon = EVB_ENABLE_ITEM_DUNGEON_FRIEND_HELPER,
         VB_11_EquipDungeon_Raid = EVB_ENABLE_ITEM_DUNGEON_RAID,
         VB_12_BattleSpeed = EVB_ENABLE_4X_GAME_SPEED,
-        VB_21_Clear_SuccessLimit_Increase = 21,
-        VB_22_Clear_TicketLimit_Increase = 22,
+        VB_21_Clear_SuccessLimit_Increase = EVB_INC_BUY_WHAT_LIMIT,
+        VB_22_Clear_TicketLimit_Increase = EVB_INC_BUY_WHAT_LIMIT_FUNCTIONAL_PRODUCT,
     }
 
     public enum E_WHEN_WILL_DO
@@ -52,7 +52,7 @@ public partial class DataSheet : SingletonFactory<DataSheet>
         OPEN_ACHIEVEMENT_UI,
         OPEN_INVENTORY_UI,
         OPEN_MESSAGE_UI,
-        ClearedDungeon,
+        ClearedDungeon = WHEN_MAP_BATTLE_END,
         WHEN_ENTER_LOBBBY_EVENT_01,
         BEFORE_PACKET_RECEIVE_GO_TO_POS,
         WWD_LOBBY_RESULT_BACK_BUTTON,

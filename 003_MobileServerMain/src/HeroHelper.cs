@@ -113,10 +113,29 @@ public static class HeroHelper
         return heroData == null || string.IsNullOrEmpty(heroData.NormalAttackRangeProjectile);
     }
 
-    // When the state playing now hits, in seconds from its start: the animations carry no hit
-    // marks here, so a state hits once, at its middle.
+    // The animations' sample rate: the sheet counts hits in frames of it.
+    const float ANIMATION_FRAMES_PER_SECOND = 30f;
+
+    // When the state playing now hits, in seconds from its start: its AnimationHit row's hit
+    // frames (a row is named after its state).
     public static System.Collections.Generic.List<float> GetAfterHitTime(UnityEngine.Animator animator)
     {
-        return new System.Collections.Generic.List<float> { animator.GetCurrentAnimatorStateInfo(0).length * 0.5f };
+        UnityEngine.AnimatorStateInfo state = animator.GetCurrentAnimatorStateInfo(0);
+        System.Collections.Generic.List<float> hitTimes = new System.Collections.Generic.List<float>();
+        foreach (DataSheet.AnimationHit hit in SingletonFactory<DataSheet>.Ins().GetAnimationHitDictionary().Values)
+        {
+            if (!state.IsName("Base Layer." + hit.AnimationName))
+            {
+                continue;
+            }
+            foreach (int frame in new[] { hit.Hit1Frame, hit.Hit2Frame, hit.Hit3Frame, hit.Hit4Frame, hit.Hit5Frame, hit.Hit6Frame, hit.Hit7Frame, hit.Hit8Frame, hit.Hit9Frame, hit.Hit10Frame })
+            {
+                if (frame > 0)
+                {
+                    hitTimes.Add(frame / ANIMATION_FRAMES_PER_SECOND);
+                }
+            }
+        }
+        return hitTimes;
     }
 }

@@ -13,7 +13,12 @@ public class ShopItem : MMBehavior
         {
             return true;
         }
-        return ShopHelper.GetUserShopLeftCount(shopId) > 0;
+        if (ShopHelper.GetUserShopLeftCount(shopId) > 0)
+        {
+            return true;
+        }
+        failReason = SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.CAN_NOT_USE_BUY_LEFT_COUNT_EMPTY);
+        return false;
     }
 
     // Buying is closed while a purchase's result is shown; the gacha's reward window opens it again.

@@ -46,11 +46,34 @@ namespace UnityEngine
 
 namespace UnityEngine
 {
-	// Stand-in for the engine's web request; only the URL escaping is used here.
+	// Stand-in for the engine's web request: reads an http(s) or file address on a thread of its
+	// own; a coroutine that yields it waits until it is done.
 	public class WWW
 	{
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
 		public int size;
 		public float progress;
+		public readonly string url;
+		public volatile bool isDone;
+		public string error;
+		public byte[] bytes;
+
+		public WWW(string url)
+		{
+			this.url = url;
+			System.Threading.Tasks.Task.Run(() =>
+			{
+				try
+				{
+					Uri uri = new Uri(url);
+					if (uri.IsFile) bytes = System.IO.File.ReadAllBytes(uri.LocalPath);
+					else using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient()) bytes = client.GetByteArrayAsync(uri).Result;
+					size = bytes.Length;
+				}
+				catch (Exception e) { error = (e.InnerException ?? e).Message; }
+				progress = 1f;
+				isDone = true;
+			});
+		}
 	}
 }

@@ -206,6 +206,7 @@ namespace UnityEngine
 					: endOfFrame || co.mStepFrame == Time.frameCount ? false
 					: w is float ? Time.time >= (float)w
 					: w is Coroutine ? ((Coroutine)w).mDone
+					: w is WWW ? ((WWW)w).isDone
 					: true;
 				if (ready) Step(co);
 			}

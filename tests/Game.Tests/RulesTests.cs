@@ -257,6 +257,12 @@ public class RulesTests
         ShopHelper.ShopLeftCount[303] = 0;
         ShopDataHelper.IsCanBuyWithPaymentAndPrice(ref failReason, ref ret, user, 10, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9002, 303);
         Assert.False(ret);
+        Assert.Equal("None left today.", failReason);
+
+        // VIP 2 buys stamina twice more a day, so its price steps further for the same count left.
+        Assert.Equal(2, SharedFormula.GetAdditionalDailyLeftCount(2, DataSheet.E_RES_TYPE.ERT_STACKITEM, 9005));
+        Assert.Equal(10, SharedFormula.GetShopIncPrice(303, 1, 3));
+        Assert.Equal(40, SharedFormula.GetShopIncPrice(303, 2, 3));
         ShopHelper.ShopLeftCount.Clear();
     }
 
@@ -275,6 +281,12 @@ public class RulesTests
         DataSheet.ImageTextViewer story = sheet.GetImageTextViewer(2);
         Assert.Same(UIWindowConfig.Ins.StoryIllustUI, story.GetImageTextViewerWindowData());
         Assert.False(story.IsPossibleContinueNextImageTextView());
+        Assert.True(dialog.IsPossibleInvokeEvent());
+        dialog.ActionCondition = DataSheet.E_WHEN_WILL_DO.WHEN_MAP_BATTLE_END;
+        dialog.ActionConditionParam = 12;
+        SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.NextLastCleardMapId = 5;
+        Assert.False(dialog.IsPossibleInvokeEvent());
+        SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.NextLastCleardMapId = 12;
         Assert.True(dialog.IsPossibleInvokeEvent());
     }
 

@@ -102,7 +102,11 @@ public class ToolsTests : IDisposable
         preview.StartAnimation(7003);
         Assert.Equal(AniHelper.CASTING1_STATE, AniHelper.GetCurrentAniNameHash(hero.GetComponent<Animator>()));
         Assert.NotNull(hero.FindChild("Effect"));
-        Assert.True(Helpers.RunUntil(() => preview.targets.All(target => target.FindChild("Fx_Thunder_Hit_01(Clone)") != null), 2000));
+        // Casting1 hits at the sheet's frame 18 (0.6 s).
+        Engine.Run(16);
+        Assert.All(preview.targets, target => Assert.Null(target.FindChild("Fx_Thunder_Hit_01(Clone)")));
+        Engine.Run(3);
+        Assert.All(preview.targets, target => Assert.NotNull(target.FindChild("Fx_Thunder_Hit_01(Clone)")));
         Assert.All(preview.targets, target => Assert.Equal(AniHelper.HIT_STATE, AniHelper.GetCurrentAniNameHash(target.GetComponent<Animator>())));
 
         preview.StopAnimation();
