@@ -18,6 +18,8 @@ public class FirstInit : MMBehavior
         SingletonFactory<RandomHelper>.Ins().InitializeOnStart();
         SingletonFactory<SoundHelper>.Ins().CreateAudioComponent();
         BackKeyListenerManager.Ins();
+        // Before the lobby's load, which holds its checks until the server's lobby answer.
+        UnitySingletonPersistent<NpcEventManager>.Ins();
         InitializeInOrder_DataSheet(false);
         SingletonFactory<PlayerData>.Ins().PlayerGameOption.SetApplicationTargetFPS();
         ConnectAndLogin();

@@ -26,6 +26,8 @@ public class LobbyUI : MMBehavior
     // the lobby's query starts them again.
     void Start()
     {
+        // The NPC's talk on entering the lobby shows through NpcUI.
+        UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY, SingletonFactory<PlayGuideEventManager>.Ins());
         UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY);
         PacketHandlerProcessor.Ins().SendToServer_CS_ON_LOBBY_QUERY_TO_SERVER();
     }

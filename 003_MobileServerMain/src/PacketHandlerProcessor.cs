@@ -131,16 +131,65 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 holding.UserSpirit = userData.userSpirit;
                 holding.UserClearedMaxTowerId = userData.UserClearedMaxTowerId;
                 holding.UserClearedLastTowerId = userData.UserClearedLastTowerId;
+                holding.UserUniqueKey = userData.userUniqueKey;
                 holding.LastClearedMapId = userData.UserClearedLastMapId;
-                holding.NextLastCleardMapId = userData.UserClearedLastMapId + 1;
+                holding.NextLastCleardMapId = UserData.GetNextMapId(userData.UserClearedLastMapId);
                 holding.UserClearedLastGoldDungeonType = userData.UserClearedLastGoldDungeonType;
                 holding.UserClearedLastHeroPieceDungeonGroupId = userData.UserClearedLastHeroPieceDungeonGroupId;
                 holding.HeroDeckSize = userData.CurrentUserHeroSlotSize;
                 holding.ItemSlotSize = userData.CurrentUserItemSlotSize;
+                SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERDATA_PACKET);
                 if (OnUserDataReceived != null)
                 {
                     OnUserDataReceived();
                 }
+                break;
+            case PacketId.ID_SC_USERHERO:
+                ReadPacket.SC_USERHERO heroes = new ReadPacket.SC_USERHERO(frame, BEGIN);
+                List<UserHero> heroList = SingletonFactory<PersistantFromLobby>.Ins().UserHeroList;
+                if (heroes.clearCache)
+                {
+                    heroList.Clear();
+                }
+                foreach (ReadPacket.SC_USERHERO.userHerosTuple hero in heroes.userHerosTupleList)
+                {
+                    heroList.RemoveAll(kept => kept.heroUniqueId == hero.heroUniqueId);
+                    heroList.Add(new UserHero { heroUniqueId = hero.heroUniqueId, heroTemplateId = hero.heroTemplateId, heroLevel = hero.heroLevel, heroEnchant = hero.heroEnchantNo });
+                }
+                break;
+            case PacketId.ID_SC_USERITEM:
+                ReadPacket.SC_USERITEM items = new ReadPacket.SC_USERITEM(frame, BEGIN);
+                List<UserItem> itemList = SingletonFactory<PersistantFromLobby>.Ins().UserItemList;
+                if (items.clearCache)
+                {
+                    itemList.Clear();
+                }
+                foreach (ReadPacket.SC_USERITEM.userItemsTuple item in items.userItemsTupleList)
+                {
+                    itemList.RemoveAll(kept => kept.ItemUniqueId == item.itemDbId);
+                    itemList.Add(new UserItem { ItemUniqueId = item.itemDbId, ItemTemplateId = item.itemTemplateId, EquippedHeroUniqueId = item.heroUniqueId });
+                }
+                break;
+            case PacketId.ID_SC_MAKING_HERO:
+                if (!new ReadPacket.SC_MAKING_HERO(frame, BEGIN).makingSuccess)
+                {
+                    PopupManager.ShowPopupAlertMessage(SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.CANNOT_MAKING_HERO_LOW_MATERIAL), null);
+                }
+                break;
+            case PacketId.ID_SC_MAKING_EQUIP_ITEM:
+                if (!new ReadPacket.SC_MAKING_EQUIP_ITEM(frame, BEGIN).makingSuccess)
+                {
+                    PopupManager.ShowPopupAlertMessage(SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.CANNOT_MAKING_EQUIP_ITEM_LOW_MATERIAL), null);
+                }
+                break;
+            case PacketId.ID_SC_APPEND_CONGRATULATION:
+                foreach (ReadPacket.SC_APPEND_CONGRATULATION.appendListTuple append in new ReadPacket.SC_APPEND_CONGRATULATION(frame, BEGIN).appendListTupleList)
+                {
+                    SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Enqueue(new CongratulationValue { CongratulationType = append.congratulation, CongratulationArgument = append.argument });
+                }
+                break;
+            case PacketId.ID_SC_WORLDBOSS_RANKING:
+                WorldBossRankUI.SetRankingStatic(new ReadPacket.SC_WORLDBOSS_RANKING(frame, BEGIN).rankTupleTupleList);
                 break;
             case PacketId.ID_SC_SAVE_USER_NICKNAME:
                 ReadPacket.SC_SAVE_USER_NICKNAME nickname = new ReadPacket.SC_SAVE_USER_NICKNAME(frame, BEGIN);
@@ -298,6 +347,11 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     public void SendToServer_GetCurrentWorldBoss()
     {
         Send(SendPacket.CS_GET_CURRENT_WORLDBOSS.MakePacket(mSendBuffer));
+    }
+
+    public void SendToServer_GetWorldBossRanking(int rankingBegin, int rankingCount)
+    {
+        Send(SendPacket.CS_GET_WORLDBOSS_RANKING.MakePacket(mSendBuffer, rankingBegin, rankingCount, false));
     }
 
     public void SendToServer_CS_ADMINCOMMAND(ADMINCOMMAND adminCommand, int commandArgInt1, int commandArgInt2, float commandArgFloat1 = 0f, float commandArgFloat2 = 0f)

@@ -59,7 +59,23 @@ public class UserData
     // The area of the map to play next, and of the map after the last cleared one.
     public int GetAreaNumberFromNextPlayMapId()
     {
-        return GetAreaNumber(LastClearedMapId + 1);
+        return GetAreaNumber(GetNextMapId(LastClearedMapId));
+    }
+
+    // The sheets' first map after the given one; the last map again once every map is cleared.
+    public static int GetNextMapId(int clearedMapId)
+    {
+        int nextMapId = 0;
+        int lastMapId = 0;
+        foreach (int mapId in SingletonFactory<DataSheet>.Ins().GetMapDataDictionary().Keys)
+        {
+            if (mapId > clearedMapId && (nextMapId == 0 || mapId < nextMapId))
+            {
+                nextMapId = mapId;
+            }
+            lastMapId = System.Math.Max(lastMapId, mapId);
+        }
+        return nextMapId != 0 ? nextMapId : lastMapId;
     }
 
     public int GetAreaNumberFromNextLastClearMapId()
@@ -70,7 +86,7 @@ public class UserData
     static int GetAreaNumber(int mapId)
     {
         DataSheet.MapData mapData = SingletonFactory<DataSheet>.Ins().GetMapData(mapId);
-        return mapData != null ? mapData.AreaNumber : (mapId - 1) / 10;
+        return mapData != null ? mapData.AreaNumber : 0;
     }
     // The last map the user cleared, and the star particles the user holds for evolving heroes.
     public int LastClearedMapId;

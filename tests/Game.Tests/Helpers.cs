@@ -29,6 +29,15 @@ static class Helpers
         return sheet;
     }
 
+    // The server stand-in's shipped data with a test's changes.
+    public static string ServerData(Action<XmlElement> change)
+    {
+        XmlDocument doc = new XmlDocument();
+        doc.Load(GameServer.DataPath);
+        change(doc.DocumentElement);
+        return doc.OuterXml;
+    }
+
     // Runs frames until the condition holds (the server stand-in answers from its own threads).
     public static bool RunUntil(Func<bool> condition, int maxMilliseconds = 5000)
     {

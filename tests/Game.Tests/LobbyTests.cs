@@ -6,20 +6,6 @@ using Xunit;
 // tutorial's indication.
 public class LobbyTests
 {
-    class TalkListener : IImageTextVeiwerEventListener
-    {
-        public List<string> Calls = new List<string>();
-        public void ImageTextViewerEvent(ImageTextViewEventData eventData)
-        {
-            Calls.Add("event " + eventData.ImageTextViewId);
-            NpcUI.ShowNpcUI(eventData);
-        }
-        public void ImageTextViewerEventFinish(ImageTextViewEventData eventData)
-        {
-            Calls.Add("finish " + eventData.ImageTextViewId);
-        }
-    }
-
     public LobbyTests()
     {
         Engine.Reset();
@@ -95,22 +81,20 @@ public class LobbyTests
     }
 
     [Fact]
-    public void Entering_the_lobby_shows_attendance_quests_congratulation_and_notice_in_turn_then_the_npc_talk()
+    public void Entering_the_lobby_shows_the_servers_notice_then_attendance_quests_congratulation_and_event_notice_in_turn_then_the_npc_talk()
     {
+        // The stand-in's shipped data: a notice, a congratulation, an event notice and a picture-and-text page.
         using (GameServer server = new GameServer())
         {
-            server.PendingImageTextViews.Add(1);
             DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
             Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
-            SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Enqueue(new CongratulationValue { CongratulationType = E_CONGRATULATION.NormalAchievement, CongratulationArgument = 501 });
             EventNoticeUI.isClosed = false;
-            EventNoticeUI.noticeTitleText = "Event";
-            EventNoticeUI.noticeContentsText = "Double gold";
-            TalkListener listener = new TalkListener();
-            UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY, listener);
+            UnitySingletonPersistent<NpcEventManager>.Ins();
             EnterLobby();
 
             Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
+            Assert.Equal("Maintenance \n\n\n Servers restart at 5:00.", GameObject.Find("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
+            Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
             Assert.Null(GameObject.Find("DailyQuestUI"));
             Click(GameObject.Find("AttendanceUI").FindChild("70_OK_btn"));
             Assert.True(Helpers.RunUntil(() => GameObject.Find("DailyQuestUI") != null));
@@ -120,18 +104,18 @@ public class LobbyTests
             Assert.Equal("Clear 3 maps done: Gold x 500 (Daily)", GameObject.Find("CongratulationUI").FindChildAndComponent<UILabel>("Message_Label").text);
             Click(GameObject.Find("CongratulationUI").FindChild("OK_btn"));
             Assert.True(Helpers.RunUntil(() => GameObject.Find("NoticeUI") != null));
-            Assert.Empty(listener.Calls);
+            Assert.Equal("Event \n\n\n Double gold this week.", GameObject.Find("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
+            Assert.Null(GameObject.Find("NpcUI"));
             Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
 
             Assert.True(Helpers.RunUntil(() => GameObject.Find("NpcUI") != null));
-            Assert.Equal(new[] { "event 1" }, listener.Calls);
             UILabel script = GameObject.Find("NpcUI").FindChildAndComponent<UILabel>("Script_Label");
             Assert.Equal("Welcome back, commander.", script.text);
             Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
             Assert.Equal("The shop has new heroes today.", script.text);
             Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
-            Assert.Equal(new[] { "event 1", "finish 1" }, listener.Calls);
             Assert.False(NpcUI.IsNpcUIOpened);
+            Assert.False(UnitySingletonPersistent<NpcEventManager>.Ins().CurrentListenerOpened());
             PacketHandlerProcessor.Ins().Disconnect();
         }
     }

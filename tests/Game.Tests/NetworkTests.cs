@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -75,7 +76,78 @@ public class NetworkTests : IDisposable
         boss.NeedRefreshWorldBossUI = false;
         Assert.True(Helpers.RunUntil(() => boss.NeedRefreshWorldBossUI));
         Assert.Equal(E_WORLDBOSS_STATUS.E_BOSS_IN_BATTLE, boss.WorldBossStatus);
-        Assert.Equal(1000L, boss.WorldBossMaxHp);
+        Assert.Equal(100000L, boss.WorldBossMaxHp);
+    }
+
+    static UserData LogIn()
+    {
+        PacketHandlerProcessor.Ins().OnUserDataReceived = null;
+        SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData = new UserData();
+        PacketHandlerProcessor.Ins().SendToServer_AnonymousLogin(E_LOGIN_SERVICE_TYPE.NONE, "device");
+        UserData user = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
+        Assert.True(Helpers.RunUntil(() => user.UserUniqueKey != 0 && user.UserToken.GetStackItem(5101) > 0));
+        return user;
+    }
+
+    [Fact]
+    public void A_new_user_has_the_first_stage_open_and_the_admin_menus_open_all_maps_opens_every_stage_and_content()
+    {
+        UserData user = LogIn();
+        Assert.Equal(11, user.NextLastCleardMapId);
+        WorldMapUI.ShowWorldMapAreaUI();
+        GameObject window = Window("WorldMapUI");
+        Assert.False(window.FindChild("Area01").FindChild("Lock").activeSelf);
+        Assert.True(window.FindChild("Area02").FindChild("Lock").activeSelf);
+        window.FindChild("Area01").SendMessage("OnClick");
+        Assert.False(window.FindChild("Dungeon01").transform.GetChild(0).gameObject.FindChild("Lock").activeSelf);
+        Assert.True(window.FindChild("Dungeon10").transform.GetChild(0).gameObject.FindChild("Lock").activeSelf);
+        Assert.False(BattleTypeHelperHandler.GetBattleTypeHelper(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS).UserCanPlayBattleContent(false));
+
+        // The data sent again after the command reaches the observers (the tower's floors wait for it).
+        int received = 0;
+        GameObject observer = new GameObject("observer");
+        observer.AddComponent<ObserverManagerBehavior>().AddObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERDATA_PACKET, (type, data) => received++);
+        PacketHandlerProcessor.Ins().SendToServer_CS_ADMINCOMMAND(ADMINCOMMAND.TG_CS_OPENALLMAPS, 0, 0);
+        Assert.True(Helpers.RunUntil(() => received == 1));
+        Assert.Equal(30, user.LastClearedMapId);
+        Assert.Equal(2, user.GetAreaNumberFromNextLastClearMapId());
+        Assert.True(BattleTypeHelperHandler.GetBattleTypeHelper(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS).UserCanPlayBattleContent(false));
+    }
+
+    [Fact]
+    public void Crafting_a_hero_takes_its_pieces_and_a_second_without_pieces_is_refused()
+    {
+        LogIn();
+        ExchangeItemOrHeroUI.ShowExchangeItemOrHeroUI(ExchangeItemOrHeroUI.E_ITEM_OR_HERO_TAB.E_HERO_TAB);
+        GameObject row = Window("ExchangeItemOrHeroUI").FindChild("HeroListUI");
+        UILabel progress = row.FindChildAndComponent<UILabel>("makeProgress_Label");
+        Assert.Equal("30/30", progress.text);
+        row.FindChild("make_Button").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => progress.text == "0/30"));
+        Assert.Equal(3, SingletonFactory<PersistantFromLobby>.Ins().UserHeroList.Count);
+        Assert.False(row.FindChild("make_Button").GetComponent<BoxCollider>().enabled);
+
+        PacketHandlerProcessor.Ins().SendToServer_CS_MAKING_HERO(1);
+        Assert.True(Helpers.RunUntil(() => Window("PopupUI") != null));
+        Assert.Equal("Not enough pieces.", Window("PopupUI").FindChildAndComponent<UILabel>("Message_Label").text);
+    }
+
+    [Fact]
+    public void The_world_boss_rank_window_lists_the_ranking_and_the_entry_rewards_and_its_battle_button_goes_on()
+    {
+        Program.RegisterScenes();
+        SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData = new UserData();
+        PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<PersistantFromLobby>.Ins().CurrentWorldBoss.WorldBossStatus == E_WORLDBOSS_STATUS.E_BOSS_IN_BATTLE));
+        WorldBossRankUI.ShowWorldBossRankUI();
+        GameObject window = Window("WorldBossRankUI");
+        Assert.True(Helpers.RunUntil(() => window.FindChild("RankGrid").transform.childCount == 3));
+        Assert.Equal("Jun", window.FindChild("RankGrid").transform.GetChild(1).gameObject.FindChildAndComponent<UILabel>("101_Label_Name").text);
+        Assert.Equal(new[] { "1 entries", "3 entries" }, new[] { 0, 1 }.Select(i => window.FindChild("RewardGrid").transform.GetChild(i).gameObject.FindChildAndComponent<UILabel>("number_Label").text));
+        window.FindChild("Battle_btn").SendMessage("OnClick");
+        Engine.Frame();
+        Assert.Equal((int)SCENE_NO.SCENE_BATTLE, Application.loadedLevel);
+        Assert.Equal(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, SingletonFactory<PersistantFromLobby>.Ins().UserSelected_BattleType);
     }
 
     [Fact]
