@@ -20,7 +20,8 @@ public class FirstInit : MMBehavior
         BackKeyListenerManager.Ins();
         // Before the lobby's load, which holds its checks until the server's lobby answer.
         UnitySingletonPersistent<NpcEventManager>.Ins();
-        InitializeInOrder_DataSheet(false);
+        // A second intro (the admin menu's Initialize) reads the sheets onto empty tables.
+        InitializeInOrder_DataSheet(true);
         SingletonFactory<PlayerData>.Ins().PlayerGameOption.SetApplicationTargetFPS();
         ConnectAndLogin();
     }
@@ -33,11 +34,11 @@ public class FirstInit : MMBehavior
         {
             return;
         }
-        network.OnVersionChecked = isValid =>
+        network.OnVersionChecked = (isValid, newPackageUrl) =>
         {
             if (!isValid)
             {
-                DebugLogHelper.LogError("FirstInit: this client's version is refused; a new package is needed.");
+                PopupManager.ShowPopupAlertMessage(SingletonFactory<DisplayStringHelper>.Ins().GetDisplayString(E_DisplayString.NEED_NEW_PACKAGE).SetParams(newPackageUrl));
                 network.Disconnect();
                 return;
             }
@@ -49,7 +50,20 @@ public class FirstInit : MMBehavior
                 }
             });
         };
-        network.OnUserDataReceived = () => SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
+        // The login's data, once: a user with no nickname names itself first.
+        network.OnUserDataReceived = () =>
+        {
+            network.OnUserDataReceived = null;
+            System.Action goLobby = () => SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
+            if (string.IsNullOrEmpty(SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserNickName))
+            {
+                UserNickNameUI.ShowUserNickNameUI(goLobby);
+            }
+            else
+            {
+                goLobby();
+            }
+        };
         network.SendToServer_PacketVersionMD5();
     }
 

@@ -66,27 +66,27 @@ public class GameOption
 		// These go through the property setters. Each setter only acts when the stored value
 		// differs from the OptionConfig default set above. In that case it applies the effect
 		// (sleep timeout, mute) and writes the value back to prefs.
-		ScreenMaintainOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(SCREEN_MAINTAIN_ON);
-		IsBackgroundSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BACKGROUND_SOUND_ON);
-		IsEffectSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(EFFECT_SOUND_ON);
-		IsBattleDirectCameraWorkingOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BATTLE_CAMERA_DIRECT_ON);
+		ScreenMaintainOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(SCREEN_MAINTAIN_ON, mScreenMaintainOn);
+		IsBackgroundSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BACKGROUND_SOUND_ON, mIsBGMSoundOn);
+		IsEffectSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(EFFECT_SOUND_ON, mIsEffectSoundOn);
+		IsBattleDirectCameraWorkingOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BATTLE_CAMERA_DIRECT_ON, mIsBattleDirectCameraWorkingOn);
 		SleepModeType = (E_SLEEP_MODE_TYPE)SingletonFactory<PlayerData>.Ins().GetIntValuePrefs(USER_SLEEP_MODE_TYPE, (int)OptionConfig.Ins.initSleepMode);
 		// Assigned to the field directly, so loading brightness neither saves it nor reapplies the
 		// frame rate.
 		mWindowBright = SingletonFactory<PlayerData>.Ins().GetFloatValuePrefs(USER_WINDOW_BRIGHT, BASIC_WINDOW_BRIGHT);
 
 		// The push flags are assigned directly. Loading them sends nothing to the server.
-		mIsNightPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(NIGHT_PUSH_ON);
-		mIsKnightPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(KNIGHT_PUSH_ON);
-		mIsEventPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(EVENT_PUSH_ON);
-		mIsStaminaPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(STAMINA_PUSH_ON);
-		mIsFullStaminaVibrationOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(FULL_STAMINA_VIBRATION_ON);
+		mIsNightPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(NIGHT_PUSH_ON, mIsNightPushOn);
+		mIsKnightPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(KNIGHT_PUSH_ON, mIsKnightPushOn);
+		mIsEventPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(EVENT_PUSH_ON, mIsEventPushOn);
+		mIsStaminaPushOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(STAMINA_PUSH_ON, mIsStaminaPushOn);
+		mIsFullStaminaVibrationOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(FULL_STAMINA_VIBRATION_ON, mIsFullStaminaVibrationOn);
 
 		// The language is read into the field. The data sheet is not reinitialised here, unlike in
 		// the setter.
 		mSelectedLanguage = (E_LANGUAGE)SingletonFactory<PlayerData>.Ins().GetIntValuePrefs(USER_SELECTED_LANGUAGE, (int)FirstInit.GetInitialLanguage());
 
-		mIsBattleDarknessEffectOnSkillOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BATTLE_DARKNESS_EFFECT_ON_SKILL);
+		mIsBattleDarknessEffectOnSkillOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BATTLE_DARKNESS_EFFECT_ON_SKILL, mIsBattleDarknessEffectOnSkillOn);
 	}
 
 	//==========================================================================

@@ -12,13 +12,30 @@ public class LobbyUI : MMBehavior
         NONE,
     }
 
+    // The lobby's buttons a guide's indication can point at.
+    static readonly System.Collections.Generic.Dictionary<DataSheet.E_INDICATE_UI, string> INDICATE_BUTTONS = new System.Collections.Generic.Dictionary<DataSheet.E_INDICATE_UI, string>
+    {
+        { DataSheet.E_INDICATE_UI.E_INDICATE_ENTERMAP, "44_lobby_entermap_btn" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_SHOP, "19-20_lobby_shop" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_PARTY_DECK, "11-12_lobby_partyDeck_btn" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_ITEM_INVENTORY_UI, "19-21_lobby_Inventory" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_ACHIEVEMENT_UI, "19-21_lobby_Achievement" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_UI, "19-20_lobby_MakeItem" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_KNIGHT, "19-21_lobby_Knight" },
+        { DataSheet.E_INDICATE_UI.E_INDICATE_INSTANCEDUNGEON, "44_lobby_instancedungeon_btn" },
+    };
+
     void Awake()
     {
         StaticClassDataHelper<LobbyUI>.SetStaticClass(this);
-        GameObject prefab = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<GameObject>("Art/UI/Lobby/LobbyUI");
+        GameObject prefab = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<GameObject>(UIWindowConfig.Ins.LobbyUI.PrefabPath);
         if (prefab != null)
         {
             NGUITools.AddChild(gameObject, prefab);
+        }
+        foreach (System.Collections.Generic.KeyValuePair<DataSheet.E_INDICATE_UI, string> button in INDICATE_BUTTONS)
+        {
+            Unity3dHelper.FindChildAndDoAction(gameObject, button.Value, sender => UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(button.Key, sender));
         }
     }
 
@@ -30,6 +47,7 @@ public class LobbyUI : MMBehavior
         UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY, SingletonFactory<PlayGuideEventManager>.Ins());
         UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY);
         PacketHandlerProcessor.Ins().SendToServer_CS_ON_LOBBY_QUERY_TO_SERVER();
+        SingletonFactory<WindowManager>.Ins().RefreshLobbyTopBar();
     }
 
     void OnDestroy()

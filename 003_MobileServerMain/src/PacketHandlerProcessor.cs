@@ -18,8 +18,9 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     // Where frames go; nothing is sent before the connection is made.
     public System.IO.Stream Connection;
 
-    // The server's answer to the version check, and what the client did with a login.
-    public System.Action<bool> OnVersionChecked;
+    // The server's answer to the version check (with where the new package is), and what the
+    // client does with a login.
+    public System.Action<bool, string> OnVersionChecked;
     public System.Action OnUserDataReceived;
 
     public bool IsConnected
@@ -117,7 +118,7 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 ReadPacket.SC_PACKETVERSIONMD5 version = new ReadPacket.SC_PACKETVERSIONMD5(frame, BEGIN);
                 if (OnVersionChecked != null)
                 {
-                    OnVersionChecked(version.validClientVersionMD5);
+                    OnVersionChecked(version.validClientVersionMD5, version.downloadNewPackageURL);
                 }
                 break;
             case PacketId.ID_SC_USERDATA:
@@ -138,6 +139,7 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 holding.UserClearedLastHeroPieceDungeonGroupId = userData.UserClearedLastHeroPieceDungeonGroupId;
                 holding.HeroDeckSize = userData.CurrentUserHeroSlotSize;
                 holding.ItemSlotSize = userData.CurrentUserItemSlotSize;
+                SingletonFactory<PersistantFromLobby>.Ins().canUse4xSpeed = SharedFormula.CanUserUse4xGameSpeed(holding.UserVipPoint);
                 SingletonFactory<ObserverManager>.Ins().NotifyObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERDATA_PACKET);
                 if (OnUserDataReceived != null)
                 {

@@ -42,10 +42,10 @@ public class PlayerData : SingletonFactory<PlayerData>
         PlayerPrefs.Save();
     }
 
-    // The player's settings, kept in the device's preferences.
-    public bool GetBoolValue(string key)
+    // The player's settings, kept in the device's preferences; a key never saved gives the default.
+    public bool GetBoolValue(string key, bool defaultValue = false)
     {
-        return PlayerPrefs.GetInt(key, 0) != 0;
+        return PlayerPrefs.GetInt(key, defaultValue ? 1 : 0) != 0;
     }
 
     public void SetBoolValuePrefs(string key, bool value)

@@ -13,6 +13,7 @@ public class UIWindowConfig
     public UIWindowData NpcUI = new UIWindowData("Art/UI/Npc/NpcUI");
     public UIWindowData StoryIllustUI = new UIWindowData("Art/UI/Npc/StoryIllustUI");
     public UIWindowData NoticeUI = new UIWindowData("Art/UI/Notice/NoticeUI");
+    public UIWindowData LobbyUI = new UIWindowData("Art/UI/Lobby/LobbyUI") { TitleDisplayString = E_DisplayString.LOBBY_UI_WINDOW_TITLE };
     public UIWindowData InputNickNameUI = new UIWindowData("Art/UI/Lobby/InputNickNameUI");
     public UIWindowData SDKRegisterUI = new UIWindowData("Art/UI/Login/SDKRegisterUI");
     public UIWindowData PopupUI = new UIWindowData("Art/UI/Popup/PopupUI");

@@ -65,7 +65,8 @@ public class WindowManager : SingletonFactory<WindowManager>
         return opened == null ? null : opened.Window;
     }
 
-    void RefreshLobbyTopBar()
+    // The top bar follows the top window that uses it, or shows the lobby's own title.
+    public void RefreshLobbyTopBar()
     {
         if (CurrentLobbyTopBarManager == null)
         {
@@ -75,6 +76,7 @@ public class WindowManager : SingletonFactory<WindowManager>
         if (opened == null)
         {
             CurrentLobbyTopBarManager.SetBasicShowUI();
+            CurrentLobbyTopBarManager.SetWindowTitleFromFirstUseLobbyTopBarWindowData(UIWindowConfig.Ins.LobbyUI);
             return;
         }
         CurrentLobbyTopBarManager.SetCurrentTopWindowData(opened.Data, opened.Window);

@@ -55,6 +55,7 @@ public class LobbyTests
         Click(back);
         Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
         Assert.False(back.activeSelf);
+        Assert.Equal("Lobby", lobby.FindChildAndComponent<UILabel>("Label_menu").text);
 
         // The extra character reacts to a tap on its pelvis, then stands idle again.
         GameObject extra = lobby.FindChild("ExtraCharacter");
@@ -120,6 +121,46 @@ public class LobbyTests
         }
     }
 
+    [Fact]
+    public void A_talk_leads_to_its_next_action_a_lobby_buttons_indication_or_a_play_guides_stage()
+    {
+        string data = Helpers.ServerData(root =>
+        {
+            foreach (string sent in new[] { "Notice", "GameServerNotice", "Congratulation" }) root.RemoveChild(root[sent]);
+            root["ImageTextView"].SetAttribute("viewId", "4");
+        });
+        using (GameServer server = new GameServer(PacketVersion.CURRENT_VERSION_MD5, data))
+        {
+            DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+            Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
+            UnitySingletonPersistent<NpcEventManager>.Ins();
+            GameObject lobby = EnterLobby();
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
+            Click(GameObject.Find("AttendanceUI").FindChild("70_OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("DailyQuestUI") != null));
+            Click(GameObject.Find("DailyQuestUI").FindChild("70_OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("NpcUI") != null));
+            Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
+
+            // The shop's indication: the shop alone takes touches, and its click goes through.
+            GameObject shop = lobby.FindChild("19-20_lobby_shop");
+            Assert.Equal(LayerMask.NameToLayer("ModalButton"), shop.layer);
+            Click(shop);
+            Assert.True(Helpers.RunUntil(() => Object.FindObjectOfType(typeof(TutorialCameraFilter)) == null));
+            Assert.Equal(LayerMask.NameToLayer("Default"), shop.layer);
+            Assert.Equal(2, PlayerPrefs.GetInt("E_BUTTON_LOBBY_SHOP", 0));
+            PacketHandlerProcessor.Ins().Disconnect();
+        }
+
+        // A talk that leads to a play guide's stage plays the guide.
+        NpcUI.ShowNpcUI(new ImageTextViewEventData(5, ImageTextViewEventData.E_IMAGE_TEXTVIEW_EVENT_FROM_WHAT.EFW_STORY));
+        Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
+        Engine.Frame();
+        Assert.Equal((int)SCENE_NO.SCENE_BATTLE, Application.loadedLevel);
+        Assert.Equal(1, SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId);
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+    }
+
     static List<string> QuestNames(GameObject window)
     {
         List<string> names = new List<string>();
@@ -138,7 +179,6 @@ public class LobbyTests
         UICamera uiCamera = lobby.FindChildAndComponent<UICamera>("Camera");
         int modal = Unity3dHelper.GetLayerBit("ModalButton");
         bool finished = false;
-        UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_SHOP, shop);
         UnitySingletonPersistent<PlayGuideHelper>.Ins().StartIndicateButtons(3, () => finished = true);
 
         Assert.NotNull(Object.FindObjectOfType(typeof(TutorialCameraFilter)));

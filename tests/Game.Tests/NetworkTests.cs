@@ -107,8 +107,11 @@ public class NetworkTests : IDisposable
         int received = 0;
         GameObject observer = new GameObject("observer");
         observer.AddComponent<ObserverManagerBehavior>().AddObserverEvent(E_OBSERVER_EVENT.EOE_RECEIVE_USERDATA_PACKET, (type, data) => received++);
+        Assert.False(SingletonFactory<PersistantFromLobby>.Ins().canUse4xSpeed);
+        user.UserVipPoint = 100; // VIP 2: the 4x battle speed
         PacketHandlerProcessor.Ins().SendToServer_CS_ADMINCOMMAND(ADMINCOMMAND.TG_CS_OPENALLMAPS, 0, 0);
         Assert.True(Helpers.RunUntil(() => received == 1));
+        Assert.True(SingletonFactory<PersistantFromLobby>.Ins().canUse4xSpeed);
         Assert.Equal(30, user.LastClearedMapId);
         Assert.Equal(2, user.GetAreaNumberFromNextLastClearMapId());
         Assert.True(BattleTypeHelperHandler.GetBattleTypeHelper(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS).UserCanPlayBattleContent(false));
@@ -155,10 +158,12 @@ public class NetworkTests : IDisposable
     {
         PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("EFO", 1);
+        PlayerPrefs.SetInt("SMO", 0);
         SoundHelper.Ins().IsMute = false;
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         GameOption option = new GameOption();
         Assert.True(option.IsEffectSoundOn);
+        Assert.True(option.IsBackgroundSoundOn); // never saved: the OptionConfig value
         Assert.False(SoundHelper.Ins().IsMute);
         Assert.False(option.ScreenMaintainOn);
         Assert.Equal(SleepTimeout.SystemSetting, Screen.sleepTimeout);
@@ -178,7 +183,7 @@ public class NetworkTests : IDisposable
         Assert.True(Helpers.RunUntil(() => mServer.LastRequest(PacketId.ID_CS_SAVE_OPTION) != null));
         ReadPacket.CS_SAVE_OPTION saved = new ReadPacket.CS_SAVE_OPTION(mServer.LastRequest(PacketId.ID_CS_SAVE_OPTION), 2);
         Assert.True(saved.nightTimeMessage);
-        Assert.False(saved.serverPush);
+        Assert.Equal(OptionConfig.Ins.InitEventPushOn, saved.serverPush);
         SoundHelper.Ins().IsMute = false;
     }
 

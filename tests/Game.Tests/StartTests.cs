@@ -9,6 +9,7 @@ public class StartTests
     {
         Engine.Reset();
         Resources.RootPath = null;
+        PlayerPrefs.DeleteAll();
         Program.RegisterScenes();
         Application.LoadLevel((int)SCENE_NO.SCENE_SPLASH);
         Engine.Frame();
@@ -32,11 +33,31 @@ public class StartTests
             Assert.InRange(Time.time - start, OptionConfig.Ins.WaitSplashTime, OptionConfig.Ins.WaitSplashTime + 0.2f);
             Engine.Frame();
             Assert.Equal("Knight", SingletonFactory<DataSheet>.Ins().GetHeroData(101).HeroDispName);
+            // A user with no nickname names itself first; a name too long is refused.
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("InputNickNameUI") != null));
+            GameObject window = GameObject.Find("InputNickNameUI");
+            window.FindChildAndComponent<UIInput>("30_message_bg").value = "Commander";
+            window.FindChild("70_OK_btn").SendMessage("OnClick");
+            Assert.Equal("A name takes 2 to 8 letters or digits.", GameObject.Find("PopupUI").FindChildAndComponent<UILabel>("Message_Label").text);
+            Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
+            window.FindChildAndComponent<UIInput>("30_message_bg").value = "Hana";
+            window.FindChild("70_OK_btn").SendMessage("OnClick");
             Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
             Assert.NotNull(server.LastRequest(PacketId.ID_CS_PACKETVERSIONMD5));
             ReadPacket.CS_REQUEST_ANONYMOUS_LOGIN login = new ReadPacket.CS_REQUEST_ANONYMOUS_LOGIN(server.LastRequest(PacketId.ID_CS_REQUEST_ANONYMOUS_LOGIN), 2);
             Assert.Equal(PhoneCID.DevicePhoneNumber, login.clientPhoneCID);
-            Assert.Equal(SingletonFactory<DataSheet>.Ins().SystemConfig.FirstCreatedHeroProperty.FirstGem, SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserGem);
+            Assert.Equal(50, SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserGem);
+
+            // The next start (the admin menu's Initialize) reads the sheets afresh and goes straight to the lobby.
+            PersistantFromLobby.ResetAllGotoIntroScene();
+            var logged = Helpers.Logged(() =>
+            {
+                Engine.Frame();
+                Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
+                Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+            });
+            Assert.DoesNotContain(logged, line => line.Contains("duplicated key"));
+            Assert.Equal("Hana", SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.UserNickName);
             PacketHandlerProcessor.Ins().Disconnect();
         }
     }
@@ -53,6 +74,7 @@ public class StartTests
             Engine.Run(30);
             Assert.Equal((int)SCENE_NO.SCENE_INTRO, Application.loadedLevel);
             Assert.Null(server.LastRequest(PacketId.ID_CS_REQUEST_ANONYMOUS_LOGIN));
+            Assert.Equal("This version is out of date. Get the new one at http://download.example/newpackage.html", GameObject.Find("PopupUI").FindChildAndComponent<UILabel>("Message_Label").text);
         }
     }
 
