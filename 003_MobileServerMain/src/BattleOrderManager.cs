@@ -9,6 +9,19 @@ public class BattleOrderManager : SingletonFactory<BattleOrderManager>
     private readonly Queue<ReadPacket.SC_CASTSKILL_ACTIVATEEFFECT> mWaitingCasts = new Queue<ReadPacket.SC_CASTSKILL_ACTIVATEEFFECT>();
     private bool mIsPlaying;
 
+    // A new battle starts with no cast playing or waiting (one left mid-cast keeps none).
+    public void Clear()
+    {
+        mWaitingCasts.Clear();
+        mIsPlaying = false;
+    }
+
+    // A cast plays or waits.
+    public bool IsPlaying
+    {
+        get { return mIsPlaying || mWaitingCasts.Count > 0; }
+    }
+
     public void BeginPlayAnimCategory(HERO_POS heroPos, BattleCharacter.E_PLAY_ANIM_CATEGORY playAnimCategory)
     {
         DebugLogHelper.Log(string.Format("BeginPlayAnimCategory {0} {1}", heroPos, playAnimCategory));

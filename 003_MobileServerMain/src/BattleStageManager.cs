@@ -1,7 +1,11 @@
+using System.Collections;
+using System.Collections.Generic;
+using SA.common.Datas.BattleDefine;
 using UnityEngine;
 
 /// <summary>
-/// The battle scene's stage: it shows the battle and its screens.
+/// The battle scene's stage: it shows the battle and its screens. A play guide's map plays the
+/// guide; any other battle is loaded from the server, whose casts and end then play on it.
 /// </summary>
 public class BattleStageManager : MMBehavior
 {
@@ -14,6 +18,7 @@ public class BattleStageManager : MMBehavior
     void Awake()
     {
         StaticClassDataHelper<BattleStageManager>.SetStaticClass(this);
+        SingletonFactory<BattleOrderManager>.Ins().Clear();
     }
 
     void OnDestroy()
@@ -21,7 +26,8 @@ public class BattleStageManager : MMBehavior
         StaticClassDataHelper<BattleStageManager>.Clear();
     }
 
-    // A play guide's map starts with the guide's opening events.
+    // A play guide's map starts with the guide's opening events; any other asks the server for its
+    // battle.
     void Start()
     {
         PersistantFromLobby persistant = SingletonFactory<PersistantFromLobby>.Ins();
@@ -37,6 +43,96 @@ public class BattleStageManager : MMBehavior
             playGuide.CheckMapIdAndSetPlayGuideId(persistant.UserSelected_MapId);
         }
         playGuide.CheckAndInvokeEvent(DataSheet.E_WHEN_PLAY_GUIDE_EVENT.WWPGE_ON_START, null);
+        if (SingletonFactory<DataSheet>.Ins().GetPlayGuideData(playGuide.CurrentPlayGuideId) == null)
+        {
+            UnitySingletonPersistent<PacketHandlerProcessor>.Ins().SendToServer_CS_LOAD(persistant.UserSelected_BattleType, persistant.UserSelected_MapId);
+        }
+    }
+
+    // The server's battle: its heroes and their HP, spawned on the battle positions, and the
+    // battle's screen; then the battle and its first stage begin.
+    public void LoadBattle(ReadPacket.SC_LOAD load)
+    {
+        UserBattleContext context = new UserBattleContext();
+        SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext = context;
+        foreach (ReadPacket.SC_LOAD.userHeroListTuple hero in load.userHeroListTupleList)
+        {
+            context.HeroList.Add(new UserBattleHeroData { HeroPos = (HERO_POS)hero.heroPos, HeroTemplateId = hero.heroTemplateId, HeroLevel = hero.heroLevel, HeroEnchantNo = hero.heroEnchantNo });
+        }
+        foreach (ReadPacket.SC_LOAD.stageEnemyHeroListTuple enemy in load.stageEnemyHeroListTupleList)
+        {
+            if (enemy.stageNo == (int)DataSheet.E_STAGE.E_STAGE1)
+            {
+                context.HeroList.Add(new UserBattleHeroData { HeroPos = (HERO_POS)enemy.heroPos, HeroTemplateId = enemy.heroTemplateId, HeroLevel = enemy.heroLevel });
+            }
+        }
+        foreach (ReadPacket.SC_LOAD.userHeroAndEnemyHpListTuple hp in load.userHeroAndEnemyHpListTupleList)
+        {
+            SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo((HERO_POS)hp.heroPos, hp.curHP, hp.maxHP);
+        }
+        foreach (UserBattleHeroData hero in context.HeroList)
+        {
+            HeroHelper.InstantiateHeroForBattle(transform, hero.HeroPos, hero.HeroTemplateId, hero.HeroLevel, Vector3.zero, false);
+        }
+
+        // The screen: a panel of each of the user's heroes, the stage counter, the boss's HP bar.
+        BattleMainUI = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate("Art/UI/Battle/BattleMainUI");
+        BattleMainUI.transform.parent = transform;
+        List<UserInfo> panels = new List<UserInfo>();
+        foreach (UserBattleHeroData hero in context.GetHeroList(true, true, false))
+        {
+            UserInfo panel = NGUITools.AddChild(BattleMainUI.FindChild("UserInfoGrid"), UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResource_AssetBundleOrResource<GameObject>("Art/UI/Battle/UserInfo")).GetComponent<UserInfo>();
+            panel.name = hero.HeroPos.ToString();
+            panel.UserInfo_HeroPos = hero.HeroPos;
+            panel.SetHeroTemplateId(hero.HeroTemplateId);
+            panels.Add(panel);
+        }
+        StageCounter stageCounter = BattleMainUI.FindChildAndComponent<StageCounter>("StageCounter");
+        stageCounter.SetTotalStageCount((int)SingletonFactory<MapHelper>.Ins().GetBattleLastStage(load.battleType, load.loadMapId));
+        if (load.battleType == BATTLETYPE.WORLDBOSS)
+        {
+            GameObject bossHp = BattleMainUI.FindChild("WorldBossHp");
+            bossHp.GetComponent<UISlider>().foregroundWidget = bossHp.FindChildAndComponent<UISprite>("Foreground");
+            bossHp.GetComponent<WorldBossHpEffect>().WorldBossHeroPos = SingletonFactory<BattleHeroDataManager>.Ins().GetWorldBossHeroPos();
+            bossHp.SetActive(true);
+        }
+        StartCoroutine(BeginBattle(panels, stageCounter));
+    }
+
+    // The panels show their heroes' skills once they have started; the battle begins.
+    IEnumerator BeginBattle(List<UserInfo> panels, StageCounter stageCounter)
+    {
+        yield return null;
+        foreach (UserInfo panel in panels)
+        {
+            DataSheet.HeroData heroData = SingletonFactory<DataSheet>.Ins().GetHeroData(GetHeroTemplateId(panel.UserInfo_HeroPos));
+            panel.SetHeroInitSkillId(heroData.SkillTemplateId1, heroData.SkillTemplateId2, panel.ReduceSkillCoolPercent);
+        }
+        UnitySingletonPersistent<PacketHandlerProcessor>.Ins().SendToServer_CS_BATTLE_BEGIN();
+        UnitySingletonPersistent<PacketHandlerProcessor>.Ins().SendToServer_CS_BATTLESTAGE_BEGIN(0);
+        stageCounter.SetStageIncrease();
+    }
+
+    // Once the casts have played: a win goes back to the lobby, a loss plays its lose view, which
+    // opens the guide window.
+    public void EndBattle(bool isWin)
+    {
+        StartCoroutine(EndBattleAfterCasts(isWin));
+    }
+
+    IEnumerator EndBattleAfterCasts(bool isWin)
+    {
+        while (SingletonFactory<BattleOrderManager>.Ins().IsPlaying)
+        {
+            yield return null;
+        }
+        if (isWin)
+        {
+            SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
+            yield break;
+        }
+        // The lose view's animation ends at once: it has no clips.
+        UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate("Art/UI/Battle/LoseUI").SendMessage("FinishAnimation");
     }
 
     // The hero at the position: the play guide's while a guide plays, else the battle's.

@@ -288,6 +288,23 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 {
                     WorldBossBattleResultUI.ShowWorldBossResultUI();
                 }
+                else
+                {
+                    BattleStageManager.DoAction(stage => stage.EndBattle(battleEnded.userPartyWin == BATTLERESULT.WIN));
+                }
+                break;
+            case PacketId.ID_SC_LOAD:
+                ReadPacket.SC_LOAD load = new ReadPacket.SC_LOAD(frame, BEGIN);
+                BattleStageManager.DoAction(stage => stage.LoadBattle(load));
+                break;
+            case PacketId.ID_SC_HERO_SKILLCOOLTIME:
+                ReadPacket.SC_HERO_SKILLCOOLTIME cool = new ReadPacket.SC_HERO_SKILLCOOLTIME(frame, BEGIN);
+                UserInfo userInfo = UserInfo.UserInfoList.Find(info => info.UserInfo_HeroPos == (HERO_POS)cool.heroPos);
+                if (userInfo != null)
+                {
+                    userInfo.SetSkillIconReservation(cool.skillTemplateId, false);
+                    userInfo.SetHeroLeftSkillCooltime(cool.skillTemplateId, cool.afterMilliseconds);
+                }
                 break;
             case PacketId.ID_SC_CASTSKILL_ACTIVATEEFFECT:
                 SingletonFactory<BattleOrderManager>.Ins().AddCastSkillActivateEffect(new ReadPacket.SC_CASTSKILL_ACTIVATEEFFECT(frame, BEGIN));
@@ -349,6 +366,22 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
     public void SendToServer_GetCurrentWorldBoss()
     {
         Send(SendPacket.CS_GET_CURRENT_WORLDBOSS.MakePacket(mSendBuffer));
+    }
+
+    // Asks the server for the battle of the map.
+    public void SendToServer_CS_LOAD(SA.common.Datas.BattleDefine.BATTLETYPE battleType, int mapId)
+    {
+        Send(SendPacket.CS_LOAD.MakePacket(mSendBuffer, battleType, mapId, default(MYDECK_TAB), false, 0, 0, 0, 0, 0, false, 0, 0, 0, 0, 0, false, 0, false, 0L, 0L, default(E_FRIENDSTATUS), new List<SendPacket.CS_LOAD.userHeroPosRemappingList>()));
+    }
+
+    public void SendToServer_CS_BATTLE_BEGIN()
+    {
+        Send(SendPacket.CS_BATTLE_BEGIN.MakePacket(mSendBuffer));
+    }
+
+    public void SendToServer_CS_BATTLESTAGE_BEGIN(int elapsedMilliseconds)
+    {
+        Send(SendPacket.CS_BATTLESTAGE_BEGIN.MakePacket(mSendBuffer, elapsedMilliseconds));
     }
 
     public void SendToServer_GetWorldBossRanking(int rankingBegin, int rankingCount)

@@ -118,6 +118,42 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void A_stage_entered_from_the_world_map_loads_its_battle_a_skill_hits_and_cools_and_the_last_fall_ends_it_opening_the_next_stage()
+    {
+        Program.RegisterScenes();
+        UserData user = LogIn();
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+        WorldMapUI.ShowWorldMapAreaUI();
+        Window("WorldMapUI").FindChild("Area01").SendMessage("OnClick");
+        GameObject stage = Window("WorldMapUI").FindChild("Dungeon01").transform.GetChild(0).gameObject;
+        stage.SendMessage("OnClick");
+        stage.FindChild("Enter_btn").SendMessage("OnClick");
+
+        // The user's deck heroes each have a panel with their skills; the map has one stage.
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/USERHERO_2") != null && SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_1) != null));
+        Assert.True(Helpers.RunUntil(() => mServer.LastRequest(PacketId.ID_CS_BATTLESTAGE_BEGIN) != null));
+        GameObject knight = GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/USERHERO_1");
+        Assert.True(knight.activeSelf);
+        Assert.Equal("skill_slash", knight.FindChild("fever_skill").FindChildAndComponent<UISprite>("Icon_Sprite").spriteName);
+        Assert.Equal("stagecheck02", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage1").spriteName);
+
+        // The Knight's skill (attack 120 x 150%) hits the Rogue (300 HP); the skill cools down, then is ready again.
+        GameObject rogue = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_1);
+        GameObject skill = knight.FindChild("base_skill");
+        skill.SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => rogue.GetComponentsInChildren<FloatingText>().Any(text => text.Text == "180")));
+        Assert.Equal(120, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
+        Assert.False(skill.FindChild("Ready").activeSelf);
+        Assert.True(Helpers.RunUntil(() => skill.FindChild("Ready").activeSelf));
+
+        // Its second skill fells the Rogue: the battle ends, the lobby opens and the next stage is open.
+        knight.FindChild("fever_skill").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().IsHeroDead(HERO_POS.ENEMYHERO_1)));
+        Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+        Assert.True(Helpers.RunUntil(() => user.NextLastCleardMapId == 12));
+    }
+
+    [Fact]
     public void Crafting_a_hero_takes_its_pieces_and_a_second_without_pieces_is_refused()
     {
         LogIn();
