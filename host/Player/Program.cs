@@ -112,7 +112,9 @@ public static class Program
                 Engine.Frame();
                 break;
             case "key":
-                Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words.Count > 1 ? words[1] : "Escape"));
+                KeyCode key;
+                if (Enum.TryParse(words.Count > 1 ? words[1] : "Escape", out key)) Input.PressKey(key);
+                else output.WriteLine("no key " + words[1]);
                 Engine.Frame();
                 break;
             case "send":
