@@ -135,6 +135,8 @@ namespace UnityEngine
 			return go;
 		}
 
+		// The copy's arrays and lists are its own (CopyTree copied them), so their references are
+		// pointed at the copy in place.
 		static void Remap(object target, Dictionary<Object, Object> map)
 		{
 			for (Type t = target.GetType(); t != null && t != typeof(Component); t = t.BaseType)
@@ -143,19 +145,11 @@ namespace UnityEngine
 					object v = f.GetValue(target);
 					Object mapped;
 					if (v is Object && map.TryGetValue((Object)v, out mapped)) f.SetValue(target, mapped);
-					else if (v is Array && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
+					else if (v is IList && (v is Array ? typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()) : f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0])))
 					{
-						Array a = (Array)((Array)v).Clone();
-						for (int i = 0; i < a.Length; i++)
-							if (a.GetValue(i) is Object && map.TryGetValue((Object)a.GetValue(i), out mapped)) a.SetValue(mapped, i);
-						f.SetValue(target, a);
-					}
-					else if (v is IList && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
-					{
-						IList l = (IList)Activator.CreateInstance(f.FieldType);
-						foreach (object e in (IList)v)
-							l.Add(e is Object && map.TryGetValue((Object)e, out mapped) ? mapped : e);
-						f.SetValue(target, l);
+						IList l = (IList)v;
+						for (int i = 0; i < l.Count; i++)
+							if (l[i] is Object && map.TryGetValue((Object)l[i], out mapped)) l[i] = mapped;
 					}
 				}
 		}
