@@ -5,10 +5,12 @@
 //   type <path> <text>    type text into the object's UIInput
 //   key <KeyCode>         press a key (Escape: the device's back key) for one frame
 //   send <path> <method> [argument]   send a message to the object, as the editor's buttons do
+//   set <path> <field> <value>   set a component's field, as the editor's Inspector does
 //   verify                run the data verifiers (the editor's checks) and print each result
 //   dump                  the active hierarchy, with each label's text and sprite's name
 //   quit
-// A path that holds spaces is written in double quotes; click takes the rest of its line.
+// A path that holds spaces is written in double quotes; click takes the rest of its line. A path
+// reaches the window opened last where several match; "name[n]" picks the n-th of same-named ones.
 // Started with a tool scene's name (AssetBundleTest, or EffectPreview <hero template id>), it
 // opens that scene instead of the splash, as the editor plays it.
 // The game's server is not rebuilt: the stand-in (stubs/GameServer) runs on loopback beside it.
@@ -124,6 +126,12 @@ public static class Program
                 if (receiver != null && words.Count > 2) receiver.SendMessage(words[2], argument, SendMessageOptions.DontRequireReceiver);
                 Engine.Frame();
                 break;
+            case "set":
+                // A field of one of the object's components set, as the editor's Inspector does.
+                GameObject owner = Find(words.Count > 1 ? words[1] : "", output);
+                if (owner != null && words.Count > 3 && !SetField(owner, words[2], words[3])) output.WriteLine("no field " + words[2] + " on " + words[1]);
+                Engine.Frame();
+                break;
             case "verify":
                 FirstInit.InitializeInOrder_DataSheet(true);
                 foreach (Func<bool> check in new Func<bool>[] { DataVerifierAtlasConfig.CheckAtlasConfig, DataVerifierBattleStartAni.CheckBattleStartAniScript,
@@ -135,17 +143,62 @@ public static class Program
                 foreach (GameObject root in Engine.Roots()) Dump(root.transform, "", output);
                 break;
             default:
-                output.WriteLine("commands: frames <n>, click <path>, type <path> <text>, key <KeyCode>, send <path> <method> [argument], verify, dump, quit");
+                output.WriteLine("commands: frames <n>, click <path>, type <path> <text>, key <KeyCode>, send <path> <method> [argument], set <path> <field> <value>, verify, dump, quit");
                 break;
         }
         return true;
     }
 
+    // The object a user reaches by a path of names from a root. Where several open windows (roots)
+    // match, the one opened last, which lies on top; "name[n]" is the n-th active object of that
+    // name among its siblings, counted from 1 (roots from the top). A lone name is also sought
+    // anywhere, as GameObject.Find does.
     static GameObject Find(string path, System.IO.TextWriter output)
     {
-        GameObject go = path.Length > 0 ? GameObject.Find(path) : null;
+        string[] parts = path.TrimStart('/').Split('/');
+        List<Transform> roots = new List<Transform>();
+        foreach (GameObject root in Engine.Roots()) roots.Insert(0, root.transform);
+        GameObject go = null;
+        foreach (Transform root in Named(roots, parts[0]))
+        {
+            Transform t = root;
+            for (int i = 1; i < parts.Length && t != null; i++)
+            {
+                List<Transform> found = Named(t, parts[i]);
+                t = found.Count > 0 ? found[0] : null;
+            }
+            if (t != null) { go = t.gameObject; break; }
+        }
+        if (go == null && parts.Length == 1 && path.Length > 0) go = GameObject.Find(path);
         if (go == null) output.WriteLine("not found: " + path);
         return go;
+    }
+
+    // The active ones of that name, or only the n-th of them.
+    static List<Transform> Named(System.Collections.IEnumerable siblings, string part)
+    {
+        Match m = Regex.Match(part, "^(.*)\\[(\\d+)\\]$");
+        string name = m.Success ? m.Groups[1].Value : part;
+        List<Transform> found = new List<Transform>();
+        foreach (Transform t in siblings) if (t.name == name && t.gameObject.activeInHierarchy) found.Add(t);
+        if (!m.Success) return found;
+        int n = int.Parse(m.Groups[2].Value);
+        return n >= 1 && n <= found.Count ? found.GetRange(n - 1, 1) : new List<Transform>();
+    }
+
+    static bool SetField(GameObject owner, string name, string text)
+    {
+        foreach (Component c in owner.GetComponents<Component>())
+        {
+            FieldInfo f = c.GetType().GetField(name);
+            PropertyInfo p = f == null ? c.GetType().GetProperty(name) : null;
+            Type type = f != null ? f.FieldType : p != null && p.CanWrite ? p.PropertyType : null;
+            if (type == null) continue;
+            object value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+            if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
+            return true;
+        }
+        return false;
     }
 
     static void Dump(Transform t, string indent, System.IO.TextWriter output)

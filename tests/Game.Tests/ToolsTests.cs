@@ -97,8 +97,9 @@ public class ToolsTests : IDisposable
         Assert.Equal(new[] { "Enemy 1", "Enemy 2" }, preview.targets.Select(target => target.name));
         Assert.Equal(new Vector3(3, 0, -1), preview.targets[1].transform.position);
 
-        // The hero's Casting1 skill (7003): its cast shows on the hero, then its hit on each enemy.
-        preview.selectedAni = AniHelper.AniState.Casting1;
+        // The hero's Casting1 skill (7003), chosen as the Inspector does: its cast shows on the
+        // hero, then its hit on each enemy.
+        Program.Run("set Preview selectedAni Casting1", Console.Out);
         preview.StartAnimation(7003);
         Assert.Equal(AniHelper.CASTING1_STATE, AniHelper.GetCurrentAniNameHash(hero.GetComponent<Animator>()));
         Assert.NotNull(hero.FindChild("Effect"));
@@ -117,5 +118,24 @@ public class ToolsTests : IDisposable
         Engine.Frame();
         Assert.Empty(preview.targets);
         Assert.True(first == null);
+    }
+
+    [Fact]
+    public void The_host_reaches_the_window_opened_last_and_the_nth_of_same_named_rows()
+    {
+        GameObject lower = new GameObject("Window");
+        GameObject upper = new GameObject("Window");
+        GameObject clicked = null;
+        foreach (GameObject window in new[] { lower, upper })
+            for (int i = 0; i < 2; i++)
+            {
+                GameObject button = new GameObject("Button");
+                button.transform.parent = new GameObject("Row") { transform = { parent = window.transform } }.transform;
+                UIEventListener.Get(button).onClick = sender => clicked = sender;
+            }
+        Program.Run("click Window/Row[2]/Button", Console.Out);
+        Assert.Same(upper.transform.GetChild(1).GetChild(0).gameObject, clicked);
+        Program.Run("click Window/Row/Button", Console.Out);
+        Assert.Same(upper.transform.GetChild(0).GetChild(0).gameObject, clicked);
     }
 }
