@@ -64,11 +64,14 @@ public class GameOption
 	public GameOption()
 	{
 		// These go through the property setters. Each setter only acts when the stored value
-		// differs from the OptionConfig default set above. In that case it applies the effect
-		// (sleep timeout, mute) and writes the value back to prefs.
+		// differs from the OptionConfig default set above, so the effects (sleep timeout, mute)
+		// are applied once more below, whatever was loaded.
 		ScreenMaintainOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(SCREEN_MAINTAIN_ON, mScreenMaintainOn);
 		IsBackgroundSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BACKGROUND_SOUND_ON, mIsBGMSoundOn);
 		IsEffectSoundOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(EFFECT_SOUND_ON, mIsEffectSoundOn);
+		Screen.sleepTimeout = (mScreenMaintainOn ? SleepTimeout.NeverSleep : SleepTimeout.SystemSetting);
+		BackgroundSound.SetAllBackgroundMute(!mIsBGMSoundOn);
+		SingletonFactory<SoundHelper>.Ins().IsMute = !mIsEffectSoundOn;
 		IsBattleDirectCameraWorkingOn = SingletonFactory<PlayerData>.Ins().GetBoolValue(BATTLE_CAMERA_DIRECT_ON, mIsBattleDirectCameraWorkingOn);
 		SleepModeType = (E_SLEEP_MODE_TYPE)SingletonFactory<PlayerData>.Ins().GetIntValuePrefs(USER_SLEEP_MODE_TYPE, (int)OptionConfig.Ins.initSleepMode);
 		// Assigned to the field directly, so loading brightness neither saves it nor reapplies the

@@ -11,7 +11,8 @@ public static class ShopHelper
     public static Dictionary<int, long> ShopLastBuyTick = new Dictionary<int, long>();
     public static int ShopPayRealMoneyCount;
 
-    // Items of the shop row left today; the sheet's daily count until the server says otherwise.
+    // Items of the shop row left today; the sheet's daily count with the user's VIP additional
+    // count until the server says otherwise.
     public static int GetUserShopLeftCount(int shopId)
     {
         int leftCount;
@@ -20,7 +21,8 @@ public static class ShopHelper
             return leftCount;
         }
         DataSheet.Shop shop = SingletonFactory<DataSheet>.Ins().GetShop(shopId);
-        return shop != null ? shop.DailyLeftCount : 0;
+        int vipLevel = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.GetCurrentUserVipLevel();
+        return shop != null ? shop.DailyLeftCount + SharedFormula.GetAdditionalDailyLeftCount(vipLevel, shop.BuyResType, shop.BuyResTemplateId) : 0;
     }
 
     // How long until the item can be bought again (zero or less: now).

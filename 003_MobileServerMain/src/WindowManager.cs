@@ -114,7 +114,8 @@ public class WindowManager : SingletonFactory<WindowManager>
         RefreshLobbyTopBar();
     }
 
-    // Congratulations and the NPC's talk wait until no window is open.
+    // Congratulations and the NPC's talk wait until no window is open; in the lobby the talk
+    // also waits for the congratulations, which come first.
     public bool IsCanShowCongratulationUI()
     {
         return CurrentTopWindow == null;
@@ -122,7 +123,8 @@ public class WindowManager : SingletonFactory<WindowManager>
 
     public bool IsCanShowNpcUI()
     {
-        return CurrentTopWindow == null;
+        return CurrentTopWindow == null && (UnitySingletonPersistent<NetworkConnectChecker>.Ins().CurrentSceneNo != SCENE_NO.SCENE_LOBBY
+            || SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Count == 0);
     }
 
     // Drops the touches under way, so a press begun before a guide step does not click after it.

@@ -122,6 +122,32 @@ public class LobbyTests
     }
 
     [Fact]
+    public void A_congratulation_comes_before_the_npc_talk_however_long_a_notice_stays_open()
+    {
+        NpcEventManager events = UnitySingletonPersistent<NpcEventManager>.Ins();
+        for (int frames = 0; frames < 4; frames++)
+        {
+            events.AddEventId(new ImageTextViewEventData(1, ImageTextViewEventData.E_IMAGE_TEXTVIEW_EVENT_FROM_WHAT.EFW_STORY));
+            EnterLobby();
+            NoticeUI.noticeTitleText = NoticeUI.noticeContentsText = "Maintenance";
+            NoticeUI.ShowNoticeUI();
+            SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Enqueue(new CongratulationValue { CongratulationType = E_CONGRATULATION.NormalAchievement, CongratulationArgument = 501 });
+            events.StartEventManger(); // as the lobby query's answer does
+            Engine.Run(frames);
+            Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("CongratulationUI") != null || GameObject.Find("NpcUI") != null));
+            Assert.Null(GameObject.Find("NpcUI"));
+            Click(GameObject.Find("CongratulationUI").FindChild("OK_btn"));
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("NpcUI") != null));
+            while (GameObject.Find("NpcUI") != null)
+            {
+                Click(GameObject.Find("NpcUI").FindChild("Next_btn"));
+                Engine.Frame();
+            }
+        }
+    }
+
+    [Fact]
     public void A_talk_leads_to_its_next_action_a_lobby_buttons_indication_or_a_play_guides_stage()
     {
         string data = Helpers.ServerData(root =>
@@ -129,7 +155,7 @@ public class LobbyTests
             foreach (string sent in new[] { "Notice", "GameServerNotice", "Congratulation" }) root.RemoveChild(root[sent]);
             root["ImageTextView"].SetAttribute("viewId", "4");
         });
-        using (GameServer server = new GameServer(PacketVersion.CURRENT_VERSION_MD5, data))
+        using (GameServer server = new GameServer(data))
         {
             DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
             Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));

@@ -192,7 +192,15 @@ public class NetworkTests : IDisposable
     [Fact]
     public void Options_load_and_save_their_prefs_apply_their_settings_and_send_the_push_flags()
     {
+        // Never saved: the OptionConfig values take effect at start (screen kept on, effects off).
         PlayerPrefs.DeleteAll();
+        Screen.sleepTimeout = SleepTimeout.SystemSetting;
+        OptionConfig.Ins.InitEffectSoundOn = false;
+        new GameOption();
+        OptionConfig.Ins.InitEffectSoundOn = true;
+        Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+        Assert.True(SoundHelper.Ins().IsMute);
+
         PlayerPrefs.SetInt("EFO", 1);
         PlayerPrefs.SetInt("SMO", 0);
         SoundHelper.Ins().IsMute = false;

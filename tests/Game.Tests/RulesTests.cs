@@ -264,6 +264,11 @@ public class RulesTests
         Assert.Equal(10, SharedFormula.GetShopIncPrice(303, 1, 3));
         Assert.Equal(40, SharedFormula.GetShopIncPrice(303, 2, 3));
         ShopHelper.ShopLeftCount.Clear();
+        // Before the server's count, a VIP 2 user's first buy is the first step, of 3 + 2.
+        user.UserVipPoint = 100;
+        Assert.Equal(5, ShopHelper.GetUserShopLeftCount(303));
+        Assert.Equal(10, stamina.GetPrice(false));
+        user.UserVipPoint = 0;
     }
 
     [Fact]

@@ -65,7 +65,7 @@ public class StartTests
     [Fact]
     public void A_refused_version_keeps_the_game_out_of_the_lobby()
     {
-        using (GameServer server = new GameServer("another version"))
+        using (GameServer server = new GameServer(Helpers.ServerData(root => root.SetAttribute("acceptedVersionMD5", "another version"))))
         {
             StartPlayer();
             Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_INTRO));
