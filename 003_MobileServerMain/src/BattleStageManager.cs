@@ -59,13 +59,6 @@ public class BattleStageManager : MMBehavior
         {
             context.HeroList.Add(new UserBattleHeroData { HeroPos = (HERO_POS)hero.heroPos, HeroTemplateId = hero.heroTemplateId, HeroLevel = hero.heroLevel, HeroEnchantNo = hero.heroEnchantNo });
         }
-        foreach (ReadPacket.SC_LOAD.stageEnemyHeroListTuple enemy in load.stageEnemyHeroListTupleList)
-        {
-            if (enemy.stageNo == (int)DataSheet.E_STAGE.E_STAGE1)
-            {
-                context.HeroList.Add(new UserBattleHeroData { HeroPos = (HERO_POS)enemy.heroPos, HeroTemplateId = enemy.heroTemplateId, HeroLevel = enemy.heroLevel });
-            }
-        }
         foreach (ReadPacket.SC_LOAD.userHeroAndEnemyHpListTuple hp in load.userHeroAndEnemyHpListTupleList)
         {
             SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo((HERO_POS)hp.heroPos, hp.curHP, hp.maxHP);
@@ -74,6 +67,9 @@ public class BattleStageManager : MMBehavior
         {
             HeroHelper.InstantiateHeroForBattle(transform, hero.HeroPos, hero.HeroTemplateId, hero.HeroLevel, Vector3.zero, false);
         }
+        mLoad = load;
+        mStage = DataSheet.E_STAGE.E_STAGE1;
+        SpawnStageEnemies();
 
         // The screen: a panel of each of the user's heroes, the stage counter, the boss's HP bar.
         BattleMainUI = UnitySingletonPersistent<AssetBundleManager>.Ins().LoadResouceAndIntantiate("Art/UI/Battle/BattleMainUI");
@@ -87,7 +83,7 @@ public class BattleStageManager : MMBehavior
             panel.SetHeroTemplateId(hero.HeroTemplateId);
             panels.Add(panel);
         }
-        StageCounter stageCounter = BattleMainUI.FindChildAndComponent<StageCounter>("StageCounter");
+        StageCounter stageCounter = mStageCounter = BattleMainUI.FindChildAndComponent<StageCounter>("StageCounter");
         stageCounter.SetTotalStageCount((int)SingletonFactory<MapHelper>.Ins().GetBattleLastStage(load.battleType, load.loadMapId));
         if (load.battleType == BATTLETYPE.WORLDBOSS)
         {
@@ -113,8 +109,53 @@ public class BattleStageManager : MMBehavior
         stageCounter.SetStageIncrease();
     }
 
-    // Once the casts have played: a win goes back to the lobby, a loss plays its lose view, which
-    // opens the guide window.
+    ReadPacket.SC_LOAD mLoad;
+    DataSheet.E_STAGE mStage;
+    StageCounter mStageCounter;
+
+    // The current stage's enemies, as the load listed them.
+    void SpawnStageEnemies()
+    {
+        UserBattleContext context = SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext;
+        foreach (ReadPacket.SC_LOAD.stageEnemyHeroListTuple enemy in mLoad.stageEnemyHeroListTupleList)
+        {
+            if (enemy.stageNo == (int)mStage)
+            {
+                context.HeroList.Add(new UserBattleHeroData { HeroPos = (HERO_POS)enemy.heroPos, HeroTemplateId = enemy.heroTemplateId, HeroLevel = enemy.heroLevel });
+                HeroHelper.InstantiateHeroForBattle(transform, (HERO_POS)enemy.heroPos, enemy.heroTemplateId, enemy.heroLevel, Vector3.zero, false);
+            }
+        }
+    }
+
+    // A stage cleared: once its casts have played, the fallen enemies leave, the next stage's
+    // spawn, the counter counts it and the server begins it (their HP come with
+    // SC_LOAD_CONTINUE_BATTLE).
+    public void BeginNextStage()
+    {
+        StartCoroutine(BeginNextStageAfterCasts());
+    }
+
+    IEnumerator BeginNextStageAfterCasts()
+    {
+        while (SingletonFactory<BattleOrderManager>.Ins().IsPlaying)
+        {
+            yield return null;
+        }
+        UserBattleContext context = SingletonFactory<PersistantFromLobby>.Ins().CurrentUserBattleContext;
+        foreach (UserBattleHeroData enemy in context.GetHeroList(true, false, true))
+        {
+            Destroy(SingletonFactory<BattleHeroDataManager>.Ins().GetHero(enemy.HeroPos));
+        }
+        context.HeroList.RemoveAll(hero => !hero.IsUserHero);
+        mStage++;
+        SpawnStageEnemies();
+        mStageCounter.SetStageIncrease();
+        UnitySingletonPersistent<PacketHandlerProcessor>.Ins().SendToServer_CS_BATTLESTAGE_BEGIN(0);
+    }
+
+    // Once the casts have played: a world boss battle opens its result; a win goes back to the
+    // lobby, where a page waiting for a map battle's end may show; a loss plays its lose view,
+    // which opens the guide window.
     public void EndBattle(bool isWin)
     {
         StartCoroutine(EndBattleAfterCasts(isWin));
@@ -126,8 +167,16 @@ public class BattleStageManager : MMBehavior
         {
             yield return null;
         }
+        if (SingletonFactory<PersistantFromLobby>.Ins().UserSelected_BattleType == BATTLETYPE.WORLDBOSS)
+        {
+            WorldBossBattleResultUI.ShowWorldBossResultUI();
+            yield break;
+        }
         if (isWin)
         {
+            // Queued for the lobby: the checks stay off until the lobby starts them again.
+            UnitySingletonPersistent<NpcEventManager>.Ins().IsCheckEnable = false;
+            UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WHEN_MAP_BATTLE_END);
             SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
             yield break;
         }

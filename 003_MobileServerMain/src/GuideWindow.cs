@@ -1,5 +1,6 @@
 /// <summary>
-/// The guide that opens after a lost battle, with hints on growing the party.
+/// The guide that opens after a lost battle, with hints on growing the party; closing it leaves
+/// the battle for the lobby.
 /// </summary>
 public class GuideWindow : WindowBase
 {
@@ -9,6 +10,7 @@ public class GuideWindow : WindowBase
         if (window != null)
         {
             Unity3dHelper.Component<GuideWindow>(window);
+            UIEventListener.Get(window.FindChild("Close_btn")).onClick += sender => SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
         }
     }
 

@@ -43,8 +43,10 @@ public class LobbyUI : MMBehavior
     // the lobby's query starts them again.
     void Start()
     {
-        // The NPC's talk on entering the lobby shows through NpcUI.
+        // The NPC's talk on entering the lobby, or on the way back from a map battle, shows through
+        // NpcUI.
         UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY, SingletonFactory<PlayGuideEventManager>.Ins());
+        UnitySingletonPersistent<NpcEventManager>.Ins().AddEventListener(DataSheet.E_WHEN_WILL_DO.WHEN_MAP_BATTLE_END, SingletonFactory<PlayGuideEventManager>.Ins());
         UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WHEN_ENTER_LOBBY);
         PacketHandlerProcessor.Ins().SendToServer_CS_ON_LOBBY_QUERY_TO_SERVER();
         SingletonFactory<WindowManager>.Ins().RefreshLobbyTopBar();

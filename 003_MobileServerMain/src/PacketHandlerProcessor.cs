@@ -284,13 +284,15 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
             case PacketId.ID_SC_BATTLE_ENDED:
                 ReadPacket.SC_BATTLE_ENDED battleEnded = new ReadPacket.SC_BATTLE_ENDED(frame, BEGIN);
                 SingletonFactory<PersistantFromLobby>.Ins().BattleEndResult.SetBattleEnded(battleEnded);
-                if (battleEnded.battleType == SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS)
+                BattleStageManager.DoAction(stage => stage.EndBattle(battleEnded.userPartyWin == BATTLERESULT.WIN));
+                break;
+            case PacketId.ID_SC_MAPSTAGE_CLEARED_REWARD:
+                BattleStageManager.DoAction(stage => stage.BeginNextStage());
+                break;
+            case PacketId.ID_SC_LOAD_CONTINUE_BATTLE:
+                foreach (ReadPacket.SC_LOAD_CONTINUE_BATTLE.userHeroAndEnemyHpListTuple hp in new ReadPacket.SC_LOAD_CONTINUE_BATTLE(frame, BEGIN).userHeroAndEnemyHpListTupleList)
                 {
-                    WorldBossBattleResultUI.ShowWorldBossResultUI();
-                }
-                else
-                {
-                    BattleStageManager.DoAction(stage => stage.EndBattle(battleEnded.userPartyWin == BATTLERESULT.WIN));
+                    SingletonFactory<BattleHeroDataManager>.Ins().setHeroHpInfo((HERO_POS)hp.heroPos, hp.curHP, hp.maxHP);
                 }
                 break;
             case PacketId.ID_SC_LOAD:

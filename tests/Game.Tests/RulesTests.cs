@@ -108,10 +108,11 @@ public class RulesTests
         Assert.True(battle.LastAutoCastSkillWasUser);
         Assert.False(battle.BattleSkillCool.ToBeUserTurn);
 
-        // The user's global cool time (5 s) now runs; the enemy casts when its hero is ready.
+        // The user's global cool time (the sheet's 2 s) now runs; the enemy casts when its hero
+        // is ready.
         Assert.True(battle.DecreaseSkillCoolTimeDoCounterItemSkill(1000, ref turn));
         Assert.Equal(HERO_POS.ENEMYHERO_1, turn);
-        Assert.False(battle.DecreaseSkillCoolTimeDoCounterItemSkill(1000, ref turn));
+        Assert.False(battle.DecreaseSkillCoolTimeDoCounterItemSkill(500, ref turn));
     }
 
     [Fact]

@@ -38,9 +38,14 @@ public class BattleSkillCool
     }
 
     // A side's cool time has ended when its global cool time is over and one of its living
-    // heroes has its skill ready.
+    // heroes has its skill ready. The user's turn after an enemy cast passes while the user has
+    // asked for nothing (and casts nothing by itself).
     public void CheckSkillCoolEnded(ref bool isUserSkillCoolEnded, ref bool isEnemySkillCoolEnded, UserBattleContext userBattleContext)
     {
+        if (!userBattleContext.AutoCastUserSkill && !userBattleContext.RequestUseSkill.HasRequestedSkill())
+        {
+            ToBeUserTurn = false;
+        }
         isUserSkillCoolEnded = UserGlobalCoolMilliSeconds <= 0 && HasReadyHero(userBattleContext, true);
         isEnemySkillCoolEnded = EnemyGlobalCoolMilliSeconds <= 0 && HasReadyHero(userBattleContext, false);
     }
