@@ -140,17 +140,106 @@ public class NetworkTests : IDisposable
         // The Knight's skill (attack 120 x 150%) hits the Rogue (300 HP); the skill cools down, then is ready again.
         GameObject rogue = SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_1);
         GameObject skill = knight.FindChild("base_skill");
+        System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
         skill.SendMessage("OnClick");
         Assert.True(Helpers.RunUntil(() => rogue.GetComponentsInChildren<FloatingText>().Any(text => text.Text == "180")));
         Assert.Equal(120, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
         Assert.False(skill.FindChild("Ready").activeSelf);
         Assert.True(Helpers.RunUntil(() => skill.FindChild("Ready").activeSelf));
 
-        // Its second skill fells the Rogue: the battle ends, the lobby opens and the next stage is open.
+        // Its second skill, asked for while the Knight cools down (3 s on the server), is cast
+        // when that ends and fells the Rogue, which has struck the Knight meanwhile: the battle
+        // ends, the lobby opens with the map's money, the next stage and three stars.
         knight.FindChild("fever_skill").SendMessage("OnClick");
-        Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().IsHeroDead(HERO_POS.ENEMYHERO_1)));
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().IsHeroDead(HERO_POS.ENEMYHERO_1), 8000));
+        Assert.True(watch.ElapsedMilliseconds >= 2900);
+        Assert.True(SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.USERHERO_1) < SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.USERHERO_1));
         Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
-        Assert.True(Helpers.RunUntil(() => user.NextLastCleardMapId == 12));
+        Assert.True(Helpers.RunUntil(() => user.NextLastCleardMapId == 12 && user.UserMoney == 1100));
+        Assert.Equal(3, user.GetClearMapScore(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 11));
+    }
+
+    // The server stand-in started again with its data changed, and the client logged in.
+    UserData Restart(GameServer server)
+    {
+        Assert.True(PacketHandlerProcessor.Ins().Connect(SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient.ConnectServerAddrInternet, server.Port));
+        return LogIn();
+    }
+
+    static void EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE battleType, int mapId)
+    {
+        Program.RegisterScenes();
+        SingletonFactory<PlayGuideEventManager>.Ins().Clear();
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_BattleType = battleType;
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_MapId = mapId;
+        Application.LoadLevel((int)SCENE_NO.SCENE_BATTLE);
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/USERHERO_1") != null));
+    }
+
+    static void Click(HERO_POS hero)
+    {
+        GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/" + hero + "/base_skill").SendMessage("OnClick");
+    }
+
+    [Fact]
+    public void The_stages_of_a_map_follow_one_another_with_their_enemies_and_a_weak_deck_loses()
+    {
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "11"))))
+        {
+            Restart(server);
+            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 12);
+            Assert.Equal("stagecheck01", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
+            // The Rogue falls to two casts; stage 2's Priest and Rogue spawn with their HP (150).
+            Assert.True(Helpers.RunUntil(() =>
+            {
+                if (Time.frameCount % 30 == 0) { Click(HERO_POS.USERHERO_1); Click(HERO_POS.USERHERO_2); }
+                return SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_2) == 150;
+            }, 15000));
+            Assert.Equal("stagecheck02", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
+            Assert.Equal("Rogue(Clone)", SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_2).name);
+            Assert.Equal(150, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
+        }
+
+        // Map 30's Knight (attack 900) fells both heroes: the lose view opens the guide, whose
+        // close leads to the lobby.
+        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "29"))))
+        {
+            Restart(server);
+            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 30);
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null, 15000));
+            GameObject.Find("GuideUI").FindChild("Close_btn").SendMessage("OnClick");
+            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+        }
+    }
+
+    [Fact]
+    public void The_world_boss_battle_records_its_damage_the_best_the_entry_and_its_reward()
+    {
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+        using (GameServer server = new GameServer(Helpers.ServerData(root => root["WorldBoss"].SetAttribute("currentHp", "300"))))
+        {
+            Restart(server);
+            PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
+            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, 0);
+            Assert.True(Helpers.RunUntil(() =>
+            {
+                if (Time.frameCount % 30 == 0) { Click(HERO_POS.USERHERO_1); Click(HERO_POS.USERHERO_2); }
+                return GameObject.Find("WorldBossBattleRewardUI") != null;
+            }, 15000));
+            GameObject result = GameObject.Find("WorldBossBattleRewardUI");
+            Assert.Equal(new[] { "300", "300" }, new[] { "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
+            Assert.Equal("You struck the last blow!", result.FindChild("11_Sprite (leather_frame)").FindChildAndComponent<UILabel>("explain_Label").text);
+            Assert.Equal("Gem x 10", result.FindChildAndComponent<UILabel>("Reward_Label").text);
+
+            WorldBossRankUI.ShowWorldBossRankUI();
+            Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
+            Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
+            Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
+        }
     }
 
     [Fact]
