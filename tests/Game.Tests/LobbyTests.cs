@@ -228,8 +228,8 @@ public class LobbyTests
         bool closed = false;
         AttendanceUI.ShowAttendanceUI(() => closed = true, false);
         GameObject window = GameObject.Find("AttendanceUI");
-        Assert.Equal(3, window.FindChildAndComponent<UIReuseDraggablePanel>("UserCardList").ItemCount);
-        Assert.Equal("1/3", window.FindChildAndComponent<UILabel>("DayCounter").text);
+        Assert.Equal(4, window.FindChildAndComponent<UIReuseDraggablePanel>("UserCardList").ItemCount);
+        Assert.Equal("1/4", window.FindChildAndComponent<UILabel>("DayCounter").text);
         Assert.Equal("Daily attendance", window.FindChildAndComponent<UILabel>("50_Label_title").text);
         Assert.True(window.FindChild("01CharacterHeader_Panel").activeSelf);
         Assert.False(window.FindChild("02Card_Panel").activeSelf);
