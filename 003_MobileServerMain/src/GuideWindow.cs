@@ -10,12 +10,15 @@ public class GuideWindow : WindowBase
         if (window != null)
         {
             Unity3dHelper.Component<GuideWindow>(window);
-            UIEventListener.Get(window.FindChild("Close_btn")).onClick += sender => SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
         }
     }
 
     protected override void OnAwake()
     {
-        gameObject.FindChildAndAddClickEvent("Close_btn", sender => CloseWindow(), DataSheet.E_SYSTEM_SOUND.WINDOW_CLOSE);
+        gameObject.FindChildAndAddClickEvent("Close_btn", sender =>
+        {
+            CloseWindow();
+            SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
+        }, DataSheet.E_SYSTEM_SOUND.WINDOW_CLOSE);
     }
 }

@@ -177,9 +177,16 @@ public class NetworkTests : IDisposable
         Assert.True(Helpers.RunUntil(() => GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/USERHERO_1") != null));
     }
 
-    static void Click(HERO_POS hero)
+    // Both heroes' first skills clicked every 30 frames until the condition holds.
+    static bool FightUntil(Func<bool> condition)
     {
-        GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/" + hero + "/base_skill").SendMessage("OnClick");
+        return Helpers.RunUntil(() =>
+        {
+            if (Time.frameCount % 30 == 0)
+                foreach (string hero in new[] { "USERHERO_1", "USERHERO_2" })
+                    GameObject.Find("BattleStage/BattleMainUI(Clone)/UserInfoGrid/" + hero + "/base_skill").SendMessage("OnClick");
+            return condition();
+        }, 15000);
     }
 
     [Fact]
@@ -193,11 +200,7 @@ public class NetworkTests : IDisposable
             EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 12);
             Assert.Equal("stagecheck01", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
             // The Rogue falls to two casts; stage 2's Priest and Rogue spawn with their HP (150).
-            Assert.True(Helpers.RunUntil(() =>
-            {
-                if (Time.frameCount % 30 == 0) { Click(HERO_POS.USERHERO_1); Click(HERO_POS.USERHERO_2); }
-                return SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_2) == 150;
-            }, 15000));
+            Assert.True(FightUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_2) == 150));
             Assert.Equal("stagecheck02", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
             Assert.Equal("Rogue(Clone)", SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_2).name);
             Assert.Equal(150, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
@@ -225,11 +228,7 @@ public class NetworkTests : IDisposable
             Restart(server);
             PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
             EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, 0);
-            Assert.True(Helpers.RunUntil(() =>
-            {
-                if (Time.frameCount % 30 == 0) { Click(HERO_POS.USERHERO_1); Click(HERO_POS.USERHERO_2); }
-                return GameObject.Find("WorldBossBattleRewardUI") != null;
-            }, 15000));
+            Assert.True(FightUntil(() => GameObject.Find("WorldBossBattleRewardUI") != null));
             GameObject result = GameObject.Find("WorldBossBattleRewardUI");
             Assert.Equal(new[] { "300", "300" }, new[] { "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
             Assert.Equal("You struck the last blow!", result.FindChild("11_Sprite (leather_frame)").FindChildAndComponent<UILabel>("explain_Label").text);
