@@ -12,8 +12,13 @@ public class AreaManagerInWorldMap : MMBehavior
 
     void Awake()
     {
-        Unity3dHelper.FindChildAndDoAction(gameObject, "GoldDungeon_btn",
-            sender => Unity3dHelper.Component<GoldDungeonEnterButton>(sender).ClickGoldDungeon = () => OnClickBattleTypeButton.SafeInvoke(BATTLETYPE.GOLD_DUNGEON));
+        // The gold dungeon's button shows its lock while the gold dungeon is closed.
+        Unity3dHelper.FindChildAndDoAction(gameObject, "GoldDungeon_btn", sender =>
+        {
+            GoldDungeonEnterButton button = Unity3dHelper.Component<GoldDungeonEnterButton>(sender);
+            button.ClickGoldDungeon = () => OnClickBattleTypeButton.SafeInvoke(BATTLETYPE.GOLD_DUNGEON);
+            button.SetLock(!BattleTypeHelperHandler.GetBattleTypeHelper(BATTLETYPE.GOLD_DUNGEON).UserCanPlayBattleContent(false));
+        });
         AddBattleTypeButton("HeroPieceDungeon_btn", BATTLETYPE.HERO_PIECE_DUNGEON);
         AddBattleTypeButton("Equip_btn", BATTLETYPE.EQUIP);
         AddBattleTypeButton("PVP_btn", BATTLETYPE.PVP);

@@ -25,6 +25,7 @@ public class BattleTypeHelper
             case BATTLETYPE.TOWER: return limit.UnlockTowerEnterMapId;
             case BATTLETYPE.WORLDBOSS: return limit.UnlockWorldBossEnterMapId;
             case BATTLETYPE.HERO_PIECE_DUNGEON: return limit.UnlockHeroPieceDungeonEnterMapId;
+            case BATTLETYPE.GOLD_DUNGEON: return SingletonFactory<DataSheet>.Ins().SystemConfig.WorldMap.OpenGoldDungeonMapId;
         }
         return 0;
     }

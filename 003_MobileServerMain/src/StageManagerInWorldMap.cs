@@ -61,9 +61,19 @@ public class StageManagerInWorldMap : MMBehavior
         }
     }
 
+    // A gold dungeon's kind and a hero piece dungeon's group enter one of their dungeons, drawn at
+    // random.
     void EnterSelectedStage(GameObject stageIcon)
     {
-        int battleId = mBattleType == BATTLETYPE.HERO_PIECE_DUNGEON ? mHeroPieceGroupId : mSelectedId;
+        int battleId = mSelectedId;
+        if (mBattleType == BATTLETYPE.GOLD_DUNGEON)
+        {
+            battleId = GoldDungeonDataHelper.GetRandGoldDungeon((DataSheet.E_GOLD_DUNGEON)mSelectedId);
+        }
+        else if (mBattleType == BATTLETYPE.HERO_PIECE_DUNGEON)
+        {
+            battleId = HeroPieceDungeonDataHelper.GetRandHeroPieceDungeon(mHeroPieceGroupId);
+        }
         SingletonFactory<PersistantFromLobby>.Ins().FromLobbyEnterGame(false, battleId, mBattleType, false, 0, false, false);
     }
 }

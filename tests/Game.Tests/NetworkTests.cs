@@ -98,6 +98,7 @@ public class NetworkTests : IDisposable
         GameObject window = Window("WorldMapUI");
         Assert.False(window.FindChild("Area01").FindChild("Lock").activeSelf);
         Assert.True(window.FindChild("Area02").FindChild("Lock").activeSelf);
+        Assert.True(window.FindChild("GoldDungeon_btn").FindChild("Lock").activeSelf);
         window.FindChild("Area01").SendMessage("OnClick");
         Assert.False(window.FindChild("Dungeon01").transform.GetChild(0).gameObject.FindChild("Lock").activeSelf);
         Assert.True(window.FindChild("Dungeon10").transform.GetChild(0).gameObject.FindChild("Lock").activeSelf);
@@ -238,6 +239,82 @@ public class NetworkTests : IDisposable
             Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
             Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
             Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
+        }
+    }
+
+    // Kind 1 of the gold dungeon (the Gold mine or the Deep gold mine: 4 or 6 stamina of 6) and
+    // group 1 of the hero piece dungeon (Squire's trial: a ticket of 1), entered from the world map:
+    // their own enemies (HP 100 and 150), a clear opens the next one, and the cost is taken: a
+    // second entry the user can't pay for ends at once.
+    [Theory]
+    [InlineData(SA.common.Datas.BattleDefine.BATTLETYPE.GOLD_DUNGEON, "stamina", "6", 100)]
+    [InlineData(SA.common.Datas.BattleDefine.BATTLETYPE.HERO_PIECE_DUNGEON, "heroPieceDungeonTicket", "1", 150)]
+    public void A_dungeon_entered_from_the_world_map_fights_its_own_enemies_takes_its_cost_and_its_clear_opens_the_next(SA.common.Datas.BattleDefine.BATTLETYPE battleType, string cost, string amount, int enemyHp)
+    {
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+        using (GameServer server = new GameServer(Helpers.ServerData(root => { root["User"].SetAttribute("clearedLastMapId", "15"); root["User"].SetAttribute(cost, amount); })))
+        {
+            Program.RegisterScenes();
+            UserData user = Restart(server);
+            SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+            bool isGold = battleType == SA.common.Datas.BattleDefine.BATTLETYPE.GOLD_DUNGEON;
+            Func<int, GameObject> dungeon = number =>
+            {
+                if (Window("WorldMapUI") == null)
+                    if (isGold) WorldMapUI.ShowGoldDungeonUI(); else WorldMapUI.ShowHeroPieceDungeonUI(1);
+                return Window("WorldMapUI").FindChild(string.Format("Dungeon{0:00}", number)).transform.GetChild(0).gameObject;
+            };
+            dungeon(1).SendMessage("OnClick");
+            dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
+            Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == enemyHp));
+            Assert.True(FightUntil(() => (isGold ? user.UserClearedLastGoldDungeonType : user.UserClearedLastHeroPieceDungeonGroupId) == 1));
+            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+            Assert.False(dungeon(2).FindChild("Lock").activeSelf);
+
+            dungeon(1).SendMessage("OnClick");
+            dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null));
+        }
+    }
+
+    // The tower opens with the next floor selected and the data's best friends on their floors; a
+    // tap selects a floor with its stamina and reward, a closed one can't be entered; floor 1's
+    // battle fights its own enemy (HP 300) and its clear opens floor 2.
+    [Fact]
+    public void A_tapped_tower_floor_shows_its_cost_and_reward_and_its_clear_opens_the_next_floor()
+    {
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "15"))))
+        {
+            Program.RegisterScenes();
+            UserData user = Restart(server);
+            SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+            Assert.True(Helpers.RunUntil(() => SingletonFactory<PersistantFromLobby>.Ins().UserFriends.IsBestFriend(78)));
+            TowerUI.ShowTowerUI();
+            GameObject window = Window("TowerUI");
+            Func<int, GameObject> floor = id => window.FindChild(string.Format("Floor {0:000}", id));
+            Func<string, string> label = name => window.FindChildAndComponent<UILabel>(name).text;
+            Assert.Equal(new[] { 1, 1, 0 }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("friend_Grid").transform.childCount));
+            Assert.Equal(new[] { true, false, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
+            floor(2).SendMessage("OnClick");
+            Assert.Equal(new[] { false, true, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
+            Assert.Equal(new[] { "6", "First clear: 50 gems" }, new[] { label("NeedStamina_Label"), label("RewardDisp_Label") });
+            window.FindChild("BattleEnter_btn").SendMessage("OnClick");
+            Engine.Frame();
+            Assert.NotEqual((int)SCENE_NO.SCENE_BATTLE, Application.loadedLevel);
+
+            floor(1).SendMessage("OnClick");
+            Assert.Equal("5", label("NeedStamina_Label"));
+            window.FindChild("BattleEnter_btn").SendMessage("OnClick");
+            Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == 300));
+            Assert.True(FightUntil(() => user.UserClearedLastTowerId == 1));
+            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+            TowerUI.ShowTowerUI();
+            window = Window("TowerUI");
+            Assert.True(floor(2).FindChild("floor_opened").activeSelf && floor(2).FindChild("floor_selected").activeSelf);
+            Assert.Equal("Gold", floor(1).FindChildAndComponent<UILabel>("Reward_Label").text);
         }
     }
 
