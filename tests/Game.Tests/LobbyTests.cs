@@ -84,8 +84,13 @@ public class LobbyTests
     [Fact]
     public void Entering_the_lobby_shows_the_servers_notice_then_attendance_quests_congratulation_and_event_notice_in_turn_then_the_npc_talk()
     {
-        // The stand-in's shipped data: a notice, a congratulation, an event notice and a picture-and-text page.
-        using (GameServer server = new GameServer())
+        // The stand-in's shipped data: a notice, a congratulation, an event notice and a picture-and-text page;
+        // the user has attended three days, the last one yesterday.
+        using (GameServer server = new GameServer(Helpers.ServerData(root =>
+        {
+            root["User"].SetAttribute("attendedDays", "3");
+            root["User"].SetAttribute("lastAttendedDay", System.DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+        })))
         {
             DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
             Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
@@ -96,6 +101,7 @@ public class LobbyTests
             Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
             Assert.Equal("Maintenance \n\n\n Servers restart at 5:00.", GameObject.Find("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
             Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
+            Assert.Equal("4/4", GameObject.Find("AttendanceUI").FindChildAndComponent<UILabel>("DayCounter").text);
             Assert.Null(GameObject.Find("DailyQuestUI"));
             Click(GameObject.Find("AttendanceUI").FindChild("70_OK_btn"));
             Assert.True(Helpers.RunUntil(() => GameObject.Find("DailyQuestUI") != null));

@@ -239,6 +239,8 @@ public class NetworkTests : IDisposable
             Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
             Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
             Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
+            // Each row shows its leader's thumbnail (heroes 103, 101, 101).
+            Assert.All(new[] { 0, 1, 2 }, row => Assert.NotNull(rows.GetChild(row).gameObject.FindChildAndComponent<UITexture>("HeroThumnail").mainTexture));
         }
     }
 
