@@ -72,10 +72,10 @@ public class TowerUI : WindowBase
         Unity3dHelper.FindChildAndComponent<UILabel>(gameObject, "RewardDisp_Label").SetText(towerData.GetRewardDispName(isRepeat));
     }
 
-    // Floors past the next one to play are not open to a battle.
+    // Floors past the next one to play are not open to a battle (nor is none selected).
     void EnterSelectedFloor()
     {
-        if (mSelectedTowerId > SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.NextPlayTowerFloor)
+        if (mSelectedTowerId == 0 || mSelectedTowerId > SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData.NextPlayTowerFloor)
         {
             return;
         }
