@@ -6,7 +6,7 @@ using Xunit;
 // The client's requests and the server's replies over loopback, through the server stand-in.
 public class NetworkTests : IDisposable
 {
-    readonly GameServer mServer;
+    GameServer mServer;
 
     public NetworkTests()
     {
@@ -161,9 +161,12 @@ public class NetworkTests : IDisposable
     }
 
     // The server stand-in started again with its data changed, and the client logged in.
-    UserData Restart(GameServer server)
+    UserData Restart(Action<System.Xml.XmlElement> change)
     {
-        Assert.True(PacketHandlerProcessor.Ins().Connect(SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient.ConnectServerAddrInternet, server.Port));
+        PacketHandlerProcessor.Ins().Disconnect();
+        mServer.Dispose();
+        mServer = new GameServer(Helpers.ServerData(change));
+        Assert.True(PacketHandlerProcessor.Ins().Connect(SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient.ConnectServerAddrInternet, mServer.Port));
         return LogIn();
     }
 
@@ -193,55 +196,42 @@ public class NetworkTests : IDisposable
     [Fact]
     public void The_stages_of_a_map_follow_one_another_with_their_enemies_and_a_weak_deck_loses()
     {
-        PacketHandlerProcessor.Ins().Disconnect();
-        mServer.Dispose();
-        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "11"))))
-        {
-            Restart(server);
-            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 12);
-            Assert.Equal("stagecheck01", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
-            // The Rogue falls to two casts; stage 2's Priest and Rogue spawn with their HP (150).
-            Assert.True(FightUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_2) == 150));
-            Assert.Equal("stagecheck02", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
-            Assert.Equal("Rogue(Clone)", SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_2).name);
-            Assert.Equal(150, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
-        }
+        Restart(root => root["User"].SetAttribute("clearedLastMapId", "11"));
+        EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 12);
+        Assert.Equal("stagecheck01", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
+        // The Rogue falls to two casts; stage 2's Priest and Rogue spawn with their HP (150).
+        Assert.True(FightUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_2) == 150));
+        Assert.Equal("stagecheck02", GameObject.Find("StageCounter").FindChildAndComponent<UISprite>("Stage2").spriteName);
+        Assert.Equal("Rogue(Clone)", SingletonFactory<BattleHeroDataManager>.Ins().GetHero(HERO_POS.ENEMYHERO_2).name);
+        Assert.Equal(150, SingletonFactory<BattleHeroDataManager>.Ins().GetCurHpIfExist(HERO_POS.ENEMYHERO_1));
 
         // Map 30's Knight (attack 900) fells both heroes: the lose view opens the guide, whose
         // close leads to the lobby.
-        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "29"))))
-        {
-            Restart(server);
-            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 30);
-            Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null, 15000));
-            GameObject.Find("GuideUI").FindChild("Close_btn").SendMessage("OnClick");
-            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
-        }
+        Restart(root => root["User"].SetAttribute("clearedLastMapId", "29"));
+        EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 30);
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null, 15000));
+        GameObject.Find("GuideUI").FindChild("Close_btn").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
     }
 
     [Fact]
     public void The_world_boss_battle_records_its_damage_the_best_the_entry_and_its_reward()
     {
-        PacketHandlerProcessor.Ins().Disconnect();
-        mServer.Dispose();
-        using (GameServer server = new GameServer(Helpers.ServerData(root => root["WorldBoss"].SetAttribute("currentHp", "300"))))
-        {
-            Restart(server);
-            PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
-            EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, 0);
-            Assert.True(FightUntil(() => GameObject.Find("WorldBossBattleRewardUI") != null));
-            GameObject result = GameObject.Find("WorldBossBattleRewardUI");
-            Assert.Equal(new[] { "300", "300" }, new[] { "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
-            Assert.Equal("You struck the last blow!", result.FindChild("11_Sprite (leather_frame)").FindChildAndComponent<UILabel>("explain_Label").text);
-            Assert.Equal("Gem x 10", result.FindChildAndComponent<UILabel>("Reward_Label").text);
+        Restart(root => root["WorldBoss"].SetAttribute("currentHp", "300"));
+        PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
+        EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, 0);
+        Assert.True(FightUntil(() => GameObject.Find("WorldBossBattleRewardUI") != null));
+        GameObject result = GameObject.Find("WorldBossBattleRewardUI");
+        Assert.Equal(new[] { "300", "300" }, new[] { "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
+        Assert.Equal("You struck the last blow!", result.FindChild("11_Sprite (leather_frame)").FindChildAndComponent<UILabel>("explain_Label").text);
+        Assert.Equal("Gem x 10", result.FindChildAndComponent<UILabel>("Reward_Label").text);
 
-            WorldBossRankUI.ShowWorldBossRankUI();
-            Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
-            Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
-            Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
-            // Each row shows its leader's thumbnail (heroes 103, 101, 101).
-            Assert.All(new[] { 0, 1, 2 }, row => Assert.NotNull(rows.GetChild(row).gameObject.FindChildAndComponent<UITexture>("HeroThumnail").mainTexture));
-        }
+        WorldBossRankUI.ShowWorldBossRankUI();
+        Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
+        Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
+        Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
+        // Each row shows its leader's thumbnail (heroes 103, 101, 101).
+        Assert.All(new[] { 0, 1, 2 }, row => Assert.NotNull(rows.GetChild(row).gameObject.FindChildAndComponent<UITexture>("HeroThumnail").mainTexture));
     }
 
     // Kind 1 of the gold dungeon (the Gold mine or the Deep gold mine: 4 or 6 stamina of 6) and
@@ -253,31 +243,26 @@ public class NetworkTests : IDisposable
     [InlineData(SA.common.Datas.BattleDefine.BATTLETYPE.HERO_PIECE_DUNGEON, "heroPieceDungeonTicket", "1", 150)]
     public void A_dungeon_entered_from_the_world_map_fights_its_own_enemies_takes_its_cost_and_its_clear_opens_the_next(SA.common.Datas.BattleDefine.BATTLETYPE battleType, string cost, string amount, int enemyHp)
     {
-        PacketHandlerProcessor.Ins().Disconnect();
-        mServer.Dispose();
-        using (GameServer server = new GameServer(Helpers.ServerData(root => { root["User"].SetAttribute("clearedLastMapId", "15"); root["User"].SetAttribute(cost, amount); })))
+        Program.RegisterScenes();
+        UserData user = Restart(root => { root["User"].SetAttribute("clearedLastMapId", "15"); root["User"].SetAttribute(cost, amount); });
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+        bool isGold = battleType == SA.common.Datas.BattleDefine.BATTLETYPE.GOLD_DUNGEON;
+        Func<int, GameObject> dungeon = number =>
         {
-            Program.RegisterScenes();
-            UserData user = Restart(server);
-            SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
-            bool isGold = battleType == SA.common.Datas.BattleDefine.BATTLETYPE.GOLD_DUNGEON;
-            Func<int, GameObject> dungeon = number =>
-            {
-                if (Window("WorldMapUI") == null)
-                    if (isGold) WorldMapUI.ShowGoldDungeonUI(); else WorldMapUI.ShowHeroPieceDungeonUI(1);
-                return Window("WorldMapUI").FindChild(string.Format("Dungeon{0:00}", number)).transform.GetChild(0).gameObject;
-            };
-            dungeon(1).SendMessage("OnClick");
-            dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
-            Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == enemyHp));
-            Assert.True(FightUntil(() => (isGold ? user.UserClearedLastGoldDungeonType : user.UserClearedLastHeroPieceDungeonGroupId) == 1));
-            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
-            Assert.False(dungeon(2).FindChild("Lock").activeSelf);
+            if (Window("WorldMapUI") == null)
+                if (isGold) WorldMapUI.ShowGoldDungeonUI(); else WorldMapUI.ShowHeroPieceDungeonUI(1);
+            return Window("WorldMapUI").FindChild(string.Format("Dungeon{0:00}", number)).transform.GetChild(0).gameObject;
+        };
+        dungeon(1).SendMessage("OnClick");
+        dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == enemyHp));
+        Assert.True(FightUntil(() => (isGold ? user.UserClearedLastGoldDungeonType : user.UserClearedLastHeroPieceDungeonGroupId) == 1));
+        Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+        Assert.False(dungeon(2).FindChild("Lock").activeSelf);
 
-            dungeon(1).SendMessage("OnClick");
-            dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
-            Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null));
-        }
+        dungeon(1).SendMessage("OnClick");
+        dungeon(1).FindChild("Enter_btn").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null));
     }
 
     // The tower opens with the next floor selected and the data's best friends on their floors; a
@@ -286,38 +271,33 @@ public class NetworkTests : IDisposable
     [Fact]
     public void A_tapped_tower_floor_shows_its_cost_and_reward_and_its_clear_opens_the_next_floor()
     {
-        PacketHandlerProcessor.Ins().Disconnect();
-        mServer.Dispose();
-        using (GameServer server = new GameServer(Helpers.ServerData(root => root["User"].SetAttribute("clearedLastMapId", "15"))))
-        {
-            Program.RegisterScenes();
-            UserData user = Restart(server);
-            SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
-            Assert.True(Helpers.RunUntil(() => SingletonFactory<PersistantFromLobby>.Ins().UserFriends.IsBestFriend(78)));
-            TowerUI.ShowTowerUI();
-            GameObject window = Window("TowerUI");
-            Func<int, GameObject> floor = id => window.FindChild(string.Format("Floor {0:000}", id));
-            Func<string, string> label = name => window.FindChildAndComponent<UILabel>(name).text;
-            Assert.Equal(new[] { 1, 1, 0 }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("friend_Grid").transform.childCount));
-            Assert.Equal(new[] { true, false, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
-            floor(2).SendMessage("OnClick");
-            Assert.Equal(new[] { false, true, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
-            Assert.Equal(new[] { "6", "First clear: 50 gems" }, new[] { label("NeedStamina_Label"), label("RewardDisp_Label") });
-            window.FindChild("BattleEnter_btn").SendMessage("OnClick");
-            Engine.Frame();
-            Assert.NotEqual((int)SCENE_NO.SCENE_BATTLE, Application.loadedLevel);
+        Program.RegisterScenes();
+        UserData user = Restart(root => root["User"].SetAttribute("clearedLastMapId", "15"));
+        SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<PersistantFromLobby>.Ins().UserFriends.IsBestFriend(78)));
+        TowerUI.ShowTowerUI();
+        GameObject window = Window("TowerUI");
+        Func<int, GameObject> floor = id => window.FindChild(string.Format("Floor {0:000}", id));
+        Func<string, string> label = name => window.FindChildAndComponent<UILabel>(name).text;
+        Assert.Equal(new[] { 1, 1, 0 }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("friend_Grid").transform.childCount));
+        Assert.Equal(new[] { true, false, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
+        floor(2).SendMessage("OnClick");
+        Assert.Equal(new[] { false, true, false }, new[] { 1, 2, 3 }.Select(id => floor(id).FindChild("floor_selected").activeSelf));
+        Assert.Equal(new[] { "6", "First clear: 50 gems" }, new[] { label("NeedStamina_Label"), label("RewardDisp_Label") });
+        window.FindChild("BattleEnter_btn").SendMessage("OnClick");
+        Engine.Frame();
+        Assert.NotEqual((int)SCENE_NO.SCENE_BATTLE, Application.loadedLevel);
 
-            floor(1).SendMessage("OnClick");
-            Assert.Equal("5", label("NeedStamina_Label"));
-            window.FindChild("BattleEnter_btn").SendMessage("OnClick");
-            Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == 300));
-            Assert.True(FightUntil(() => user.UserClearedLastTowerId == 1));
-            Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
-            TowerUI.ShowTowerUI();
-            window = Window("TowerUI");
-            Assert.True(floor(2).FindChild("floor_opened").activeSelf && floor(2).FindChild("floor_selected").activeSelf);
-            Assert.Equal("Gold", floor(1).FindChildAndComponent<UILabel>("Reward_Label").text);
-        }
+        floor(1).SendMessage("OnClick");
+        Assert.Equal("5", label("NeedStamina_Label"));
+        window.FindChild("BattleEnter_btn").SendMessage("OnClick");
+        Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == 300));
+        Assert.True(FightUntil(() => user.UserClearedLastTowerId == 1));
+        Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
+        TowerUI.ShowTowerUI();
+        window = Window("TowerUI");
+        Assert.True(floor(2).FindChild("floor_opened").activeSelf && floor(2).FindChild("floor_selected").activeSelf);
+        Assert.Equal("Gold", floor(1).FindChildAndComponent<UILabel>("Reward_Label").text);
     }
 
     [Fact]
