@@ -12,6 +12,8 @@ public class BattleTests
         Resources.RootPath = null;
         FirstInit.InitializeInOrder_DataSheet(true);
         SingletonFactory<AdminOption>.Ins().IsShowFont = true;
+        // A talk an earlier test left open when its scene changed is gone with that scene.
+        NpcUI.IsNpcUIOpened = false;
         // A plain battle: no play guide's map.
         SingletonFactory<PersistantFromLobby>.Ins().UserSelected_MapId = 0;
         new GameObject("BattleStage").AddComponent<BattleStageManager>();

@@ -18,6 +18,7 @@ public class LobbyTests
         lobby.UserAttendType = DataSheet.E_ATTENDANCE_TYPE.EATT_NORMAL;
         lobby.UserAttendanceDay = 1;
         EventNoticeUI.isClosed = true;
+        NpcUI.IsNpcUIOpened = false;
         Program.RegisterScenes();
     }
 
