@@ -148,29 +148,15 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
                 break;
             case PacketId.ID_SC_USERHERO:
                 ReadPacket.SC_USERHERO heroes = new ReadPacket.SC_USERHERO(frame, BEGIN);
-                List<UserHero> heroList = SingletonFactory<PersistantFromLobby>.Ins().UserHeroList;
-                if (heroes.clearCache)
-                {
-                    heroList.Clear();
-                }
-                foreach (ReadPacket.SC_USERHERO.userHerosTuple hero in heroes.userHerosTupleList)
-                {
-                    heroList.RemoveAll(kept => kept.heroUniqueId == hero.heroUniqueId);
-                    heroList.Add(new UserHero { heroUniqueId = hero.heroUniqueId, heroTemplateId = hero.heroTemplateId, heroLevel = hero.heroLevel, heroEnchant = hero.heroEnchantNo });
-                }
+                KeepReceived(SingletonFactory<PersistantFromLobby>.Ins().UserHeroList, heroes.clearCache,
+                    heroes.userHerosTupleList.ConvertAll(hero => new UserHero { heroUniqueId = hero.heroUniqueId, heroTemplateId = hero.heroTemplateId, heroLevel = hero.heroLevel, heroEnchant = hero.heroEnchantNo }),
+                    (kept, hero) => kept.heroUniqueId == hero.heroUniqueId);
                 break;
             case PacketId.ID_SC_USERITEM:
                 ReadPacket.SC_USERITEM items = new ReadPacket.SC_USERITEM(frame, BEGIN);
-                List<UserItem> itemList = SingletonFactory<PersistantFromLobby>.Ins().UserItemList;
-                if (items.clearCache)
-                {
-                    itemList.Clear();
-                }
-                foreach (ReadPacket.SC_USERITEM.userItemsTuple item in items.userItemsTupleList)
-                {
-                    itemList.RemoveAll(kept => kept.ItemUniqueId == item.itemDbId);
-                    itemList.Add(new UserItem { ItemUniqueId = item.itemDbId, ItemTemplateId = item.itemTemplateId, EquippedHeroUniqueId = item.heroUniqueId });
-                }
+                KeepReceived(SingletonFactory<PersistantFromLobby>.Ins().UserItemList, items.clearCache,
+                    items.userItemsTupleList.ConvertAll(item => new UserItem { ItemUniqueId = item.itemDbId, ItemTemplateId = item.itemTemplateId, EquippedHeroUniqueId = item.heroUniqueId }),
+                    (kept, item) => kept.ItemUniqueId == item.ItemUniqueId);
                 break;
             case PacketId.ID_SC_MAKING_HERO:
                 if (!new ReadPacket.SC_MAKING_HERO(frame, BEGIN).makingSuccess)
@@ -317,6 +303,21 @@ public class PacketHandlerProcessor : UnitySingletonPersistent<PacketHandlerProc
             default:
                 DebugLogHelper.Log("PacketHandlerProcessor: no handler for packet " + packetId);
                 break;
+        }
+    }
+
+    // The user's heroes or items as the server sends them: the whole list anew (clearCache), or
+    // each one sent in place of the kept one that is the same.
+    static void KeepReceived<T>(List<T> kept, bool clearCache, List<T> received, Func<T, T, bool> isSame)
+    {
+        if (clearCache)
+        {
+            kept.Clear();
+        }
+        foreach (T value in received)
+        {
+            kept.RemoveAll(old => isSame(old, value));
+            kept.Add(value);
         }
     }
 
