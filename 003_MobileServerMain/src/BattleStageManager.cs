@@ -176,7 +176,7 @@ public class BattleStageManager : MMBehavior
         {
             // Queued for the lobby: the checks stay off until the lobby starts them again.
             UnitySingletonPersistent<NpcEventManager>.Ins().IsCheckEnable = false;
-            UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen(DataSheet.E_WHEN_WILL_DO.WHEN_MAP_BATTLE_END);
+            UnitySingletonPersistent<NpcEventManager>.Ins().AddEventWhen_CheckPossible(DataSheet.E_WHEN_WILL_DO.WHEN_MAP_BATTLE_END);
             SingletonFactory<PersistantFromLobby>.Ins().GoLobbySceneAndShowLobbyUI(LobbyUI.E_SHOW_LOBBY_UI.NONE);
             yield break;
         }
