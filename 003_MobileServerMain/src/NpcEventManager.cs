@@ -424,7 +424,8 @@ public class NpcEventManager : UnitySingletonPersistent<NpcEventManager>
 					continue;
 				}
 				
-				if(data.ActionCondition == eventWhen)
+				// A page whose condition names another map (ClearedDungeon) waits for it.
+				if(data.ActionCondition == eventWhen && ImageTextViewerDataHelper.IsPossibleInvokeEvent(data))
 				{
 					currentListener = listener;
 

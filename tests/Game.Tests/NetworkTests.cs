@@ -13,6 +13,8 @@ public class NetworkTests : IDisposable
         Engine.Reset();
         Resources.RootPath = null;
         FirstInit.InitializeInOrder_DataSheet(true);
+        NpcUI.IsNpcUIOpened = false;
+        EventNoticeUI.isClosed = true;
         mServer = new GameServer();
         DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
         Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
@@ -119,10 +121,20 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
-    public void A_stage_entered_from_the_world_map_loads_its_battle_a_skill_hits_and_cools_and_the_last_fall_ends_it_opening_the_next_stage()
+    public void A_stage_entered_from_the_world_map_loads_its_battle_a_skill_hits_and_cools_and_the_last_fall_ends_it_opening_the_next_stage_and_its_page()
     {
+        // The lobby gets pages 2 (after map 2) and 6 (after map 11) with a congratulation; the
+        // user has attended today.
         Program.RegisterScenes();
-        UserData user = LogIn();
+        UserData user = Restart(root =>
+        {
+            foreach (string name in new[] { "Notice", "GameServerNotice" }) root.RemoveChild(root[name]);
+            ((System.Xml.XmlElement)root.SelectSingleNode("ImageTextView[@viewId='1']")).SetAttribute("viewId", "2");
+            root["User"].SetAttribute("lastAttendedDay", DateTime.Today.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+        });
+        Application.LoadLevel((int)SCENE_NO.SCENE_LOBBY);
+        Assert.True(Helpers.RunUntil(() => Window("CongratulationUI") != null));
+        Window("CongratulationUI").FindChild("OK_btn").SendMessage("OnClick");
         SingletonFactory<PersistantFromLobby>.Ins().UserSelected_PlayGuideId = 0;
         WorldMapUI.ShowWorldMapAreaUI();
         Window("WorldMapUI").FindChild("Area01").SendMessage("OnClick");
@@ -158,6 +170,9 @@ public class NetworkTests : IDisposable
         Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
         Assert.True(Helpers.RunUntil(() => user.NextLastCleardMapId == 12 && user.UserMoney == 1100));
         Assert.Equal(3, user.GetClearMapScore(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 11));
+        // Page 6 shows; page 2 waits.
+        Assert.True(Helpers.RunUntil(() => Window("NpcUI") != null));
+        Assert.Equal("Well fought! The next map is open.", Window("NpcUI").FindChildAndComponent<UILabel>("Script_Label").text);
     }
 
     // The server stand-in started again with its data changed, and the client logged in.
