@@ -82,6 +82,30 @@ public class LobbyTests
         Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
     }
 
+    static string Yesterday { get { return System.DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); } }
+
+    // A user who attended the roll's last day yesterday attends day 1 of a new roll, whose 1,000
+    // gold adds to its money.
+    [Fact]
+    public void The_day_after_the_rolls_last_day_is_day_one_of_a_new_roll_and_its_gold_reaches_the_money()
+    {
+        using (GameServer server = new GameServer(Helpers.ServerData(root =>
+        {
+            root["User"].SetAttribute("attendedDays", "4");
+            root["User"].SetAttribute("lastAttendedDay", Yesterday);
+        })))
+        {
+            DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+            Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
+            UserData user = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
+            EnterLobby();
+            Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
+            Assert.Equal("1/4", GameObject.Find("AttendanceUI").FindChildAndComponent<UILabel>("DayCounter").text);
+            Assert.True(Helpers.RunUntil(() => user.UserMoney == 2000));
+            PacketHandlerProcessor.Ins().Disconnect();
+        }
+    }
+
     [Fact]
     public void Entering_the_lobby_shows_the_servers_notice_then_attendance_quests_congratulation_and_event_notice_in_turn_then_the_npc_talk()
     {
@@ -90,7 +114,7 @@ public class LobbyTests
         using (GameServer server = new GameServer(Helpers.ServerData(root =>
         {
             root["User"].SetAttribute("attendedDays", "3");
-            root["User"].SetAttribute("lastAttendedDay", System.DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+            root["User"].SetAttribute("lastAttendedDay", Yesterday);
         })))
         {
             DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
@@ -103,6 +127,8 @@ public class LobbyTests
             Assert.Equal("Maintenance \n\n\n Servers restart at 5:00.", GameObject.Find("NoticeUI").FindChildAndComponent<UILabel>("Notice_Label").text);
             Click(GameObject.Find("NoticeUI").FindChild("60_Close_btn"));
             Assert.Equal("4/4", GameObject.Find("AttendanceUI").FindChildAndComponent<UILabel>("DayCounter").text);
+            // Day 4's Knight joins the user's two heroes.
+            Assert.True(Helpers.RunUntil(() => SingletonFactory<PersistantFromLobby>.Ins().UserHeroList.FindAll(hero => hero.heroTemplateId == 101).Count == 2));
             Assert.Null(GameObject.Find("DailyQuestUI"));
             Click(GameObject.Find("AttendanceUI").FindChild("70_OK_btn"));
             Assert.True(Helpers.RunUntil(() => GameObject.Find("DailyQuestUI") != null));

@@ -13,6 +13,9 @@ public class NetworkTests : IDisposable
         Engine.Reset();
         Resources.RootPath = null;
         FirstInit.InitializeInOrder_DataSheet(true);
+        // No lobby event is left from another test.
+        SingletonFactory<PersistantFromLobby>.Ins().ShowAttendance = false;
+        SingletonFactory<PersistantFromLobby>.Ins().CongratulationList.Clear();
         NpcUI.IsNpcUIOpened = false;
         EventNoticeUI.isClosed = true;
         mServer = new GameServer();
@@ -229,22 +232,35 @@ public class NetworkTests : IDisposable
         Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
     }
 
+    // Map 11 takes 2 of the user's 3 stamina; a second entry can't be paid and ends at once as a loss.
     [Fact]
-    public void The_world_boss_battle_records_its_damage_the_best_the_entry_and_its_reward()
+    public void A_map_takes_its_stamina_and_a_user_without_it_cant_fight_it()
     {
-        Restart(root => root["WorldBoss"].SetAttribute("currentHp", "300"));
+        Restart(root => root["User"].SetAttribute("stamina", "3"));
+        EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.NORMAL_DUNGEON, 11);
+        Application.LoadLevel((int)SCENE_NO.SCENE_BATTLE);
+        Assert.True(Helpers.RunUntil(() => GameObject.Find("GuideUI") != null));
+    }
+
+    [Fact]
+    public void The_world_boss_battle_records_its_damage_the_best_the_entry_its_reward_and_the_new_rank()
+    {
+        // Jun's best (200) is below the damage this battle deals (300).
+        UserData user = Restart(root => { root["WorldBoss"].SetAttribute("currentHp", "300"); ((System.Xml.XmlElement)root.SelectSingleNode("WorldBossRank[@dispName='Jun']")).SetAttribute("damagePoint", "200"); });
         PacketHandlerProcessor.Ins().SendToServer_GetCurrentWorldBoss();
         EnterBattle(SA.common.Datas.BattleDefine.BATTLETYPE.WORLDBOSS, 0);
         Assert.True(FightUntil(() => GameObject.Find("WorldBossBattleRewardUI") != null));
         GameObject result = GameObject.Find("WorldBossBattleRewardUI");
-        Assert.Equal(new[] { "300", "300" }, new[] { "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
+        Assert.Equal(new[] { "2", "300", "300" }, new[] { "02_Reward_Top_Score", "03_User_Ticket", "04_Reward_Money" }.Select(name => result.FindChildAndComponent<UILabel>(name).text));
         Assert.Equal("You struck the last blow!", result.FindChild("11_Sprite (leather_frame)").FindChildAndComponent<UILabel>("explain_Label").text);
         Assert.Equal("Gem x 10", result.FindChildAndComponent<UILabel>("Reward_Label").text);
+        Assert.True(Helpers.RunUntil(() => user.UserGem == 60));
 
         WorldBossRankUI.ShowWorldBossRankUI();
         Transform rows = Window("WorldBossRankUI").FindChild("RankGrid").transform;
         Assert.True(Helpers.RunUntil(() => rows.childCount == 3));
-        Assert.Equal("300", rows.GetChild(2).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
+        Assert.Equal(new[] { "Hana", "You", "Jun" }, new[] { 0, 1, 2 }.Select(row => rows.GetChild(row).gameObject.FindChildAndComponent<UILabel>("101_Label_Name").text));
+        Assert.Equal("300", rows.GetChild(1).gameObject.FindChildAndComponent<UILabel>("100_Label_Score").text);
         // Each row shows its leader's thumbnail (heroes 103, 101, 101).
         Assert.All(new[] { 0, 1, 2 }, row => Assert.NotNull(rows.GetChild(row).gameObject.FindChildAndComponent<UITexture>("HeroThumnail").mainTexture));
     }
@@ -308,6 +324,7 @@ public class NetworkTests : IDisposable
         window.FindChild("BattleEnter_btn").SendMessage("OnClick");
         Assert.True(Helpers.RunUntil(() => SingletonFactory<BattleHeroDataManager>.Ins().GetMaxHp(HERO_POS.ENEMYHERO_1) == 300));
         Assert.True(FightUntil(() => user.UserClearedLastTowerId == 1));
+        Assert.Equal(100, user.UserGem); // the first clear's 50 gems
         Assert.True(Helpers.RunUntil(() => Application.loadedLevel == (int)SCENE_NO.SCENE_LOBBY));
         TowerUI.ShowTowerUI();
         window = Window("TowerUI");
