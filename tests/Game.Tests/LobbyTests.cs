@@ -82,21 +82,27 @@ public class LobbyTests
         Assert.True(Helpers.RunUntil(() => GameObject.Find("OptionUI") == null));
     }
 
-    static string Yesterday { get { return System.DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); } }
+    // The server stand-in with its shipped data, whose user has attended the roll's days up to
+    // this one, the last one yesterday; the client connected to it.
+    static GameServer ServerAttendedYesterday(string attendedDays)
+    {
+        GameServer server = new GameServer(Helpers.ServerData(root =>
+        {
+            root["User"].SetAttribute("attendedDays", attendedDays);
+            root["User"].SetAttribute("lastAttendedDay", System.DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+        }));
+        DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
+        Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
+        return server;
+    }
 
     // A user who attended the roll's last day yesterday attends day 1 of a new roll, whose 1,000
     // gold adds to its money.
     [Fact]
     public void The_day_after_the_rolls_last_day_is_day_one_of_a_new_roll_and_its_gold_reaches_the_money()
     {
-        using (GameServer server = new GameServer(Helpers.ServerData(root =>
+        using (GameServer server = ServerAttendedYesterday("4"))
         {
-            root["User"].SetAttribute("attendedDays", "4");
-            root["User"].SetAttribute("lastAttendedDay", Yesterday);
-        })))
-        {
-            DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
-            Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
             UserData user = SingletonFactory<PersistantFromLobby>.Ins().HoldingUserData;
             EnterLobby();
             Assert.True(Helpers.RunUntil(() => GameObject.Find("AttendanceUI") != null));
@@ -111,14 +117,8 @@ public class LobbyTests
     {
         // The stand-in's shipped data: a notice, a congratulation, an event notice and a picture-and-text page;
         // the user has attended three days, the last one yesterday.
-        using (GameServer server = new GameServer(Helpers.ServerData(root =>
+        using (GameServer server = ServerAttendedYesterday("3"))
         {
-            root["User"].SetAttribute("attendedDays", "3");
-            root["User"].SetAttribute("lastAttendedDay", Yesterday);
-        })))
-        {
-            DataSheet._Tree_SystemConfig._Tree_ListenGameClient listen = SingletonFactory<DataSheet>.Ins().SystemConfig.ListenGameClient;
-            Assert.True(PacketHandlerProcessor.Ins().Connect(listen.ConnectServerAddrInternet, listen.ListenGameClientPort));
             EventNoticeUI.isClosed = false;
             UnitySingletonPersistent<NpcEventManager>.Ins();
             EnterLobby();
