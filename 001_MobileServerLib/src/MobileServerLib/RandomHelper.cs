@@ -69,12 +69,16 @@ namespace MobileServerLib
 
         private void DoTestWork()
         {
+            var rng = new System.Random(Thread.CurrentThread.ManagedThreadId ^ Environment.TickCount);
             for (var i = 0; i < 100000; i++)
             {
-                var val = GetRandom(1, 11);
-                // Several threads call UnityEngine.Random and write to the shared Dictionary at
-                // the same time.
-                TestRandomMap.AddVal(val, 1, ExtensionHelper.Add2Values);
+                var val = rng.Next(1, 11);
+                // Each thread draws from its own generator; writes to the shared Dictionary are
+                // locked.
+                lock (TestRandomMap)
+                {
+                    TestRandomMap.AddVal(val, 1, ExtensionHelper.Add2Values);
+                }
             }
 
             // Wait for every thread to finish;
@@ -84,9 +88,12 @@ namespace MobileServerLib
             if (Interlocked.CompareExchange(ref TestDone, 1, 0) == 0)
             {
                 var builder = new StringBuilder();
-                for (var i = 0; i <= 10; i++)
+                lock (TestRandomMap)
                 {
-                    builder.AppendLine(string.Format("{0}: {1} ", i, TestRandomMap.GetVal(i)));
+                    for (var i = 0; i <= 10; i++)
+                    {
+                        builder.AppendLine(string.Format("{0}: {1} ", i, TestRandomMap.GetVal(i)));
+                    }
                 }
             }
         }
