@@ -150,7 +150,7 @@ public static partial class SendPacket
 
     public static class CS_ANNOUNCE_LIST
     {
-		public static int RECV_PACKET_ID = 0;
+		public static int RECV_PACKET_ID = 39;
 
         /// <summary>
         /// Layout: sync (8) and page number (4), which gives 12 body bytes.
