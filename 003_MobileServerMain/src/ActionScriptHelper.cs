@@ -213,6 +213,7 @@ public static class ActionScriptHelper
 				}
 			}, 0.1f, delegate() {
 				Unity3dHelper.SafeInvoke(finishCallback);
+				finishCallback = null;
 			});
 		});
 

@@ -190,6 +190,13 @@ public class BattleTests
         Assert.True(Helpers.RunUntil(() => GameObject.Find("Fx_Thunder_Hit_01(Clone)") != null, 3000));
         Assert.NotNull(rogue.FindChild("Abnormality_302"));
         Assert.True(Helpers.RunUntil(() => isCast, 3000));
+        // With a step time longer than the cast, the cast's end calls back and the step time adds
+        // no second call.
+        int callbacks = 0;
+        ActionSriptHandler.GetAction(DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_1).ProcessScript(Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_1, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_ACTIVIE_SKILL_1, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1, 5f), () => callbacks++);
+        Assert.True(Helpers.RunUntil(() => callbacks == 1, 3000));
+        Engine.Run(180);
+        Assert.Equal(1, callbacks);
 
         DataSheet.PlayGuideActionScriptData run = Step(DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_HERO_2, DataSheet.E_ACTION_TYPE_PLAY_GUIDE.EAT_RUN, DataSheet.E_HERO_POS_IN_PLAY_GUIDE.EHP_ENEMY_1, 0.5f);
         run.TargetPos1_offset = "-1,0,0";
