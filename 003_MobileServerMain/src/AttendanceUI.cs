@@ -270,6 +270,10 @@ public class AttendanceUI : WindowBase
 		float posSize = cellWidth - viewSize;
 		// Puts the left edge of the given day's cell at the left edge of the view; when the
 		// content fits the view, posSize is zero or negative.
+		if (posSize <= 0f)
+		{
+			return 0f;
+		}
 		return (((attendDay-1) * reuseDraggablePanel.cellWidth)) / posSize;
 	}
 	  
