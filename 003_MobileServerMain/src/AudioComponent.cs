@@ -30,6 +30,7 @@ public class AudioComponent : MonoBehaviour
 		mAudioSource.loop = false;
 		mAudioSource.Stop( );
 		
+		StopAllCoroutines();
 		Init();
 	}
 	
