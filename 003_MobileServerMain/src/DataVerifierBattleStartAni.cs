@@ -17,10 +17,11 @@ public static class DataVerifierBattleStartAni
                 if (battleStartAni.IsValidate() == false)
                 {
                     Debug.LogError(string.Format("{0} BattleStartAni Is Not Validate", NGUITools.GetHierarchy(battleStartAni.gameObject)));
+                    result = false;
                 }
             }
         }
-        // Invalid components are logged but result stays true, so this check never fails the run.
+        // Invalid components are logged and set result to false, so this check fails the run.
         return result;
     }
 }
