@@ -60,8 +60,8 @@ internal class EventNoticeUI : MMBehavior
 		{
 			noticeText = string.Format("{0} \n\n\n {1}", noticeTitleText, noticeContentsText);
 		}
-		// Needs mContentsLabel set by Awake; calling this before any instance has woken
-		// dereferences a null label.
+		// mContentsLabel is set by Awake; before any instance has woken SetText skips the null
+		// label and Awake applies the text instead.
 		mContentsLabel.SetText(noticeText);
 	}
 
