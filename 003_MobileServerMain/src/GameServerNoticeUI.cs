@@ -61,7 +61,8 @@ internal class GameServerNoticeUI : MMBehavior
 		{
 			noticeText = string.Format("{0} \n\n\n {1}", noticeTitleText, noticeContentsText);
 		}
-		// Throws if no instance has set mContentsLabel yet.
+		// SetText skips the label if no instance has set mContentsLabel yet; Awake applies
+		// noticeText then.
 		mContentsLabel.SetText(noticeText);
 	}
 
