@@ -38,6 +38,8 @@ public class MMVibration : MonoBehaviour
 
 	private Vector3 originalPosition;
 
+	private int activeShakes = 0;
+
 	// Allows you to set the target to shake to be a separate Gameobject as opposed to this gameobject
 	private Transform targetTransform
 	{
@@ -68,6 +70,8 @@ public class MMVibration : MonoBehaviour
 
 	void OnEnable()
 	{
+		// Disabling stops all coroutines, so none are still shaking.
+		activeShakes = 0;
 		if(vibrateOnEnable)
 		{
 			StartShaking();
@@ -109,6 +113,7 @@ public class MMVibration : MonoBehaviour
 	{
 		// Also stops shakes started in parallel by ShakeRoutine.
 		StopAllCoroutines();
+		activeShakes = 0;
 		targetTransform.localPosition = originalPosition;
 	}
 
@@ -142,8 +147,10 @@ public class MMVibration : MonoBehaviour
 
 	private IEnumerator Shake(float numberOfShake, Vector3 shakeIntensity, float shakeSpeed, float decreaseMultiplier)
 	{
-		// account for if we moved our position whilst shaking
-		originalPosition = targetTransform.localPosition;
+		// account for if we moved our position whilst not shaking
+		if(activeShakes == 0)
+			originalPosition = targetTransform.localPosition;
+		activeShakes++;
 
 		float hitTime = Time.time;
 
@@ -169,6 +176,7 @@ public class MMVibration : MonoBehaviour
 			}
 			yield return true;
 		}
+		activeShakes--;
 		
 		targetTransform.localPosition = originalPosition;
 	}
