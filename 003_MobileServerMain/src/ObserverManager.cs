@@ -31,9 +31,9 @@ public class ObserverManager : SingletonFactory<ObserverManager>
 	
 	public void NotifyObserverEvent(E_OBSERVER_EVENT eventType, ObserverEventData data = null)
 	{
-		// A handler that attaches or detaches an observer during this loop changes the set while
-		// it is being enumerated, and HashSet enumeration throws when that happens.
-		foreach (ObserverBase observer in observerHashSet)
+		// A handler may attach or detach an observer during this loop, so the loop runs over a
+		// copy of the set and the set itself is not being enumerated when that happens.
+		foreach (ObserverBase observer in new List<ObserverBase>(observerHashSet))
 		{
 			if(null == observer || false == observer.IsObserverEvent(eventType) )
 			{
