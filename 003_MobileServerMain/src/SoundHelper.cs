@@ -54,10 +54,11 @@ public class SoundHelper : SingletonFactory<SoundHelper>
 			if (clip == null)
 			{
 				DebugLogHelper.Log(string.Format("AudioClip is Null {0}", resourcePath));
+				SetReuseAudioComponent(audio);
 				return;
 			}
 			// The mapping is made only after the clip loads, so the slot is taken from the pool
-			// first; if the clip is null the component stays in the playing list.
+			// first; if the clip is null the component goes back to the pool.
 			mHeroVoicePlayAudioComponentMap.AddVal(heroPos, audio);
 			
 			audio.PlayAudio(clip, volume, BASE_PITCH, false, false);
