@@ -18,7 +18,7 @@ public class StageClearScore : MMBehavior
         public void SetStartOn(bool isOn)
         {
             Unity3dHelper.SetSafeActive(onGameObj, isOn);
-            Unity3dHelper.SetSafeActive(offGameObj, true);
+            Unity3dHelper.SetSafeActive(offGameObj, !isOn);
         }
     }
 
