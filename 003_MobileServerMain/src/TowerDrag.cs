@@ -251,7 +251,7 @@ public class TowerDrag : MMBehavior
 				SetTowerMove(NGUIMath.SpringDampen(ref mMomentum, 9f, time), true, false);
 				
 				//revise included
-				ConstraintowerTransToBounds(true, true);
+				ConstraintowerTransToBounds(true, mMomentum.magnitude <= 0.0001f);
 				return;
 			}
 			else
