@@ -171,11 +171,11 @@ public class WorldMapStageList : MMBehavior {
 
     /// <summary>
     /// Shows the page of ten group ids that holds the selected one: 23 shows 21 to 30, while 20
-    /// shows 21 to 30 as well, because 20 / 10 = 2.
+    /// shows 11 to 20.
     /// </summary>
     public void SetHeroPieceDungeonUI(Action<int> OnClickCallBack, int selectedHeroPieceGroupId, Action<GameObject> OnClickMapEnter) {
         const int stagePerPage = 10;
-        int tensIndex = selectedHeroPieceGroupId / stagePerPage;
+        int tensIndex = (selectedHeroPieceGroupId - 1) / stagePerPage;
         int startGroupId = tensIndex * stagePerPage;
         for (int i = 1; i < stagePerPage + 1; ++i) {
             int groupId = startGroupId + i;
