@@ -721,10 +721,10 @@ public partial class DataSheet : SingletonFactory<DataSheet>
     {
         // A missing entry gives an empty string, never null, so the text can be used for display
         // directly.
-        ImmunityData bigGulRow = GetImmunityData(effecType);
+        ImmunityData immunityData = GetImmunityData(effecType);
         // When an entry exists, its ImmunityShowMsg is returned as stored, which could still be
         // null or empty if the row had no message.
-        return bigGulRow == null ? string.Empty : bigGulRow.ImmunityShowMsg;
+        return immunityData == null ? string.Empty : immunityData.ImmunityShowMsg;
     }
 
     /// <summary>

@@ -23,11 +23,11 @@ public class ReviveEffect : BehavioralEffectsBase
 
     protected override void BehavioralEffectsWork()
     {
-        DataSheet.SkillData skillDate = GetInvokeSkillData();
+        DataSheet.SkillData skillData = GetInvokeSkillData();
 
         // The hit prefab is looked up before the target check, so this runs even when the target
         // is missing.
-        string skillEffect = SkillDataHelper.GetSkillHitPrefab(skillDate, mSkillEffectId);
+        string skillEffect = SkillDataHelper.GetSkillHitPrefab(skillData, mSkillEffectId);
 
         GameObject targetGO = GetTargetGameObject();
         // Without a target object nothing changes, not even the HP data or the revive state.

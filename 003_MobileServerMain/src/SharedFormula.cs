@@ -781,11 +781,11 @@ public static class SharedFormula
                 case E_PVP_GRADE.EPG_BRONZE:
                 case E_PVP_GRADE.EPG_SILVER:
                     {
-                        int sliverpoint = SingletonFactory<DataSheet>.Ins().SystemConfig.PvPPoint.SilverLoseGetPoint;
+                        int silverPoint = SingletonFactory<DataSheet>.Ins().SystemConfig.PvPPoint.SilverLoseGetPoint;
                         // In Bronze and Silver (and in Gold below), a loss is replaced by the
                         // configured point value, and a win is raised to at least that value.
-                        if (win == false || (win && addPoint < sliverpoint))
-                            addPoint = sliverpoint;
+                        if (win == false || (win && addPoint < silverPoint))
+                            addPoint = silverPoint;
                     }
                     break;
                 case E_PVP_GRADE.EPG_GOLD:
