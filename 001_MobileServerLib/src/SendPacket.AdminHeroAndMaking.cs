@@ -70,9 +70,9 @@ public static partial class SendPacket
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
 			// This command type must match what the receiver maps to this message. Each class in
-			// this file hard-codes its own number, which sits one below or equal to the
-			// RECV_PACKET_ID of its paired class.
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)36), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			// this file writes its own id, which sits one below or equal to the RECV_PACKET_ID of
+			// its paired class.
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_USERSTACKITEM), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			// cursor is both the end of the last field and the full byte count to send, header
 			// included.
@@ -142,7 +142,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)37), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_ADMINCOMMAND), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -150,7 +150,7 @@ public static partial class SendPacket
 
     public static class CS_ANNOUNCE_LIST
     {
-		public static int RECV_PACKET_ID = 39;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_ANNOUNCE_LIST;
 
         /// <summary>
         /// Layout: sync (8) and page number (4), which gives 12 body bytes.
@@ -174,7 +174,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)38), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_ANNOUNCE_LIST), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -288,7 +288,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)39), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_ANNOUNCE_LIST), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -300,7 +300,7 @@ public static partial class SendPacket
 		/// RECV_PACKET_ID is the command type of the expected reply, here the 41 written by
 		/// SC_HERO_MERGE. A value of 0 on the reply-side classes means no follow-up is expected.
 		/// </summary>
-		public static int RECV_PACKET_ID = 41;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_HERO_MERGE;
 
         /// <summary>
         /// Layout: sync (8) and two 8-byte hero ids, which gives 24 body bytes.
@@ -327,7 +327,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)40), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_HERO_MERGE), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -400,7 +400,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)41), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_HERO_MERGE), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -408,7 +408,7 @@ public static partial class SendPacket
 
     public static class CS_HERO_EVOLVE
     {
-		public static int RECV_PACKET_ID = 43;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_HERO_EVOLVE;
 
         public static int MakePacket(byte[] packetBuffer, long evolve1HeroUniqueId)
         {
@@ -429,7 +429,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)42), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_HERO_EVOLVE), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -483,7 +483,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)43), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_HERO_EVOLVE), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -491,7 +491,7 @@ public static partial class SendPacket
 
     public static class CS_HERO_ENCHANT
     {
-		public static int RECV_PACKET_ID = 45;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_HERO_ENCHANT;
 
         public static int MakePacket(byte[] packetBuffer, long enchantHeroUniqueId, long deleteHeroUniqueId)
         {
@@ -515,7 +515,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)44), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_HERO_ENCHANT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -576,7 +576,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)45), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_HERO_ENCHANT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -584,7 +584,7 @@ public static partial class SendPacket
 
     public static class CS_MAKING_HERO
     {
-		public static int RECV_PACKET_ID = 47;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_MAKING_HERO;
 
         public static int MakePacket(byte[] packetBuffer, int makingHeroId)
         {
@@ -605,7 +605,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)46), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_MAKING_HERO), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -640,7 +640,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)47), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_MAKING_HERO), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -648,7 +648,7 @@ public static partial class SendPacket
 
     public static class CS_MAKING_EQUIP_ITEM
     {
-		public static int RECV_PACKET_ID = 49;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_MAKING_EQUIP_ITEM;
 
         public static int MakePacket(byte[] packetBuffer, int makingEquipItemId)
         {
@@ -669,7 +669,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)48), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_MAKING_EQUIP_ITEM), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -701,7 +701,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)49), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_MAKING_EQUIP_ITEM), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -737,7 +737,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)50), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_HERO_ADD_EXP_POINT), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -745,7 +745,7 @@ public static partial class SendPacket
 
     public static class CS_USERHERO_CHANGEPOS
     {
-		public static int RECV_PACKET_ID = 52;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_USERHERO_CHANGED;
 
         /// <summary>
         /// Layout: hero id (8), deck tab as an int (4), new position (4). The deck enum is sent by
@@ -778,7 +778,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)51), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_USERHERO_CHANGEPOS), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }
@@ -820,7 +820,7 @@ public static partial class SendPacket
 
             // 먼저 dbyte에 패킷길이 / 다음 word에 command type 을 넣습니다.
 			System.Buffer.BlockCopy(BitConverter.GetBytes((short)(cursor - NetChatter.PACKETLEN_SIZE)), 0, packetBuffer, 0, NetChatter.PACKETLEN_SIZE);
-			System.Buffer.BlockCopy(BitConverter.GetBytes((short)52), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
+			System.Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_USERHERO_CHANGED), 0, packetBuffer, NetChatter.PACKETLEN_SIZE, NetChatter.PACKETTYPE_SIZE);
 
 			return cursor;
         }

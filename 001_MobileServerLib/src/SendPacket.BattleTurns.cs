@@ -119,7 +119,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_REQUEST_RAID
     {
-        public static int RECV_PACKET_ID = 18;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_REPLY_RAID;
 
         public static int MakePacket(byte[] packetBuffer
         , BATTLETYPE battleType
@@ -150,9 +150,8 @@ public static partial class SendPacket
             // final buffer. The call takes packetBuffer by ref, so the method could hand back a
             // different array.
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            // The type written is 17, while RECV_PACKET_ID is 18. The type comes from this
-            // literal, not from that field.
-            PutHeader(packetBuffer, len, 17);
+            // The type written is this packet's own id, while RECV_PACKET_ID is the reply's.
+            PutHeader(packetBuffer, len, PacketId.ID_CS_REQUEST_RAID);
             return len;
         }
     }
@@ -267,7 +266,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 18);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_REPLY_RAID);
             return len;
         }
     }
@@ -295,7 +294,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 19);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_ABNORMALITY_ON);
             return len;
         }
     }
@@ -323,7 +322,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 20);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_ABNORMALITY_OFF);
             return len;
         }
     }
@@ -353,7 +352,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 21);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_SKILLCOOLTIME);
             return len;
         }
     }
@@ -381,7 +380,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 22);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_GLOBALSKILLCOOLTIME);
             return len;
         }
     }
@@ -408,7 +407,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 23);
+            PutHeader(packetBuffer, len, PacketId.ID_CS_HERO_REQUESTUSESKILL);
             return len;
         }
     }
@@ -434,7 +433,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 24);
+            PutHeader(packetBuffer, len, PacketId.ID_CS_HERO_CANCELREQUESTUSESKILL);
             return len;
         }
     }
@@ -465,7 +464,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 25);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_END_ABNORMALITY);
             return len;
         }
     }
@@ -606,7 +605,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 26);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_BATTLE_ENDED);
             return len;
         }
     }
@@ -639,7 +638,7 @@ public static partial class SendPacket
 
 
             pac.xorblocksend(ref packetBuffer, base_PacketId);
-            PutHeader(packetBuffer, len, 27);
+            PutHeader(packetBuffer, len, PacketId.ID_SC_HERO_AVAILABLE_SKILL);
             return len;
         }
     }

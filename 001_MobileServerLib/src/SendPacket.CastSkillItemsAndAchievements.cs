@@ -499,11 +499,7 @@ public static partial class SendPacket
 
     public static class CS_HERO_SELLITEM
     {
-        /// <summary>
-        /// This receive ID is a bare number and not an ePACKETID member, so it will not follow any
-        /// renumbering of the enum.
-        /// </summary>
-        public static System.Int32 RECV_PACKET_ID = 34;
+        public static System.Int32 RECV_PACKET_ID = PacketId.ID_SC_USERITEM;
         /// <summary>
         /// Each item sold adds 8 bytes. With an empty list the packet is only the key and a zero
         /// count, which is 16 bytes.
@@ -656,9 +652,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, packetRandomKey);
             Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(usepos - 2)), 0, packetBuffer, 0, sizeof(System.Int16));
 
-            // The type here is the literal 61, not an ePACKETID member, so it has to be kept in
-            // step with the reader by hand.
-            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(61)), 0, packetBuffer, 2, sizeof(System.Int16));
+            Buffer.BlockCopy(BitConverter.GetBytes((System.Int16)(PacketId.ID_SC_CONNECTED_ACCOUNTS)), 0, packetBuffer, 2, sizeof(System.Int16));
 
             return usepos;
         }

@@ -268,7 +268,7 @@ public static partial class SendPacket
 	 /// </summary>
 	 public static class CS_LOAD
         {
-        	public static int RECV_PACKET_ID = 16;
+        	public static int RECV_PACKET_ID = PacketId.ID_SC_LOAD;
         	
 			/// <summary>
 			/// Each entry goes on the wire as a single 4-byte heroPos value.

@@ -43,7 +43,7 @@ public static partial class SendPacket
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
             // These four header bytes are written after pac.xorblocksend. Whatever that call does
             // to the buffer, they go out exactly as written here.
-            Buffer.BlockCopy(BitConverter.GetBytes((short)95), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_SEND_PRESENT_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -56,7 +56,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_RECOMMEND_USERFRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         /// <summary>
         /// The body is friendTab (4 bytes), sentRecommendFriend (8) and dummyFriendTemplateId (4).
         /// The total is 28 bytes, so the length field is 26.
@@ -95,7 +95,7 @@ public static partial class SendPacket
 
             // The length excludes the 2-byte length field itself. Here that is 28 - 2 = 26.
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)96), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_RECOMMEND_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -109,7 +109,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_CANCEL_USERFRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         /// <summary>
         /// The caller's packetBuffer must hold at least 24 bytes, or Buffer.BlockCopy throws.
         /// </summary>
@@ -136,7 +136,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)97), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_CANCEL_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -150,7 +150,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_ACCEPT_USERFRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         public static int MakePacket(byte[] packetBuffer, E_FRIENDTAB friendTab, Int64 senderUserUniqueKey)
         {
             int need_byte_size = 0;
@@ -174,7 +174,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)98), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_ACCEPT_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -187,7 +187,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_REJECT_USERFRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         public static int MakePacket(byte[] packetBuffer, E_FRIENDTAB friendTab, Int64 senderUserUniqueKey)
         {
             int need_byte_size = 0;
@@ -211,7 +211,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)99), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_REJECT_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -224,7 +224,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_SEARCH_USERFRIEND_NAME
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         /// <summary>
         /// A null and an empty name are sent the same way, as a zero count with no bytes.
         /// </summary>
@@ -267,7 +267,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)100), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_SEARCH_USERFRIEND_NAME), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -486,7 +486,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)101), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_USERFRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -500,7 +500,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_ADD_BEST_FRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         public static int MakePacket(byte[] packetBuffer, Int64 friendId)
         {
             int need_byte_size = 0;
@@ -519,7 +519,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)102), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_ADD_BEST_FRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -532,7 +532,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_DELETE_BEST_FRIEND
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         public static int MakePacket(byte[] packetBuffer, Int64 friendId)
         {
             int need_byte_size = 0;
@@ -551,7 +551,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)103), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_DELETE_BEST_FRIEND), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -564,7 +564,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_RESET_USERFRIEND_LEADER_HERO_COOL_TIME
     {
-        public static int RECV_PACKET_ID = 101;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
         public static int MakePacket(byte[] packetBuffer, Int64 friendIdOrUserKey, E_FRIENDSTATUS friendStatus)
         {
             int need_byte_size = 0;
@@ -588,7 +588,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)104), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_RESET_USERFRIEND_LEADER_HERO_COOL_TIME), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -626,7 +626,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)105), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_REFILL_STAMINA_TIMER), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -639,7 +639,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_RECEIVE_MESSAGEREWARD
     {
-        public static int RECV_PACKET_ID = 107;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_RECEIVE_MESSAGEREWARD;
         public struct message
         {
             public message(Int64 argmessageUniqueId_1){
@@ -678,7 +678,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)106), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_RECEIVE_MESSAGEREWARD), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -749,7 +749,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)107), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_RECEIVE_MESSAGEREWARD), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -781,7 +781,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)108), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_USESTACKABLEITEM), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -806,7 +806,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)109), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_CANCELUSESTACKABLEITEM), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -831,7 +831,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)110), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_BATTLE_BEGIN), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -863,7 +863,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)111), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_BATTLESTAGE_BEGIN), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -876,7 +876,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_HERO_SELLHERO
     {
-        public static int RECV_PACKET_ID = 35;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_USERHERO;
         public struct sellHero
         {
             public sellHero(Int64 argsellHeroDbId_1){
@@ -914,7 +914,7 @@ public static partial class SendPacket
             pac.xorblocksend(ref packetBuffer, seqNum);
 
             Buffer.BlockCopy(BitConverter.GetBytes((short)(startOffset - 2)), 0, packetBuffer, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes((short)112), 0, packetBuffer, 2, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_HERO_SELLHERO), 0, packetBuffer, 2, 2);
 
 
             return startOffset;
@@ -928,7 +928,7 @@ public static partial class SendPacket
         /// Only the expected reply id is declared here. The message builder for this class is not
         /// in this file.
         /// </summary>
-        public static int RECV_PACKET_ID = 114;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_REQUEST_PURCHASE_PAYLOAD;
     }
 #endregion
 

@@ -97,7 +97,7 @@ public static partial class SendPacket
     }
     public static class CS_REQUEST_PURCHASE_TOKEN_URL
     {
-        static public int RECV_PACKET_ID = 116;
+        static public int RECV_PACKET_ID = PacketId.ID_SC_RESPONSE_PURCHASE_TOKEN_URL;
         static public int MakePacket(byte[] packetBuffer, string uniquePayload, string purchaseItemKey, string channelUid, string sessionId, string pf, string pfKey, string payToken, int shopId, string itemName, int price, int amount)
         {
             int packetSize = 0;
@@ -498,7 +498,7 @@ public static partial class SendPacket
     }
     public static class CS_PURCHASE_ITEM_CONSUME_END
     {
-        static public int RECV_PACKET_ID = 120;
+        static public int RECV_PACKET_ID = PacketId.ID_SC_PURCHASE_ITEM_CONSUME_END;
         static public int MakePacket(byte[] packetBuffer, string uniquePayload, string purchaseItemKey)
         {
             int packetSize = 0;
@@ -657,7 +657,7 @@ public static partial class SendPacket
     }
     public static class CS_GET_CHATTING_CHANNELLIST
     {
-        static public int RECV_PACKET_ID = 124;
+        static public int RECV_PACKET_ID = PacketId.ID_SC_CHATTING_CHANNELLIST;
         static public int MakePacket(byte[] packetBuffer)
         {
             int offset = 4;

@@ -38,7 +38,7 @@ public static partial class SendPacket
 		/// header below, which is 155. The same one-apart pairing holds for the other requests that
 		/// set this value.
 		/// </summary>
-		public static int RECV_PACKET_ID = 156;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_PVP_MATCHINGLIST;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			// The first 4 bytes are reserved for the length and id. They are filled in last, after
@@ -60,7 +60,7 @@ public static partial class SendPacket
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
 			// BitConverter writes in the host byte order. The receiver must read the length and id
 			// in the same order.
-			Buffer.BlockCopy(BitConverter.GetBytes((short)155), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GETPVP_MATCHINGLIST), 0, packetBuffer, 2, 2);
 			// The return value is the total number of bytes to send, header included.
 			return offset;
 		}
@@ -147,7 +147,7 @@ public static partial class SendPacket
 			// The count covers every byte after the length field, including all entries.
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
 			// 156 matches the id that CS_GETPVP_MATCHINGLIST expects.
-			Buffer.BlockCopy(BitConverter.GetBytes((short)156), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_PVP_MATCHINGLIST), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 		/// <summary>
@@ -184,7 +184,7 @@ public static partial class SendPacket
 
 	public static class CS_GET_PVP_REWARD
 	{
-		public static int RECV_PACKET_ID = 158;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_PVP_REWARD;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int offset = 4;
@@ -193,7 +193,7 @@ public static partial class SendPacket
 			offset += 8;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)157), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GET_PVP_REWARD), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -228,14 +228,14 @@ public static partial class SendPacket
 			offset += size;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)158), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_PVP_REWARD), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
 
 	public static class CS_GETPVP_HISTORY
 	{
-		public static int RECV_PACKET_ID = 160;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_PVP_HISTORY;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int offset = 4;
@@ -244,7 +244,7 @@ public static partial class SendPacket
 			offset += 8;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)159), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GETPVP_HISTORY), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -325,7 +325,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)160), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_PVP_HISTORY), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 		/// <summary>
@@ -386,7 +386,7 @@ public static partial class SendPacket
 			offset += size;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)161), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_SAVE_OPTION), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -405,7 +405,7 @@ public static partial class SendPacket
 			offset += 8;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)162), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GAMELOG_INVALID_ASSETBUNDLE), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -433,7 +433,7 @@ public static partial class SendPacket
 			offset += size;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)163), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GAMELOG_RECV_WRONG_VER_ASSETBUNDLE), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -538,7 +538,7 @@ public static partial class SendPacket
 			offset += size;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)164), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_GAMELOG_SYSTEMINFO), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -596,7 +596,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)165), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_CHANNEL_USERINFO), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -691,7 +691,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)166), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_SC_SWITCH_USER), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -716,7 +716,7 @@ public static partial class SendPacket
 			offset += size;
 			pac.xorblocksend(ref packetBuffer, random);
 			Buffer.BlockCopy(BitConverter.GetBytes((short)(offset - 2)), 0, packetBuffer, 0, 2);
-			Buffer.BlockCopy(BitConverter.GetBytes((short)167), 0, packetBuffer, 2, 2);
+			Buffer.BlockCopy(BitConverter.GetBytes((short)PacketId.ID_CS_SWITCH_USER), 0, packetBuffer, 2, 2);
 			return offset;
 		}
 	}
@@ -727,6 +727,6 @@ public static partial class SendPacket
 		/// This only sets the expected reply id. It is declared in a partial class, so the id is
 		/// the only member shown here.
 		/// </summary>
-		public static int RECV_PACKET_ID = 169;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_ITEM_ENCHANT;
 	}
 }

@@ -77,7 +77,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 79 equals the id written by SC_IMAGE_TEXT_VIEWER in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 79;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_IMAGE_TEXT_VIEWER;
 		/// <summary>
 		/// Sends only the header and key. Always 12 bytes.
 		/// </summary>
@@ -226,7 +226,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 83 equals the id written by SC_CURRENT_WORLDBOSS in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 83;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_CURRENT_WORLDBOSS;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int packetBodySize	= 4;
@@ -328,7 +328,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 85 equals the id written by SC_WORLDBOSS_RANKING in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 85;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_WORLDBOSS_RANKING;
 		/// <summary>
 		/// Body is two 4-byte ints and a 1-byte flag, so the message is 21 bytes.
 		/// </summary>
@@ -467,7 +467,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 87 equals the id written by SC_WORLDBOSS_REWARD in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 87;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_WORLDBOSS_REWARD;
 		/// <summary>
 		/// Header and key only. Always 12 bytes.
 		/// </summary>
@@ -525,7 +525,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 89 equals the id written by SC_RESET_WORLDBOSS_ENTER_COOLTIME in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 89;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_RESET_WORLDBOSS_ENTER_COOLTIME;
 		/// <summary>
 		/// Header and key only. Always 12 bytes.
 		/// </summary>
@@ -571,7 +571,7 @@ public static partial class SendPacket
 		/// <summary>
 		/// 91 equals the id written by SC_SAVE_USER_NICKNAME in this file.
 		/// </summary>
-		public static int RECV_PACKET_ID = 91;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_SAVE_USER_NICKNAME;
 		/// <summary>
 		/// Body is a 2-byte UTF-8 byte length followed by the bytes, with no terminator. "abc"
 		/// gives 12 + 2 + 3 = 17 bytes.
@@ -642,7 +642,7 @@ public static partial class SendPacket
 	}
 	public static class CS_GET_USERFRIEND
 	{
-		public static int RECV_PACKET_ID = 101;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
 		/// <summary>
 		/// The tab enum is sent as a 4-byte int. Always 16 bytes.
 		/// </summary>
@@ -666,7 +666,7 @@ public static partial class SendPacket
 	}
 	public static class CS_DELETE_USERFRIEND
 	{
-		public static int RECV_PACKET_ID = 101;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_USERFRIEND;
 		/// <summary>
 		/// The tab as a 4-byte int, then the 8-byte friend id. Always 24 bytes.
 		/// </summary>
@@ -694,7 +694,7 @@ public static partial class SendPacket
 	}
 	public static class CS_SEND_PRESENT_USERFRIEND
 	{
-		public static int RECV_PACKET_ID = 95;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_SEND_PRESENT_USERFRIEND;
 		public struct friendIdList
 		{
 			public long friendId;

@@ -513,7 +513,7 @@ public static partial class SendPacket
     /// </summary>
     public static class CS_REQUEST_FIRSTCONNECTED
     {
-        public static int RECV_PACKET_ID = 76;
+        public static int RECV_PACKET_ID = PacketId.ID_SC_SAVED_USERINFORMATION;
 
 
         /// <summary>

@@ -378,7 +378,7 @@ public static class CS_GET_USER_FELLOWSHIP_LIST
 	/// RECV_PACKET_ID holds the message number of the expected reply. That is 70, the number
 	/// SC_USER_FELLOWSHIP_LIST writes.
 	/// </summary>
-	public static int RECV_PACKET_ID = 70;
+	public static int RECV_PACKET_ID = PacketId.ID_SC_USER_FELLOWSHIP_LIST;
 	/// <summary>
 	/// This request has no payload beyond the seed, so it is always 12 bytes and stores a length of
 	/// 10.
@@ -471,7 +471,7 @@ public static class CS_SET_USER_FELLOWSHIP
 	/// <summary>
 	/// The reply is the same list message (70), not a message of its own.
 	/// </summary>
-	public static int RECV_PACKET_ID = 70;
+	public static int RECV_PACKET_ID = PacketId.ID_SC_USER_FELLOWSHIP_LIST;
 
 	/// <summary>
 	/// The layout matches the start of the list message but has no begin and end ticks. The two
@@ -520,7 +520,7 @@ public static class CS_GETREWARD_USER_FELLOWSHIP
 	/// <summary>
 	/// The reply is expected as message 73, the one SC_RECVEDREWARD_USER_FELLOWSHIP writes.
 	/// </summary>
-	public static int RECV_PACKET_ID = 73;
+	public static int RECV_PACKET_ID = PacketId.ID_SC_RECVEDREWARD_USER_FELLOWSHIP;
 	public static int MakePacket(byte[] packetBuffer, FELLOWSHIP_NO fellowShipNo)
 	{
 		int offset = 0;
@@ -647,7 +647,7 @@ public static class CS_BUY_PRODUCT_FROM_SHOP
 	/// <summary>
 	/// The reply is expected as message 75, the one SC_BUY_PRODUCT_FROM_SHOP writes.
 	/// </summary>
-	public static int RECV_PACKET_ID = 75;
+	public static int RECV_PACKET_ID = PacketId.ID_SC_BUY_PRODUCT_FROM_SHOP;
 	/// <summary>
 	/// This message is always 4 + 8 + 4 + 1 = 17 bytes long, with 15 in the length field.
 	/// </summary>

@@ -91,14 +91,14 @@ public static partial class SendPacket
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
 			// This is the type number the receiver dispatches on; each class in this file uses its
 			// own value.
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)124), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_CHATTING_CHANNELLIST), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
 	//채팅채널 변경 요청
 	public static class CS_CHANGE_CHATTING_CHANNEL
 	{
-		public static int RECV_PACKET_ID = 126;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_CHANGED_CHATTING_CHANNEL;
 		/// <summary>
 		/// The payload is only the 4-byte channel id, so the packet is always 16 bytes and the
 		/// length field is 14.
@@ -117,7 +117,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)125), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_CHANGE_CHATTING_CHANNEL), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -139,7 +139,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)126), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_CHANGED_CHATTING_CHANNEL), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -165,7 +165,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)127), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_REGISTERED_SKILL), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -174,7 +174,7 @@ public static partial class SendPacket
 	// - attainTupleList[].achievementId : int
 	public static class CS_RECV_ATTAINED_ACHIEVEMENT
 	{
-		public static int RECV_PACKET_ID = 129;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_RECV_ATTAINED_ACHIEVEMENT;
 		/// <summary>
 		/// Each attained achievement adds 4 bytes after the 4-byte count. For example, 3 ids give
 		/// 12 + 4 + 12 = 28 bytes.
@@ -207,7 +207,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)128), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_RECV_ATTAINED_ACHIEVEMENT), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -283,7 +283,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)129), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_RECV_ATTAINED_ACHIEVEMENT), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -307,7 +307,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)130), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_SET_TUTORIAL_STATE), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -354,7 +354,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)131), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_APPEND_CONGRATULATION), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -372,7 +372,7 @@ public static partial class SendPacket
 	// - stealGameMoneyTupleList[].skillEffectParam1 : int
 	public static class CS_SAVE_USERBATTLE_STATUS
 	{
-		public static int RECV_PACKET_ID = 26;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_BATTLE_ENDED;
 		public struct deadEnemy
 		{
 			public int enemyId;
@@ -540,7 +540,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)132), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_SAVE_USERBATTLE_STATUS), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -570,13 +570,13 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)133), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_BATTLE_STOP_FROM_USER), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
 	public static class CS_BUY_FELLOWSHIP
 	{
-		public static int RECV_PACKET_ID = 135;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_BUY_FELLOWSHIP;
 		/// <summary>
 		/// The payload is empty: the packet is only the 12-byte header and key, and the length
 		/// field is 10.
@@ -589,7 +589,7 @@ public static partial class SendPacket
 			nOffset += 8;
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)134), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_BUY_FELLOWSHIP), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -613,13 +613,13 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)135), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_BUY_FELLOWSHIP), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
 	public static class CS_BUY_MYDECK_TAB
 	{
-		public static int RECV_PACKET_ID = 137;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_BUY_MYDECK_TAB;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int nOffset = 4;
@@ -628,7 +628,7 @@ public static partial class SendPacket
 			nOffset += 8;
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)136), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_BUY_MYDECK_TAB), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -649,7 +649,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)137), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_BUY_MYDECK_TAB), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -664,7 +664,7 @@ public static partial class SendPacket
 			nOffset += 8;
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)138), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_REQUEST_JOIN_FRIEND_HELPER), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -694,7 +694,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)139), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_SC_JOIN_FRIEND_HELPER), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
@@ -702,10 +702,10 @@ public static partial class SendPacket
 	public static class CS_BUY_USERHEROSLOT
 	{
 		/// <summary>
-		/// This class shares RECV_PACKET_ID 33 with CS_BUY_USERITEMSLOT; only the type number
+		/// This class shares its RECV_PACKET_ID with CS_BUY_USERITEMSLOT; only the type number
 		/// written below tells the two requests apart.
 		/// </summary>
-		public static int RECV_PACKET_ID = 33;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_USERDATA;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int nOffset = 4;
@@ -714,14 +714,14 @@ public static partial class SendPacket
 			nOffset += 8;
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)140), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_BUY_USERHEROSLOT), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
 	//장비가방slot구매 => UserItemSlot
 	public static class CS_BUY_USERITEMSLOT
 	{
-		public static int RECV_PACKET_ID = 33;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_USERDATA;
 		public static int MakePacket(byte[] packetBuffer)
 		{
 			int nOffset = 4;
@@ -730,13 +730,13 @@ public static partial class SendPacket
 			nOffset += 8;
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)141), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_BUY_USERITEMSLOT), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
 	public static class CS_REQUEST_CREDENTIAL_VERIFICATION
 	{
-		public static int RECV_PACKET_ID = 143;
+		public static int RECV_PACKET_ID = PacketId.ID_SC_REQUEST_CREDENTIAL_VERIFICATION_RESULT;
 		/// <summary>
 		/// The login type is written as Int32 and followed by a short-prefixed UTF-8 credential.
 		/// </summary>
@@ -774,7 +774,7 @@ public static partial class SendPacket
 			}
 			pac.xorblocksend(ref packetBuffer, ticks);
 			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)(nOffset-2)), 0, packetBuffer, 0, 2);
-			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)142), 0, packetBuffer, 2, 2);
+			System.Buffer.BlockCopy(System.BitConverter.GetBytes((Int16)PacketId.ID_CS_REQUEST_CREDENTIAL_VERIFICATION), 0, packetBuffer, 2, 2);
 			return nOffset;
 		}
 	}
