@@ -62,7 +62,7 @@ public class WorldMapStageList : MMBehavior {
                     // setters write onto a reset icon.
                     icon.Clear();
                     // Captured per iteration, so each click callback reports its own stage.
-                    int mapId = areaNumber * 10 + i;
+                    int mapId = areaNumber * stageQuntity + i;
                     // mapData is used without a null check, so every id from areaNumber*10+1 to
                     // areaNumber*10+10 must exist in the sheet.
                     var mapData = SingletonFactory<DataSheet>.Ins().GetMapData(mapId);
