@@ -21,7 +21,7 @@ public static class DataVerifierBattleStartAni
                 }
             }
         }
-        // Invalid components are logged and set result to false, so this check fails the run.
+        // An invalid component is logged and fails the check.
         return result;
     }
 }
