@@ -70,7 +70,7 @@ public class MMVibration : MonoBehaviour
 
 	void OnEnable()
 	{
-		// Disabling stops all coroutines, so none are still shaking.
+		// Deactivating the object stops its coroutines, so no shake is still running.
 		activeShakes = 0;
 		if(vibrateOnEnable)
 		{
