@@ -91,7 +91,7 @@ public class ExchangeItemOrHeroUI : WindowBase
 				}
 				else
 				{
-					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_TAB, sender.gameObject);
+					UnitySingletonPersistent<PlayGuideHelper>.Ins().AddButtonForPlayGuideMap(DataSheet.E_INDICATE_UI.E_INDICATE_MAKE_ITEM_TAB, tabButtonMap.GetVal(E_ITEM_OR_HERO_TAB.E_ITEM_TAB).gameObject);
 				}
 			}, DataSheet.E_SYSTEM_SOUND.BUTTON_TAB);
 		});

@@ -215,11 +215,6 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
     /// </summary>
     public void CheckAndInvokeEvent(DataSheet.E_WHEN_PLAY_GUIDE_EVENT when, System.Action finishCallBack)
     {
-        // These are stored before the early returns, so the finish path and ProcessContinueEvent
-        // always use the latest trigger and callback.
-        this.startWhenEvent = when;
-        this.mPlayGuideEventFinishCallback = finishCallBack;
-
         if (IsCurrentPlayGuideMap == false || when == (DataSheet.E_WHEN_PLAY_GUIDE_EVENT)(0))
         {
             Unity3dHelper.SafeInvoke(finishCallBack);
@@ -242,6 +237,11 @@ public class PlayGuideEventManager : SingletonFactory<PlayGuideEventManager>, II
             Unity3dHelper.SafeInvoke(finishCallBack);
             return;
         }
+
+        // Stored only when an event plays, so a trigger with nothing to play leaves a running
+        // guide's trigger and callback to its finish path and ProcessContinueEvent.
+        this.startWhenEvent = when;
+        this.mPlayGuideEventFinishCallback = finishCallBack;
 
         // The fade is used only when a new guide starts. When a guide is already running, or for
         // continue events, heroes are set up and the event plays at once.

@@ -241,6 +241,10 @@ public class BattleTests
         // The hero action script: the knight attacks with its line, then the rogue is stunned.
         Assert.True(Helpers.RunUntil(() => State(knight) == AniHelper.ATTACK_STATE, 3000));
         Assert.Equal("Watch this!", GameObject.Find("BattleStage").FindChild("LEFT_BALOON").FindChildAndComponent<UILabel>("Label").text);
+        // A trigger with nothing queued, checked meanwhile, calls back at once and leaves the guide's own events playing.
+        int battleEndCalls = 0;
+        SingletonFactory<PlayGuideEventManager>.Ins().CheckAndInvokeEvent(DataSheet.E_WHEN_PLAY_GUIDE_EVENT.EWP_BATTLE_END, () => battleEndCalls++);
+        Assert.Equal(1, battleEndCalls);
         Assert.True(Helpers.RunUntil(() => State(rogue) == AniHelper.STUN_STATE, 5000));
 
         // The NPC's talk, until it is read.
@@ -258,6 +262,7 @@ public class BattleTests
         // The team runs away under the fade, then the guide goes to the lobby.
         Assert.True(Helpers.RunUntil(() => State(knight) == AniHelper.RUN_STATE, 3000));
         Assert.True(Helpers.RunUntil(() => GameObject.Find("LobbyUI") != null, 10000));
+        Assert.Equal(1, battleEndCalls);
         lobby.UserSelected_MapId = 0;
     }
 }
